@@ -1,0 +1,46 @@
+namespace GalvoZa.PatientReg {
+    public partial class DGenEdit : System.Windows.Forms.UserControl {
+        private Infragistics.Win.UltraWinToolbars.UltraToolbarsManager utbmGenEdit;
+        private System.Windows.Forms.Panel pnlPCCData;
+        private ultraGridToolbar ugdtGenEdit;
+        private Infragistics.Win.UltraWinGrid.UltraGrid ugdGenEdit;
+        private System.Windows.Forms.SplitContainer scGenEdit;
+        private Infragistics.Win.UltraWinToolbars.UltraToolbarsManager utbmMain;
+        private Infragistics.Win.UltraWinToolbars.UltraToolbarsDockArea _DPCCEdit_Toolbars_Dock_Area_Left;
+        private Infragistics.Win.UltraWinToolbars.UltraToolbarsDockArea _DPCCEdit_Toolbars_Dock_Area_Right;
+        private Infragistics.Win.UltraWinToolbars.UltraToolbarsDockArea _DPCCEdit_Toolbars_Dock_Area_Top;
+        private Infragistics.Win.UltraWinToolbars.UltraToolbarsDockArea _DPCCEdit_Toolbars_Dock_Area_Bottom;
+        private System.Windows.Forms.ToolTip ttGenEdit;
+        private System.Windows.Forms.HelpProvider helpProvider1;
+        private System.Windows.Forms.ImageList imageList1;
+        private System.Windows.Forms.ErrorProvider infoProvider1;
+        public System.Windows.Forms.ErrorProvider errorProvider1;
+        private Infragistics.Win.Misc.UltraGroupBox ugbPending;
+        private System.Windows.Forms.Panel pnlPending;
+        private Infragistics.Win.UltraWinToolbars.UltraToolbarsDockArea _pnlPending_Toolbars_Dock_Area_Left;
+        private Infragistics.Win.UltraWinToolbars.UltraToolbarsDockArea _pnlPending_Toolbars_Dock_Area_Right;
+        private Infragistics.Win.UltraWinToolbars.UltraToolbarsDockArea _pnlPending_Toolbars_Dock_Area_Top;
+        private Infragistics.Win.UltraWinToolbars.UltraToolbarsDockArea _pnlPending_Toolbars_Dock_Area_Bottom;
+        private Infragistics.Win.Misc.UltraGroupBox ugbEdit;
+        private System.Windows.Forms.Panel pnlSpacer;
+        private DBLayoutPanel tblpGenEditPanel;
+        private System.Windows.Forms.Panel pnlButtons;
+        private Infragistics.Win.Misc.UltraButton ubtnApplyAndAdd;
+        public Infragistics.Win.Misc.UltraButton ubtnApply;
+        private System.Windows.Forms.Label lblBlank2;
+        private System.Windows.Forms.Label lblBlank1;
+        private System.Windows.Forms.Label label1;
+        private System.Windows.Forms.Label label2;
+        public System.Windows.Forms.BindingSource bsGenEdit;
+        public Infragistics.Win.Misc.UltraButton ubtnCancel;
+        private PtDocument m_PtDocument;
+        private DGenEditForm m_Parentdgf;
+        private PatientRegDocumentManager m_DocManager;
+        private System.Data.DataTable m_dtFormDef;
+        private System.Data.DataTable m_dtFormData;
+        private DMsgBox dmb;
+        private DGenEdit.FormEditModes m_enmFormEditMode;
+        private System.Windows.Forms.UserControl m_LayoutControl;
+        private System.ComponentModel.CancelEventHandler m_CancelEventHandler;
+    }
+}
