@@ -1,10 +1,8 @@
 using System.Windows.Forms;
-using Infragistics.Win.UltraWinGrid;
-using iCare;
 
 namespace GalvoZa.PatientReg
 {
-    public class AggWindowDisplayTypes
+    public class ObviviaWindowDisplayTypes
     {
         /// <summary>
         /// Members take implicit values from zero in listed order, so inserting one shifts the

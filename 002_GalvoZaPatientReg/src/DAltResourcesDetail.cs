@@ -2,8 +2,6 @@ using System;
 using System.Data;
 using System.Windows.Forms;
 using System.Drawing;
-using GalvoZa.ClinicalInformationSystem;
-using GalvoZa.Util;
 
 namespace GalvoZa.PatientReg
 {

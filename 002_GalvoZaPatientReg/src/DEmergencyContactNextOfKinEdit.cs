@@ -5,7 +5,6 @@ using System.Data;
 using System.Windows.Forms;
 using System.ComponentModel;
 using Infragistics.Win.UltraWinEditors;
-using BMXNet;
  
 
 namespace GalvoZa.PatientReg

@@ -1,5 +1,4 @@
 using System;
-using OBVIVIAControls;
 using System.Windows.Forms;
 using Infragistics.Win.UltraWinTabControl;
 using Infragistics.Win.UltraWinTabbedMdi;
@@ -8,7 +7,6 @@ using System.ComponentModel;
 using Infragistics.Win.Misc;
 using Infragistics.Win;
 using Infragistics.Win.UltraWinGrid;
-using DGlobalCounters;
 
 namespace GalvoZa.PatientReg
 {

@@ -141,7 +141,7 @@ namespace GalvoZa.PatientReg
             this.scGenEdit = new System.Windows.Forms.SplitContainer();
             this.ugbEdit = new Infragistics.Win.Misc.UltraGroupBox();
             this.pnlSpacer = new System.Windows.Forms.Panel();
-            this.tblpGenEditPanel = new global::DBLayoutPanel(this.components);
+            this.tblpGenEditPanel = new DBLayoutPanel(this.components);
             this.lblBlank2 = new System.Windows.Forms.Label();
             this.lblBlank1 = new System.Windows.Forms.Label();
             this.label1 = new System.Windows.Forms.Label();

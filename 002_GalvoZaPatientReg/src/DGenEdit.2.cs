@@ -15,10 +15,8 @@ using Infragistics.Win.UltraWinExplorerBar;
 using Infragistics.Win.UltraWinDataSource;
 using Infragistics.Win.UltraWinTabbedMdi;
 using Infragistics.Win.UltraWinStatusBar;
-using GalvoZa.ClinicalMaintenance;
 
 using GalvoZa.PatientReg;
-using iCare;
 using TelleRix;
 using Infragistics.Shared;
 
@@ -79,7 +77,7 @@ namespace GalvoZa.PatientReg
                 ugdGenEdit.Rows.Band.Columns[iCareUtilities.RowToValStr((DataRow)ll.Tag, "CODE")].ValueList = udd; 
                 
                 // DropDownValidate makes the grid reject cell text that is not in the list.
-                ugdGenEdit.Rows.Band.Columns[iCareUtilities.RowToValStr((DataRow)ll.Tag, "CODE")].Style = ColumnStyle.DropDownValidate;
+                ugdGenEdit.Rows.Band.Columns[iCareUtilities.RowToValStr((DataRow)ll.Tag, "CODE")].Style = Infragistics.Win.UltraWinGrid.ColumnStyle.DropDownValidate;
             }
 
             ll.Value_Edited += new LabelLookupValueEditedEventHandler(OnLabelLookup_Value_Edited);
@@ -160,7 +158,7 @@ namespace GalvoZa.PatientReg
 
                 ugdGenEdit.Rows.Band.Columns[iCareUtilities.RowToValStr((DataRow)ll.Tag, "CODE")].ValueList = udd;
 
-                ugdGenEdit.Rows.Band.Columns[iCareUtilities.RowToValStr((DataRow)ll.Tag, "CODE")].Style = ColumnStyle.DropDownValidate;
+                ugdGenEdit.Rows.Band.Columns[iCareUtilities.RowToValStr((DataRow)ll.Tag, "CODE")].Style = Infragistics.Win.UltraWinGrid.ColumnStyle.DropDownValidate;
             }
 
             ll.Value_Edited += new LabelLookupValueEditedEventHandler(OnLabelLookup_Value_Edited);
@@ -286,7 +284,7 @@ namespace GalvoZa.PatientReg
                             ValueList vlDropDownList = new ValueList();
                             uCol.ValueList = vlDropDownList;
                             // DropDownValidate rejects values not in the column's list.
-                            uCol.Style = ColumnStyle.DropDownValidate;
+                            uCol.Style = Infragistics.Win.UltraWinGrid.ColumnStyle.DropDownValidate;
 
                             uteControl.EditorButtonClick += new EditorButtonEventHandler(uteControl_EditorButtonClick);    
                         }
@@ -426,7 +424,7 @@ namespace GalvoZa.PatientReg
                             uCol.EditorControl = uteControl;
                             ValueList vlDropDownList = new ValueList();
                             uCol.ValueList = vlDropDownList;
-                            uCol.Style = ColumnStyle.DropDownValidate;
+                            uCol.Style = Infragistics.Win.UltraWinGrid.ColumnStyle.DropDownValidate;
 
                             uteControl.EditorButtonClick += new EditorButtonEventHandler(uteControl_EditorButtonClick);
                         }

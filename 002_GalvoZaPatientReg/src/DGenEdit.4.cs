@@ -12,9 +12,6 @@ using Infragistics.Win.UltraWinEditors;
 using Infragistics.Win.UltraWinExplorerBar;
 
 using TelleRix;
-using ultraGridToolBar;
-using GalvoZa.App;
-using GalvoZa.States;
 
 namespace GalvoZa.PatientReg
 {

@@ -5,7 +5,6 @@ using System.Windows.Forms;
 using Infragistics.Win;
 using Infragistics.Win.UltraWinGrid;
 using Infragistics.Win.UltraWinToolbars;
-using iCare;
 using GalvoZa;
 using GalvoZa.PatientReg;
 using TelleRix;
@@ -66,7 +65,7 @@ namespace GalvoZa.PatientReg
                                 uddChoiceList.ValueMember = "CHOICE_CODE";
                                 uddChoiceList.DisplayMember = "CHOICE_TEXT";
                                 ugdGenEdit.Rows.Band.Columns[strCode].ValueList = uddChoiceList;
-                                ugdGenEdit.Rows.Band.Columns[strCode].Style = ColumnStyle.DropDownList;
+                                ugdGenEdit.Rows.Band.Columns[strCode].Style = Infragistics.Win.UltraWinGrid.ColumnStyle.DropDownList;
                                 if (FormDataTable != null)
                                 {
                                     DataTable dtDataTable = FormDataTable;
@@ -143,7 +142,7 @@ namespace GalvoZa.PatientReg
                                     uddVFILE.ValueMember = "IEN";
                                     uddVFILE.DisplayMember = "Column1";
                                     ugdGenEdit.Rows.Band.Columns[strCode].ValueList = uddVFILE;
-                                    ugdGenEdit.Rows.Band.Columns[strCode].Style = ColumnStyle.DropDownList;
+                                    ugdGenEdit.Rows.Band.Columns[strCode].Style = Infragistics.Win.UltraWinGrid.ColumnStyle.DropDownList;
 
                                     if (FormDataTable != null)
                                     {
@@ -221,7 +220,7 @@ namespace GalvoZa.PatientReg
                                 }
                                 break;
                             case "K":
-                                ugc.Style = ColumnStyle.CheckBox;
+                                ugc.Style = Infragistics.Win.UltraWinGrid.ColumnStyle.CheckBox;
                                 // Unlike the other cases, check boxes read the FormData table
                                 // straight from m_dsGenEdit instead of FormDataTable.
                                 if (m_dsGenEdit.Tables.Contains("FormData"))
@@ -357,19 +356,19 @@ namespace GalvoZa.PatientReg
                             }
                         }
                         mieColUpdate.UltraGrid.Rows.Band.Columns[strCode].ValueList = vlChoice;
-                        mieColUpdate.UltraGrid.Rows.Band.Columns[strCode].Style = ColumnStyle.DropDownList;
+                        mieColUpdate.UltraGrid.Rows.Band.Columns[strCode].Style = Infragistics.Win.UltraWinGrid.ColumnStyle.DropDownList;
                         break;
                     case "D":
                         DataTable dtData;
                         if (iCareUtilities.RowToValStr(dr, "CODE").Contains("DATETIME"))
                         {
                             ugc.Format = iCareUtilities.DateTimeDispFormat(); 
-                            ugc.Style = ColumnStyle.DateTime;                           
+                            ugc.Style = Infragistics.Win.UltraWinGrid.ColumnStyle.DateTime;                           
                         }
                         else
                         {
                             ugc.Format = iCareUtilities.DateDispFormat(); 
-                            ugc.Style = ColumnStyle.Date;                            
+                            ugc.Style = Infragistics.Win.UltraWinGrid.ColumnStyle.Date;                            
                         }
                         break;
                     case "T":
@@ -409,7 +408,7 @@ namespace GalvoZa.PatientReg
 
                             }
                             mieColUpdate.UltraGrid.Rows.Band.Columns[strCode].ValueList = vlVFILE;
-                            mieColUpdate.UltraGrid.Rows.Band.Columns[strCode].Style = ColumnStyle.DropDownList;
+                            mieColUpdate.UltraGrid.Rows.Band.Columns[strCode].Style = Infragistics.Win.UltraWinGrid.ColumnStyle.DropDownList;
                             // VERIFIY / CORRECT LABEL LOOKUPS
                             if (mieColUpdate.DataSource.GetType() == typeof(DataView))
                                 dtData = ((DataView)mieColUpdate.DataSource).Table;
@@ -483,7 +482,7 @@ namespace GalvoZa.PatientReg
                         }
                         break;
                     case "K":
-                        ugc.Style = ColumnStyle.CheckBox;
+                        ugc.Style = Infragistics.Win.UltraWinGrid.ColumnStyle.CheckBox;
                         break;
                     default:
                         break;

@@ -684,11 +684,11 @@ namespace GalvoZa.PatientReg
         {
             add
             {
-                f += value;
+                m_CancelEventHandler += value;
             }
             remove
             {
-                f -= value;
+                m_CancelEventHandler -= value;
             }
         }
         /// <summary>

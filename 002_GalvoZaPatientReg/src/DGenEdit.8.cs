@@ -38,8 +38,8 @@ namespace GalvoZa.PatientReg
         protected virtual void OnBeforeSaveClick(System.ComponentModel.CancelEventArgs e)
         {
             // The handler is invoked only when one is assigned.
-            if (null != this.f)
-                f(this, e);
+            if (null != this.m_CancelEventHandler)
+                m_CancelEventHandler(this, e);
         }
         #endregion
         #region FormEventHandlers
@@ -766,6 +766,9 @@ namespace GalvoZa.PatientReg
         }
         #endregion
     }
+}
+namespace TelleRix
+{
     /// <summary>
     /// Holds the names of the remote calls used to load the field definitions, load, save and
     /// delete the edited data, together with a filter and the form type. Every value starts as an

@@ -10,7 +10,6 @@ using System.Windows.Forms;
 using System.Resources;
 using System.Data.SqlClient;
 using System.Data.SqlTypes;
-using RichTextBoxPrintCtrl;
 using TelleRix;
 using Infragistics.Win.UltraWinToolbars;
 using Infragistics.Win.Misc;

@@ -279,6 +279,21 @@ namespace GalvoZa.PatientReg
             e.DisplayPromptMsg = false;
         }
 
+        private void initGrid()
+        {
+            // The editors' own Add and Delete would act on the grids a second time.
+            this.mAliases.UltraToolBarManager.ToolClick -= new ToolClickEventHandler( this.mAliases.utbmMain_ToolClick );
+            this.mAliases.UltraToolBarManager.ToolClick += new ToolClickEventHandler( this.mAliases_ToolClick );
+            this.mAliases.UltraGrid.KeyPress += new KeyPressEventHandler( this.mAliases_KeyPress );
+            this.mAliases.UltraGrid.BeforeRowsDeleted += new BeforeRowsDeletedEventHandler( this.UltraGrid_BeforeRowsDeleted );
+            this.mAliases.UltraGrid.ClickCell += new ClickCellEventHandler( this.UltraGrid_ClickCell );
+            this.mLegalNames.UltraToolBarManager.ToolClick -= new ToolClickEventHandler( this.mLegalNames.utbmMain_ToolClick );
+            this.mLegalNames.UltraToolBarManager.ToolClick += new ToolClickEventHandler( this.mLegalNames_ToolClick );
+            this.mLegalNames.UltraGrid.KeyPress += new KeyPressEventHandler( this.UltraGrid_KeyPress );
+            this.mLegalNames.UltraGrid.BeforeRowsDeleted += new BeforeRowsDeletedEventHandler( this.UltraGrid_BeforeRowsDeleted );
+            this.mLegalNames.UltraGrid.ClickCell += new ClickCellEventHandler( this.UltraGrid_ClickCell );
+        }
+
         private void loadData()
         {
             try

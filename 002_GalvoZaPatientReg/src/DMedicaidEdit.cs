@@ -17,6 +17,17 @@ namespace GalvoZa.PatientReg
         public string DFN { get { return m_DFN; } set { m_DFN = value; } }
         public string RIEN { get { return m_RIEN; } set { m_RIEN = value; } }
 
+        public DMedicaidEdit(string strDFN, string strRIEN)
+        {
+            InitializeComponent();
+            DFN = strDFN;
+            RIEN = strRIEN;
+            // The editor's own Add and Delete would act on the grid a second time.
+            MDELIG.UltraToolBarManager.ToolClick -= new Infragistics.Win.UltraWinToolbars.ToolClickEventHandler(MDELIG.utbmMain_ToolClick);
+            MDELIG.UltraToolBarManager.ToolClick += new Infragistics.Win.UltraWinToolbars.ToolClickEventHandler(utbmMDELIG_ToolClick);
+            MDELIG.UltraGrid.DoubleClickRow += new DoubleClickRowEventHandler(ugd_DoubleClickRow);
+        }
+
         /// <summary>
         /// Opens a modal dialog for a new eligibility period. On OK, copies the entered values into
         /// a new row of the grid's table and runs field triggers on the parent form. Returns null

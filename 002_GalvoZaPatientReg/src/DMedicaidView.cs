@@ -120,7 +120,7 @@ namespace GalvoZa.PatientReg
                         for (int i = 0; i < formDataTable.Rows.Count; )
                         {
                             System.Data.DataRow drTmp = formDataTable.Rows[i];
-                            strRIEN = TelleRix.iCareUtilities.RowToValStr(drTmp, "RIEN");
+                            strRIEN = iCareUtilities.RowToValStr(drTmp, "RIEN");
                             if (strRIEN != UniqueIdentifier)
                                 formDataTable.Rows.Remove(drTmp);
                             else
@@ -251,9 +251,9 @@ namespace GalvoZa.PatientReg
                 else
                 {
                     System.Data.DataRow dr = temp2.Rows[0];
-                    this.lblSubscriberData.Text = TelleRix.iCareUtilities.RowToValStr(dr, "AGGMDNME");
-                    this.lblPolicyNumberData.Text = TelleRix.iCareUtilities.RowToValStr(dr, "AGGMDNUM");
-                    String strPlan = TelleRix.iCareUtilities.RowToValStr(dr, "AGGMDPLN");
+                    this.lblSubscriberData.Text = iCareUtilities.RowToValStr(dr, "AGGMDNME");
+                    this.lblPolicyNumberData.Text = iCareUtilities.RowToValStr(dr, "AGGMDNUM");
+                    String strPlan = iCareUtilities.RowToValStr(dr, "AGGMDPLN");
                     String tempPlan = GetNumberFromStr(strPlan);
                     // The numeric code is stripped by length from the untrimmed value, which
                     // assumes the digits lead the string.
@@ -264,7 +264,7 @@ namespace GalvoZa.PatientReg
                     string stateNum = GetNumberFromStr(strState);
                     string stateName = strState.Substring(0 + stateNum.Length);
                     this.lblStateData.Text = stateName;
-                    this.lblStatus.Text = TelleRix.iCareUtilities.RowToValStr(dr, "AGGMDSTS");
+                    this.lblStatus.Text = iCareUtilities.RowToValStr(dr, "AGGMDSTS");
                     String strCoverage = "";
                     strCoverage = iCareUtilities.RowToValStr(dr, "AGGMDINS");
                     string coverageNum = GetNumberFromStr(strCoverage);

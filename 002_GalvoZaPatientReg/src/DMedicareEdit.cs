@@ -19,6 +19,16 @@ namespace GalvoZa.PatientReg
             set { m_DFN = value; }
         }
 
+        public DMedicareEdit(string strDFN)
+        {
+            InitializeComponent();
+            DFN = strDFN;
+            // The editor's own Add and Delete would act on the grid a second time.
+            MCELIG.UltraToolBarManager.ToolClick -= new Infragistics.Win.UltraWinToolbars.ToolClickEventHandler(MCELIG.utbmMain_ToolClick);
+            MCELIG.UltraToolBarManager.ToolClick += new Infragistics.Win.UltraWinToolbars.ToolClickEventHandler(utbmMCELIG_ToolClick);
+            MCELIG.UltraGrid.DoubleClickRow += new Infragistics.Win.UltraWinGrid.DoubleClickRowEventHandler(ugd_DoubleClickRow);
+        }
+
         /// <summary>
         /// Toolbar handler for the eligibility editor. It finds the editor through the toolbar
         /// manager's DockWithinContainer, so it only works when that container is a

@@ -4,10 +4,6 @@ namespace GalvoZa.PatientReg
     using Infragistics.Win.Misc;
     using Infragistics.Win;
     using Infragistics.Win.UltraWinGrid;
-    using DataQWin;
-    using DataQWin.TableLookup;
-    using GlobalsNameSpace;
-    using GalvoZa.AVRWin;
     using Infragistics.Win.UltraWinEditors;
     using Infragistics.Win.EmbeddableEditors;
 

@@ -74,6 +74,19 @@ namespace GalvoZa.PatientReg
             initGrid();
         }
 
+        private void initGrid()
+        {
+            // The editors' own Add and Delete would act on the grids a second time.
+            OTHLNG.UltraToolBarManager.ToolClick -= new ToolClickEventHandler(OTHLNG.utbmMain_ToolClick);
+            OTHLNG.UltraToolBarManager.ToolClick += new ToolClickEventHandler(OTHLNG_ToolClick);
+            OTHLNG.UltraGrid.ClickCell += new ClickCellEventHandler(UltraGrid_ClickCell);
+            OTHLNG.UltraGrid.CellChange += new CellEventHandler(UltraGrid_CellChange);
+            AGGWEBF.UltraToolBarManager.ToolClick -= new ToolClickEventHandler(AGGWEBF.utbmMain_ToolClick);
+            AGGWEBF.UltraToolBarManager.ToolClick += new ToolClickEventHandler(AGGWEBF_ToolClick);
+            AGGWEBF.UltraGrid.ClickCell += new ClickCellEventHandler(UltraGrid_ClickCell);
+            AGGLGEPF.BindingContextChanged += new EventHandler(AGGLGEPF_BindingContextChanged);
+        }
+
         /// <summary>
         /// Clears the active state from every row so that no row appears selected. Any exception
         /// from the grid is swallowed, so this can be called before the grid has rows or data.

@@ -5,7 +5,6 @@ using Infragistics.Win.UltraWinGrid;
 using Infragistics.Win.Misc;
 using Infragistics.Win;
 
-using GalvoZa.ControlLibrary;
 
 namespace GalvoZa.PatientReg
 {

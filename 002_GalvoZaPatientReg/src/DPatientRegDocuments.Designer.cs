@@ -10,7 +10,6 @@ using Infragistics.Win.UltraWinEditors;
 using Infragistics.Win.Misc;
 using Infragistics.Win.UltraWinToolbars;
 using GalvoZa.PatientReg;
-using BMXNet;
 
 namespace GalvoZa.PatientReg
 {

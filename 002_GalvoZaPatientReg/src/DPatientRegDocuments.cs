@@ -5,7 +5,6 @@ using Infragistics.Win;
 using Infragistics.Win.UltraWinEditors;
 using Infragistics.Win.UltraWinToolbars;
 using GalvoZa.PatientReg;
-using BMXNet;
 using System.Data.SqlClient;
 
 

@@ -1,5 +1,3 @@
-using GalvoZa.Classes;
-
 namespace GalvoZa.PatientReg {
 	public partial class DPatientRegDocumentsEdit {
 		private System.ComponentModel.IContainer components = null;
@@ -41,8 +39,8 @@ namespace GalvoZa.PatientReg {
 			this.btnAGGPTRLSToday = new Infragistics.Win.Misc.UltraButton();
 			this.AGGPTRLS = new Infragistics.Win.UltraWinEditors.UltraDateTimeEditor();
 			this.label2 = new System.Windows.Forms.Label();
-			this.AGGPTACK = new GalvoZa.Classes.CheckBoxYN();
-			this.AGGPTNPP = new GalvoZa.Classes.CheckBoxYN();
+			this.AGGPTACK = new CheckBoxYN();
+			this.AGGPTNPP = new CheckBoxYN();
 			this.label1 = new System.Windows.Forms.Label();
 			this.lblAGGPTNPP = new System.Windows.Forms.Label();
 			this.AGGPTRSI = new System.Windows.Forms.ComboBox();

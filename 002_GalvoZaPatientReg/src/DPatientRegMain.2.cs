@@ -10,32 +10,6 @@ using Infragistics.Win.UltraWinExplorerBar;
 using Infragistics.Win.UltraWinTabbedMdi;
 using Infragistics.Win.UltraWinToolbars;
 using Infragistics.Win.FormattedLinkLabel;
-using GRecipsAdd;
-using BMXNet;
-
-using RPMS;
-using RPMS.ADMVisit;
-using RPMS.Application;
-using RPMS.AppSecurity;
-using RPMS.BGenericReport;
-using RPMS.BGenericSelectGUI;
-using RPMS.ClinicalReminders;
-using RPMS.EFile;
-using RPMS.Encounter;
-using RPMS.FunctionLogger;
-using RPMS.Order;
-using RPMS.Patient.Reports;
-using RPMS.ProviderCPRS;
-using RPMS.RequestReferral;
-using RPMS.SDAM;
-using RPMS.SSignon;
-using RPMS.TimesheetTracker;
-using RPMS.Triage;
-using RPMS.UserPref;
-using RPMS.UWorld;
-using RPMS.UWorld.BP;
-using RPMS.VA.Patch;
-using RPMS.Workflows.Labs;
 
 
 #endregion Namespaces //#########################################################################
@@ -48,15 +22,6 @@ namespace GalvoZa.PatientReg {
   /// </exclude>
   public partial class DPatientRegMain : Form {
 
-
-
-    #region Private Variables ////////////////////////////////////////////////////////////////////////////
-
-    private String mPatientLookupPrompt          = "Enter Patient Name/HRN/SSN/DOB:";
-    private Constants.ToolbarAttributes mToolbarAttributes;
-
-    #endregion Private Members ///////////////////////////////////////////////////////////////////////////
-
     #region Public Properties Members ////////////////////////////////////////////////////////////////////
 
 
@@ -65,55 +30,6 @@ namespace GalvoZa.PatientReg {
 
     #region Initialization ///////////////////////////////////////////////////////////////////////////////
 
-
-    #region Constructors
-    // ==========================================================================
-    /// <summary>
-    /// Constructor
-    /// </summary>
-    public DPatientRegMain () {
-      // The designer sets `DisplayText` to empty, and `DocManager` and `ParentErrorProvider` to
-      // null, on `patientLookup1`. This call must therefore run before the lookup wiring below, or
-      // that wiring would be overwritten.
-      InitializeComponent ();
-
-
-      // Searches every toolbar for a tool whose key matches `TXTPATIENTSEARCH` regardless of case.
-      // The tool must also be a `ControlContainerTool` that hosts a plain `TextBox`. Only the
-      // first match is used.
-      TextBox vTextBoxPatientSearch = null;
-      bool blnFound = false;
-      IEnumerator vEnumerator = this.utbmDiCareMain.Toolbars.GetEnumerator();
-
-      vEnumerator = this.utbmDiCareMain.Toolbars.GetEnumerator();
-      // `blnFound` ends the outer toolbar loop once a match is taken; the `break` below ends only
-      // the inner loop over tools.
-      while ((vEnumerator.MoveNext()) && (blnFound == false)) {
-        UltraToolbar vTempToolbar = (UltraToolbar) vEnumerator.Current;
-        
-        foreach (ToolBase vToolBase in vTempToolbar.Tools) {
-          ControlContainerTool vContainerTool = vToolBase as ControlContainerTool;
-          // Both the cast and the control type are checked before the hosted control is touched. A
-          // tool with the right key but a different tool class or hosted control is passed over.
-          if ((vToolBase.Key.ToUpper() == "TXTPATIENTSEARCH") && (vContainerTool != null) && (vContainerTool.Control is TextBox)) {
-            vTextBoxPatientSearch = (TextBox) vContainerTool.Control;
-            vTextBoxPatientSearch.AccessibleName    = "txtPatientSearch";
-            blnFound = true;
-            break;
-          }
-        }
-      }
-
-      // This runs after `InitializeComponent`, so these values replace the designer defaults. The
-      // prompt is trimmed before it is shown.
-      this.patientLookup1.DisplayText                 = this.mPatientLookupPrompt.Trim ();
-      // Gives the lookup the tabbed MDI manager, presumably the owner of the forms it opens.
-      this.patientLookup1.DocManager                  = this.ultraMDIDiCareMain;
-      this.patientLookup1.ParentErrorProvider         = this.ultraErrorProvider;
-
-    }
-
-    #endregion Constructors
 
     #region Windows Form Designer generated code
 
@@ -1195,156 +1111,7 @@ namespace GalvoZa.PatientReg {
     #endregion Initialization //####################################################################
 
     #region Events Handler ///////////////////////////////////////////////////////////////////////////////
-
-
-    #region Events (Form)
-
-    #region Closing/Closed Events
-
-    #endregion Closing/Closed Events
-
-    #region FormLoad Events
-    // ==========================================================================
-    /// <summary>
-    /// Form Load Event.  Assign the Listen Active Object Monitor Event.  Assign the Responding Events.  Load MDI Form.
-    /// </summary>
-    private void DiCareMain_Load (object sender, EventArgs e) {
-
-      #region Declarations
-
-      ControlContainerTool vControlContainerTool;
-
-      #endregion Declarations
-
-
-      // The shared lookup needs its parent control and associated text control set before
-      // `SetupLookup` runs. `SetupLookup` is therefore called last.
-      PatLookup.TheInstance.ParentObject = this.patientLookup1;
-      // This loops over root tools, not toolbar instances. Either key, compared without case,
-      // qualifies.
-      foreach (ToolBase vToolBase in this.utbmDiCareMain.Tools) {
-        vControlContainerTool = vToolBase as ControlContainerTool;
-        if ((vControlContainerTool != null) && ((vToolBase.Key.ToUpper() == "TXTPATIENTSEARCH") || (vToolBase.Key.ToUpper() == "TXTPATIENTLOOKUP"))) {
-          PatLookup.TheInstance.TBAssociatedControl = (Control) vControlContainerTool.Control;
-          // `continue` does not stop the loop. If several tools match, the last one found is the
-          // one kept.
-          continue;
-        }
-      }
-      PatLookup.TheInstance.SetupLookup ();
-
-    }
-    #endregion FormLoad Events
-
-    #region Key Press/Key Down/Key Up Events
-
-    private void DPatientRegMain_KeyDown (object sender, KeyEventArgs e) {
-    }
-
-    private void DPatientRegMain_KeyUp (object sender, KeyEventArgs e) {
-
-      MessageBox.Show ("DPatient : DiCareMain_KeyUp ()");
-
-    }
-
-    private void DPatientRegMain_PreviewKeyDown (object sender, PreviewKeyDownEventArgs e) {
-    }
-
-    #endregion Key Press/Key Down/Key Up Events
-
-    #region Help Events
-
-
-    #endregion Help Events
-
-    #endregion Events (Form)///////////////////////////////////////////////////////////////////////////
-
-    #region Events (Ultra Tab Manager) //////////////////////////////////////////////////////////////////
-
-    #region Tabbed MDI Tab Events
-
-    private void ultraMDIDiCareMain_TabDisplayed (object sender, MdiTabEventArgs e) {
-    }
-
-    private void ultraMDIDiCareMain_TabSelected (object sender, MdiTabEventArgs e) {
-    }
-
-    #endregion Tabbed MDI Tab Events
-
-    #endregion Events (Ultra Tab Manager)  ////////////////////////////////////////////////////////
-
-    #region Events (Controls \ Buttons) ////////////////////////////////////////////////////////////////////
-
-    private void ultraGroupBox3_Click (object sender, EventArgs e) {
-
-    }
-
-    #endregion Events (Controls \ Buttons) /////////////////////////////////////////////////////////////////
-
     #region Events (Toolbar Manager) ////////////////////////////////////////////////////////////////////
-
-
-    #region Group
-
-    private void ultraExplorerBar1_GroupClick (object sender, GroupClickEventArgs e) {
-
-      #region Declarations
-
-      UltraTabbedMdiManager vMdiManager    = null;
-
-      #endregion Declarations
-
-      Trace.WriteLine (e.Group.Key);
-      // Both checks guard the dereference of `SelectedTab`. With no tabs, or none selected,
-      // nothing is read.
-      if ((this.ultraMDIDiCareMain.Tabs.Count > 0) && (this.ultraMDIDiCareMain.SelectedTab != null)) {
-        vMdiManager  = (UltraTabbedMdiManager) this.ultraMDIDiCareMain.SelectedTab.MdiChildFrom.MdiParent.Tag;
-      }
-
-    }
-    #endregion Group
-
-    #region Item
-
-    private void ultraExplorerBar1_ItemClick (object sender, ItemClickEventArgs e) {
-
-      #region Declarations
-
-      TabGroupSettings    vTabGroupSettings    = null;
-      UltraExplorerBarItem     vItem                = null;
-      String              vItemVariable        = "";
-
-      #endregion Declarations
-
-      // The item's `Value` picks the form to open, as a string of type name and flag.
-      vItem = e.Item;
-      if (vItem.Value != null) {
-        // Only a string `Value` is used as given. Any other type falls back to the new-patient
-        // form, as does a null `Value`.
-        if (vItem.Value.GetType().FullName == "System.String") {
-          vItemVariable = (System.String) vItem.Value;
-        }
-        else {
-          vItemVariable = "RPMS.EFile.DPatientNew,true";
-        }
-      }
-      else {
-        // This is the same string as the non-string case: `RPMS.EFile.DPatientNew,true`.
-        vItemVariable = "RPMS.EFile.DPatientNew" + ",true";
-      }
-
-      // Passes the MDI manager's tab group settings so the opened form follows this window's tab
-      // rules.
-      vTabGroupSettings  = this.ultraMDIDiCareMain.TabGroupSettings;
-
-
-      ExplorerBarUtility.BarItemClicked(vItemVariable, vItem, vTabGroupSettings);
-    }
-
-    private void ultraExplorerBar1_ItemRemoved(object sender, ItemRemovedEventArgs e) {
-    }
-
-    #endregion Item
 
 
     #region Control Container Tools
@@ -1380,21 +1147,6 @@ namespace GalvoZa.PatientReg {
     }
 
     #endregion
-
-    #region Patient Search 'Go' Button
-
-    private void patientLookup1_KeyDown (object sender, KeyEventArgs e) {
-    }
-
-    #endregion Patient Search 'Go' Button
-
-
-    #region New Panel
-
-    private void utbmDiCareMain_ToolClick (object sender, Infragistics.Win.UltraWinToolbars.ToolClickEventArgs e) {
-       
-    }
-    #endregion New Panel
 
     #endregion Control Container Tools
 

@@ -25,11 +25,10 @@ namespace GalvoZa.PatientReg
 	/// </summary>
 	public partial class DPatientRegMain : System.Windows.Forms.Form
 	{
-		private System.ComponentModel.IContainer components = null;
 		#region Private variables needed to track over all form status
 		private DataSet m_dsPatRegMain = new DataSet();
 		private DateTime m_DTLastRefresh = DateTime.MinValue;
-		private DReportGenCancel m_ReportGenCancel = null;
+		private DReportMsgCancel m_ReportGenCancel = null;
 		private DataTable m_dtReportOutput = null;
 		private DReportMsgCancel m_drmc = null;
 		private int intMaxOpenPatients = 7; // Hard-coded
@@ -98,7 +97,7 @@ namespace GalvoZa.PatientReg
 			set { this.m_DTLastRefresh = value; }
 		}
 
-		private DReportGenCancel ReportGenCancelForm
+		private DReportMsgCancel ReportGenCancelForm
 		{
 			get { return this.m_ReportGenCancel; }
 			set { this.m_ReportGenCancel = value; }

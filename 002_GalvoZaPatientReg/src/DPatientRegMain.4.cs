@@ -3,7 +3,6 @@ using System.Data;
 using System.Drawing;
 using System.IO.IsolatedStorage;
 using System.Windows.Forms;
-using GalvoZa.UI.Generic.Controls;
 using Infragistics.Win.UltraWinToolbars;
 using Infragistics.Win.DataSource;
 using System.Deployment.Application;
@@ -15,8 +14,6 @@ using Infragistics.Win.UltraWinTabControl;
 using Infragistics.Win.UltraWinStatusBar;
 using Infragistics.Win.UltraWinExplorerBar;
 
-using GalvoZa.Framework;
-using GalvoZa.Framework.Controls;
 using GalvoZa.PatientReg;
 
 namespace GalvoZa.PatientReg
@@ -41,10 +38,10 @@ namespace GalvoZa.PatientReg
                 if (tblVersionInfo.Rows.Count == 1)
                 {
                     row = tblVersionInfo.Rows[0];
-                    strRPMSVersion = GalvoZa.Framework.iCareUtilities.RowToValStr(row, "MAJ_VER");
-                    strGUITest = GalvoZa.Framework.iCareUtilities.RowToValStr(row, "GUI_TEST_VERSION");
-                    strRPMSTest = GalvoZa.Framework.iCareUtilities.RowToValStr(row, "RPMS_TEST_VERSION");
-                    strPatchLast = GalvoZa.Framework.iCareUtilities.RowToValStr(row, "PATCH_LAST");
+                    strRPMSVersion = iCareUtilities.RowToValStr(row, "MAJ_VER");
+                    strGUITest = iCareUtilities.RowToValStr(row, "GUI_TEST_VERSION");
+                    strRPMSTest = iCareUtilities.RowToValStr(row, "RPMS_TEST_VERSION");
+                    strPatchLast = iCareUtilities.RowToValStr(row, "PATCH_LAST");
                     // The patch value read above is always cleared here, so the patch text is
                     // never added to the About message.
                     strPatchLast = "";
@@ -77,8 +74,8 @@ namespace GalvoZa.PatientReg
                 if (tblVersionInfo.Rows.Count == 1)
                 {
                     row = tblVersionInfo.Rows[0];
-                    strPRMajVer = GalvoZa.Framework.iCareUtilities.RowToValStr(row, "MAJ_VER");
-                    strPRPatchLast = GalvoZa.Framework.iCareUtilities.RowToValStr(row, "PATCH_LAST");
+                    strPRMajVer = iCareUtilities.RowToValStr(row, "MAJ_VER");
+                    strPRPatchLast = iCareUtilities.RowToValStr(row, "PATCH_LAST");
                 }
                 else
                 {

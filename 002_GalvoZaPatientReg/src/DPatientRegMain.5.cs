@@ -9,7 +9,6 @@ using System.Windows.Forms;
 
 using System.Runtime.InteropServices;
 
-using NS_ExternalRPCs;
 
 using Infragistics.Win;
 using Infragistics.Win.UltraWinToolbars;

@@ -1,12 +1,10 @@
 using System;
 using System.Windows.Forms;
-using obvivia_TelleRix;
 using Infragistics.Win.UltraWinTabbedMdi;
 using Infragistics.Win.UltraWinExplorerBar;
 using Infragistics.Win.UltraWinStatusBar;
 using Infragistics.Win.Misc;
 using Infragistics.Win.UltraWinToolbars;
-using BMXNetLib;
 
 namespace GalvoZa.PatientReg
 {

@@ -2,7 +2,6 @@ using System.ComponentModel;
 using System.Security.Cryptography;
 using System.Windows.Forms;
 
-using BMXNet;
 
 namespace GalvoZa.PatientReg
 {

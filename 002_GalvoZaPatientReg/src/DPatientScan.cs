@@ -15,7 +15,7 @@ namespace GalvoZa.PatientReg
     /// means open those patients; OK with an empty DFNs (from the add button) means register a new
     /// patient.
     /// </summary>
-    public class DPatientScan : System.Windows.Forms.Form
+    public class DSelectPatient : System.Windows.Forms.Form
     {
         private Infragistics.Win.UltraWinGrid.UltraGrid ugdSelectPatients;
         private Infragistics.Win.Misc.UltraButton ubtnCancel;
@@ -50,7 +50,7 @@ namespace GalvoZa.PatientReg
         /// Runs the search at once, so the grid is already filled when the dialog is shown.
         /// Update() paints the form before the blocking server call.
         /// </summary>
-        public DPatientScan(string sSearchText)
+        public DSelectPatient(string sSearchText)
             : base()
         {
             InitializeComponent();
@@ -58,7 +58,7 @@ namespace GalvoZa.PatientReg
             InitializeForm(sSearchText);
             this.NumOfPatsWarnLvl = 0;
         }
-        public DPatientScan()
+        public DSelectPatient()
             : base()
         {
             InitializeComponent();
@@ -68,7 +68,7 @@ namespace GalvoZa.PatientReg
         /// <summary>
         /// A warning level of zero or less turns off the confirmation for opening many patients.
         /// </summary>
-        public DPatientScan(string sSearchText, int iNumOfPatsWarnLvl)
+        public DSelectPatient(string sSearchText, int iNumOfPatsWarnLvl)
             : base()
         {
             InitializeComponent();
@@ -76,7 +76,7 @@ namespace GalvoZa.PatientReg
             InitializeForm(sSearchText);
             this.NumOfPatsWarnLvl = iNumOfPatsWarnLvl;
         }
-        public DPatientScan(int iNumOfPatsWarnLvl)
+        public DSelectPatient(int iNumOfPatsWarnLvl)
             : base()
         {
             InitializeComponent();
@@ -87,7 +87,7 @@ namespace GalvoZa.PatientReg
         /// In single-select mode at most one DFN is returned. Otherwise rows can be multi-selected
         /// by dragging.
         /// </summary>
-        public DPatientScan(bool bSingleSelect)
+        public DSelectPatient(bool bSingleSelect)
             : base()
         {
             InitializeComponent();
@@ -123,7 +123,7 @@ namespace GalvoZa.PatientReg
             Infragistics.Win.Appearance appearance11 = new Infragistics.Win.Appearance();
             Infragistics.Win.Appearance appearance12 = new Infragistics.Win.Appearance();
             Infragistics.Win.Appearance appearance13 = new Infragistics.Win.Appearance();
-            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(DPatientScan));
+            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(DSelectPatient));
             Infragistics.Win.Appearance appearance14 = new Infragistics.Win.Appearance();
             Infragistics.Win.Appearance appearance15 = new Infragistics.Win.Appearance();
             Infragistics.Win.Appearance appearance16 = new Infragistics.Win.Appearance();
@@ -476,7 +476,7 @@ namespace GalvoZa.PatientReg
             this.radInactive.Text = "Active/Inactive";
             this.radInactive.UseVisualStyleBackColor = false;
             // 
-            // DPatientScan
+            // DSelectPatient
             // 
             this.AcceptButton = this.ubtnFindPatient;
             this.AutoScaleBaseSize = new System.Drawing.Size(5, 13);
@@ -489,7 +489,7 @@ namespace GalvoZa.PatientReg
             this.Controls.Add(this.ubtnCancel);
             this.MaximizeBox = false;
             this.MinimizeBox = false;
-            this.Name = "DPatientScan";
+            this.Name = "DSelectPatient";
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
             this.Text = "Scan for Matching Patients";
             ((System.ComponentModel.ISupportInitialize)(this.ugdSelectPatients)).EndInit();

@@ -20,6 +20,19 @@ namespace GalvoZa.PatientReg
 			base.Dispose(disposing);
 		}
 
+		public DPrivateInsuranceMemberView(PtDocument patient, string strAGGPIINS, string strPLIEN)
+		{
+			InitializeComponent();
+			Patient = patient;
+			DFN = patient.DFN.ToString();
+			AGGPIINS = strAGGPIINS;
+			AGGPLIEN = strPLIEN;
+			// The editor's own Add and Delete would act on the grid a second time.
+			MMEMBERS.UltraToolBarManager.ToolClick -= new Infragistics.Win.UltraWinToolbars.ToolClickEventHandler(MMEMBERS.utbmMain_ToolClick);
+			MMEMBERS.UltraToolBarManager.ToolClick += new Infragistics.Win.UltraWinToolbars.ToolClickEventHandler(utbmMMEMBERS_ToolClick);
+			MMEMBERS.UltraGrid.DoubleClickRow += new Infragistics.Win.UltraWinGrid.DoubleClickRowEventHandler(ugd_DoubleClickRow);
+		}
+
 		#region Component Designer generated code
 
 		/// <summary> 

@@ -12,12 +12,6 @@ using System.Drawing;
 using Infragistics.Win.Misc;
 using System.Runtime.InteropServices;
 using GalvoZa.PatientReg;
-using PatientClose;
-using BMX;
-using agg_ultraGridToolBar;
-
-using CM;
-using CM.Ordering;
 
 namespace GalvoZa.PatientReg
 {

@@ -5,13 +5,10 @@ using System.Drawing.Printing;
 using System.Windows.Forms;
 using System.IO;
 
-using GalvoZa.ClinicalInformationSystem;
-using GalvoZa.PatientReg.Properties;
 using Infragistics.Win.Printing;
 using Infragistics.Win.UltraWinEditors;
 using Infragistics.Win.UltraWinGrid;
 using Infragistics.Win.UltraWinToolbars;
-using RichTextBoxPrintCtrl;
 
 
 namespace GalvoZa.PatientReg

@@ -12,7 +12,6 @@ using Infragistics.Win.UltraWinStatusBar;
 using TelleRix;
 using System.ComponentModel;
 using Infragistics.Win.UltraWinToolbars;
-using iCareXMLGeneratorClasses;
 
 namespace GalvoZa.PatientReg
 {

@@ -302,6 +302,13 @@ namespace GalvoZa.PatientReg {
             this.initGrid();
         }
 
+        private void initGrid() {
+            // The editor's own Add and Delete would act on the grid a second time.
+            this.OTHTRIB.UltraToolBarManager.ToolClick -= new ToolClickEventHandler(this.OTHTRIB.utbmMain_ToolClick);
+            this.OTHTRIB.UltraToolBarManager.ToolClick += new ToolClickEventHandler(this.UltraToolBarManager_ToolClick);
+            this.OTHTRIB.UltraGrid.CellChange += new CellEventHandler(this.UltraGrid_CellChange);
+        }
+
         #region Fields and Properties
        public string sDFN { get { return _sDFN; }
             set { _sDFN = value; }

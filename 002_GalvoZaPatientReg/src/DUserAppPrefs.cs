@@ -3,9 +3,6 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 using System.Data;
 
-using BMX;
-using GARRALINRemote;
-using GalvoZa.ControlLibrary;
 
 namespace GalvoZa.PatientReg
 {

@@ -74,9 +74,28 @@ namespace GalvoZa.PatientReg {
             InitGrid();
 
             multipleItemEditor1.UltraGrid.CellChange += new CellEventHandler( UltraGrid_CellChange );
+            multipleItemEditor1.UltraGrid.AfterCellUpdate += new CellEventHandler( UltraGrid_AfterCellUpdate );
             multipleItemEditor1.UltraGrid.BeforePerformAction += new BeforeUltraGridPerformActionEventHandler( UltraGrid_BeforePerformAction );
             multipleItemEditor1.UltraGrid.AfterSelectChange += new AfterSelectChangeEventHandler( UltraGrid_AfterSelectChange );
             multipleItemEditor1.UltraGrid.KeyDown += new KeyEventHandler( UltraGrid_KeyDown );
+        }
+
+        /// <summary>
+        /// Adds the Filter drop-down and the Help button to the editor's toolbar and hands the
+        /// Help and Add clicks to UltraToolBarManager_ToolClick.
+        /// </summary>
+        private void InitToolbar() {
+            UltraToolbarsManager utbm = multipleItemEditor1.UltraToolBarManager;
+            PopupMenuTool pmtFilter = new PopupMenuTool( "Filter" );
+            pmtFilter.SharedProps.Caption = "Filter";
+            ButtonTool btHelp = new ButtonTool( "Help" );
+            btHelp.SharedProps.Caption = "Help";
+            btHelp.SharedProps.AppearancesSmall.Appearance.Image = imageListUserRoles.Images["Help.bmp"];
+            utbm.Tools.AddRange( new ToolBase[] { pmtFilter, btHelp } );
+            utbm.Toolbars[0].Tools.AddTool( "Filter" );
+            utbm.Toolbars[0].Tools.AddTool( "Help" );
+            utbm.ToolClick += new ToolClickEventHandler( UltraToolBarManager_ToolClick );
+            utbm.BeforeToolDropdown += new BeforeToolDropdownEventHandler( DUserRoles_BeforeToolDropdown );
         }
 
         private void UltraGrid_AfterCellUpdate( object sender, CellEventArgs e ) {
@@ -332,7 +351,7 @@ namespace GalvoZa.PatientReg {
             ( multipleItemEditor1.UltraGrid as UltraGrid ).Rows.Band.Columns["BQIUSER"].Header.Caption = "Users with iCare Access";
             ( multipleItemEditor1.UltraGrid as UltraGrid ).Rows.Band.Columns["BQIUSER"].Width = 200;
             ( multipleItemEditor1.UltraGrid as UltraGrid ).Rows.Band.Columns["BQIUSER"].Hidden = false;
-            ( multipleItemEditor1.UltraGrid as UltraGrid ).Rows.Band.Columns["BQIUSER"].Style = ColumnStyle.DropDownList;
+            ( multipleItemEditor1.UltraGrid as UltraGrid ).Rows.Band.Columns["BQIUSER"].Style = Infragistics.Win.UltraWinGrid.ColumnStyle.DropDownList;
             ( multipleItemEditor1.UltraGrid as UltraGrid ).Rows.Band.Columns["BQIUSER"].CellActivation = Activation.NoEdit;
             ( multipleItemEditor1.UltraGrid as UltraGrid ).Rows.Band.Columns["BQIUSER"].CellClickAction = CellClickAction.RowSelect;
             
@@ -354,7 +373,7 @@ namespace GalvoZa.PatientReg {
                 ( multipleItemEditor1.UltraGrid as UltraGrid ).Rows.Band.Columns[s].MinWidth = 90;
                 ( multipleItemEditor1.UltraGrid as UltraGrid ).Rows.Band.Columns[s].MaxWidth = 90;
                 ( multipleItemEditor1.UltraGrid as UltraGrid ).Rows.Band.Columns[s].Hidden = false;
-                ( multipleItemEditor1.UltraGrid as UltraGrid ).Rows.Band.Columns[s].Style = ColumnStyle.Edit;
+                ( multipleItemEditor1.UltraGrid as UltraGrid ).Rows.Band.Columns[s].Style = Infragistics.Win.UltraWinGrid.ColumnStyle.Edit;
                 ( multipleItemEditor1.UltraGrid as UltraGrid ).Rows.Band.Columns[s].CellActivation = Activation.NoEdit;
                 ( multipleItemEditor1.UltraGrid as UltraGrid ).Rows.Band.Columns[s].CellClickAction = CellClickAction.RowSelect;
             }

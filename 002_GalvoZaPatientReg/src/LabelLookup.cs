@@ -7,7 +7,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using Infragistics.Win.Misc;
 using Infragistics.Win.UltraWinGrid;
-using iCare;
 
 namespace GalvoZa.PatientReg
 {

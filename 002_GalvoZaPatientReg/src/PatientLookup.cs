@@ -1,7 +1,6 @@
 using System;
 using System.Windows.Forms;
 using Infragistics.Win.UltraWinEditors;
-using RPMS.AppFrameworkHelper;
 using Infragistics.Shared;
 using Infragistics.Win.UltraWinDataSource;
 using Infragistics.Win.UltraWinGrid;

@@ -10,7 +10,6 @@ using System.Data;
 using GalvoZa.BMXNet;
 using GalvoZa.BMXNet.WinForm;
 using GalvoZa.BMXNet.WinForm.Configuration;
-using GalvoZa.Multilingual;
 using GalvoZa.PatientReg;
 using GalvoZa.PatientReg.Properties;
 using System.Configuration;

@@ -1,0 +1,17 @@
+using System.Windows.Forms;
+
+namespace TelleRix
+{
+    /// <summary>
+    /// A panel that paints double-buffered, so it does not flicker while its contents are rebuilt
+    /// or resized.
+    /// </summary>
+    public class NonFlickerPanel : System.Windows.Forms.Panel
+    {
+        public NonFlickerPanel()
+        {
+            SetStyle(ControlStyles.UserPaint | ControlStyles.AllPaintingInWmPaint | ControlStyles.DoubleBuffer, true);
+            UpdateStyles();
+        }
+    }
+}

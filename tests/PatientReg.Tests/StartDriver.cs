@@ -1,0 +1,89 @@
+using System;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using GalvoZa.BMXNet.WinForm;
+using GalvoZa.BMXNet.WinForm.Configuration;
+using Infragistics.Win.UltraWinToolbars;
+using ServerStandIn;
+
+namespace GalvoZa.PatientReg.Tests
+{
+    /// <summary>
+    /// Starts the program through its own Main in this process and plays the user at the
+    /// sign-in dialog: "signin" signs in as the clerk and prints the main window's Reports group
+    /// and Recent Patients menu; "cancel" cancels the sign-in.
+    /// </summary>
+    public static class StartDriver
+    {
+        [STAThread]
+        public static int Main(string[] args)
+        {
+            string mode = args[0];
+            WinFramework framework = WinFramework.CreateWithNetworkBroker();
+            framework.LoadConnectionSpecs(LocalPersistentStore.CreateIn(Environment.SpecialFolder.ApplicationData, @"GalvoZa/PatReg1.0", false), "user");
+            framework.ConnectionSettings.AddConnectionSpec(new RpmsConnectionSpec { Server = "local", NameSpace = "TEST" });
+            framework.ConnectionSettings.Save();
+
+            ServerContext clerk = new ServerContext(MServer.Instance.SignIn("clerk", "clerk1!"));
+            int dfn = (int)MServer.Instance.Execute(clerk, "AGG ADD NEW PATIENT^New Patient^^AGGPTLNM=DOE\u001cAGGPTFNM=JANE\u001cAGGPTDOB=Jan 02, 1980\u001cAGGPTSEX=F").Rows[0]["DFN"];
+            MServer.Instance.Execute(clerk, "AGG SAVE PAT LIST^7^" + dfn + "^DOE,JANE HRN1");
+
+            new Thread(() => Play(mode)) { IsBackground = true }.Start();
+            typeof(PatientRegDocumentManager).GetMethod("Main", BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, null);
+            return 1;
+        }
+
+        private static void Play(string mode)
+        {
+            while (true)
+            {
+                Thread.Sleep(300);
+                Form main = PatientRegDocumentManager.DPatRegMain;
+                if (main != null && main.IsHandleCreated && main.Visible)
+                {
+                    main.Invoke((MethodInvoker)(() => Report(PatientRegDocumentManager.DPatRegMain.utbmDiCareMain)));
+                    Environment.Exit(0);
+                }
+                Form login = null;
+                try
+                {
+                    foreach (Form f in Application.OpenForms)
+                        if (f.GetType().Name == "LoginDialog" && f.Visible) login = f;
+                }
+                catch (InvalidOperationException)
+                {
+                    continue;
+                }
+                if (login != null)
+                    login.Invoke((MethodInvoker)(() => Answer(login, mode)));
+            }
+        }
+
+        private static void Answer(Form login, string mode)
+        {
+            TextBox access = null, verify = null;
+            foreach (Control c in login.Controls)
+            {
+                TextBox box = c as TextBox;
+                if (box != null)
+                {
+                    if (access == null || box.Top < access.Top) { verify = access; access = box; }
+                    else verify = box;
+                }
+            }
+            access.Text = "clerk";
+            verify.Text = "clerk1!";
+            ((Button)(mode == "cancel" ? login.CancelButton : login.AcceptButton)).PerformClick();
+        }
+
+        private static void Report(UltraToolbarsManager tools)
+        {
+            foreach (ToolBase tool in tools.Ribbon.Tabs["Main"].Groups["Reports"].Tools)
+                foreach (ToolBase report in ((PopupMenuTool)tool).Tools)
+                    Console.WriteLine("REPORT " + report.SharedProps.Caption);
+            foreach (ToolBase tool in ((PopupMenuTool)tools.Tools["Recent Patients"]).Tools)
+                Console.WriteLine("RECENT " + tool.SharedProps.Caption);
+        }
+    }
+}

@@ -1,0 +1,47 @@
+using System.Diagnostics;
+using System.IO;
+using Xunit;
+
+namespace GalvoZa.PatientReg.Tests
+{
+    public class StartTests
+    {
+        private static Process Run(string mode)
+        {
+            string home = Path.Combine(Path.GetTempPath(), "PatientRegStart-" + Path.GetRandomFileName());
+            var info = new ProcessStartInfo("mono", "\"" + new System.Uri(typeof(StartDriver).Assembly.CodeBase).LocalPath + "\" " + mode)
+            {
+                UseShellExecute = false,
+                RedirectStandardOutput = true,
+                RedirectStandardError = true,
+            };
+            info.EnvironmentVariables["PATIENTREG_STORE"] = Path.Combine(home, "store");
+            info.EnvironmentVariables["XDG_CONFIG_HOME"] = Path.Combine(home, "config");
+            Process p = Process.Start(info);
+            Assert.True(p.WaitForExit(120000), "the program did not end");
+            return p;
+        }
+
+        // PatientRegDocumentManager.Main: sign-in, division, version check, then the main window
+        // lists the server's reports (AGG REPORT LIST) and the user's recent patients
+        // (AGG GET PAT LIST).
+        [Fact]
+        public void SignedInMainWindowListsReportsAndRecentPatients()
+        {
+            Process p = Run("signin");
+            string output = p.StandardOutput.ReadToEnd();
+            Assert.True(p.ExitCode == 0, output + p.StandardError.ReadToEnd());
+            Assert.Contains("REPORT Daily Report", output);
+            Assert.Contains("RECENT DOE,JANE HRN1", output);
+        }
+
+        [Fact]
+        public void CancelledSignInEndsTheProgram()
+        {
+            Process p = Run("cancel");
+            string output = p.StandardOutput.ReadToEnd();
+            Assert.Equal(255, p.ExitCode);
+            Assert.DoesNotContain("REPORT", output);
+        }
+    }
+}
