@@ -4,15 +4,16 @@ using System.Threading;
 using System.Windows.Forms;
 using GalvoZa.BMXNet.WinForm;
 using GalvoZa.BMXNet.WinForm.Configuration;
-using Infragistics.Win.UltraWinToolbars;
 using ServerStandIn;
 
 namespace GalvoZa.PatientReg.Tests
 {
     /// <summary>
     /// Starts the program through its own Main in this process and plays the user at the
-    /// sign-in dialog: "signin" signs in as the clerk and prints the main window's Reports group
-    /// and Recent Patients menu; "cancel" cancels the sign-in.
+    /// sign-in dialog. "cancel" cancels the sign-in; any other argument signs in as the clerk
+    /// and, once the main window shows, runs the static method it names ("Class.Method" of this
+    /// assembly) on the window's thread, then ends the process with 0. The store starts with one
+    /// patient, DOE,JANE, on the clerk's recent list.
     /// </summary>
     public static class StartDriver
     {
@@ -42,7 +43,9 @@ namespace GalvoZa.PatientReg.Tests
                 Form main = PatientRegDocumentManager.DPatRegMain;
                 if (main != null && main.IsHandleCreated && main.Visible)
                 {
-                    main.Invoke((MethodInvoker)(() => Report(PatientRegDocumentManager.DPatRegMain.utbmDiCareMain)));
+                    string[] name = mode.Split('.');
+                    MethodInfo scenario = typeof(StartDriver).Assembly.GetType("GalvoZa.PatientReg.Tests." + name[0]).GetMethod(name[1]);
+                    main.Invoke((MethodInvoker)(() => scenario.Invoke(null, null)));
                     Environment.Exit(0);
                 }
                 Form login = null;
@@ -60,6 +63,33 @@ namespace GalvoZa.PatientReg.Tests
             }
         }
 
+        /// <summary>
+        /// Plays the user at the next form of the given type name that shows (a modal dialog a
+        /// scenario opens, or a message box): runs act on it on its own thread.
+        /// </summary>
+        public static void OnForm(string typeName, Action<Form> act)
+        {
+            new Thread(() =>
+            {
+                while (true)
+                {
+                    Thread.Sleep(200);
+                    try
+                    {
+                        foreach (Form f in Application.OpenForms)
+                            if (f.GetType().Name == typeName && f.Visible && f.IsHandleCreated)
+                            {
+                                f.Invoke((MethodInvoker)(() => act(f)));
+                                return;
+                            }
+                    }
+                    catch (InvalidOperationException)
+                    {
+                    }
+                }
+            }) { IsBackground = true }.Start();
+        }
+
         private static void Answer(Form login, string mode)
         {
             TextBox access = null, verify = null;
@@ -75,15 +105,6 @@ namespace GalvoZa.PatientReg.Tests
             access.Text = "clerk";
             verify.Text = "clerk1!";
             ((Button)(mode == "cancel" ? login.CancelButton : login.AcceptButton)).PerformClick();
-        }
-
-        private static void Report(UltraToolbarsManager tools)
-        {
-            foreach (ToolBase tool in tools.Ribbon.Tabs["Main"].Groups["Reports"].Tools)
-                foreach (ToolBase report in ((PopupMenuTool)tool).Tools)
-                    Console.WriteLine("REPORT " + report.SharedProps.Caption);
-            foreach (ToolBase tool in ((PopupMenuTool)tools.Tools["Recent Patients"]).Tools)
-                Console.WriteLine("RECENT " + tool.SharedProps.Caption);
         }
     }
 }

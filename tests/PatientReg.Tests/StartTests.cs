@@ -1,12 +1,15 @@
+using System;
 using System.Diagnostics;
 using System.IO;
+using Infragistics.Win.UltraWinToolbars;
 using Xunit;
 
 namespace GalvoZa.PatientReg.Tests
 {
     public class StartTests
     {
-        private static Process Run(string mode)
+        /// <summary>Runs the program in a child process (see StartDriver); returns it ended.</summary>
+        public static Process Run(string mode)
         {
             string home = Path.Combine(Path.GetTempPath(), "PatientRegStart-" + Path.GetRandomFileName());
             var info = new ProcessStartInfo("mono", "\"" + new System.Uri(typeof(StartDriver).Assembly.CodeBase).LocalPath + "\" " + mode)
@@ -28,11 +31,21 @@ namespace GalvoZa.PatientReg.Tests
         [Fact]
         public void SignedInMainWindowListsReportsAndRecentPatients()
         {
-            Process p = Run("signin");
+            Process p = Run("StartTests.PrintMenus");
             string output = p.StandardOutput.ReadToEnd();
             Assert.True(p.ExitCode == 0, output + p.StandardError.ReadToEnd());
             Assert.Contains("REPORT Daily Report", output);
             Assert.Contains("RECENT DOE,JANE HRN1", output);
+        }
+
+        public static void PrintMenus()
+        {
+            UltraToolbarsManager tools = PatientRegDocumentManager.DPatRegMain.utbmDiCareMain;
+            foreach (ToolBase tool in tools.Ribbon.Tabs["Main"].Groups["Reports"].Tools)
+                foreach (ToolBase report in ((PopupMenuTool)tool).Tools)
+                    Console.WriteLine("REPORT " + report.SharedProps.Caption);
+            foreach (ToolBase tool in ((PopupMenuTool)tools.Tools["Recent Patients"]).Tools)
+                Console.WriteLine("RECENT " + tool.SharedProps.Caption);
         }
 
         [Fact]
