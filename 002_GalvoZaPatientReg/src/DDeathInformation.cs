@@ -151,6 +151,17 @@ namespace GalvoZa.PatientReg
 			this.ugbDeathInformation.Controls.Add(this.ulShortCutKey);
 			this.ugbDeathInformation.Controls.Add(this.ubtnEdit);
 			this.ugbDeathInformation.Dock = System.Windows.Forms.DockStyle.Fill;
+			// White under a gradient header, as the other sections
+			Infragistics.Win.Appearance appearanceBox = new Infragistics.Win.Appearance();
+			Infragistics.Win.Appearance appearanceHeader = new Infragistics.Win.Appearance();
+			appearanceBox.BackColor = System.Drawing.Color.White;
+			appearanceBox.BackColor2 = System.Drawing.SystemColors.GradientInactiveCaption;
+			this.ugbDeathInformation.Appearance = appearanceBox;
+			appearanceHeader.BackColor = System.Drawing.SystemColors.GradientActiveCaption;
+			appearanceHeader.BackColor2 = System.Drawing.SystemColors.GradientInactiveCaption;
+			appearanceHeader.BackGradientStyle = Infragistics.Win.GradientStyle.Vertical;
+			this.ugbDeathInformation.HeaderAppearance = appearanceHeader;
+			this.ugbDeathInformation.HeaderBorderStyle = Infragistics.Win.UIElementBorderStyle.Rounded4Top;
 			this.ugbDeathInformation.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Bold);
 			this.ugbDeathInformation.Name = "ugbDeathInformation";
 			this.ugbDeathInformation.Size = new System.Drawing.Size(860, 50);

@@ -573,6 +573,7 @@ namespace GalvoZa.PatientReg
             // ubtnCancel
             // 
             this.ubtnCancel.Anchor = System.Windows.Forms.AnchorStyles.Right;
+            this.ubtnCancel.CausesValidation = false;
             this.ubtnCancel.Location = new System.Drawing.Point(699, 3);
             this.ubtnCancel.Name = "ubtnCancel";
             this.ubtnCancel.Size = new System.Drawing.Size(81, 24);
@@ -597,7 +598,7 @@ namespace GalvoZa.PatientReg
             // ubtnApply
             // 
             this.ubtnApply.Anchor = System.Windows.Forms.AnchorStyles.Right;
-            this.ubtnApply.Location = new System.Drawing.Point(675, 3);
+            this.ubtnApply.Location = new System.Drawing.Point(612, 3);
             this.ubtnApply.Name = "ubtnApply";
             this.ubtnApply.Size = new System.Drawing.Size(81, 24);
             this.ubtnApply.TabIndex = 150;

@@ -38,7 +38,7 @@ namespace GalvoZa.PatientReg
                     // Without a LayoutControl the fields sit directly in the table layout panel;
                     // otherwise the LayoutControl holds them. Every direct child has its error
                     // cleared so that messages from the previous record do not carry over.
-                    foreach (object cntrl in this.tblpGenEditPanel.Controls)
+                    foreach (object cntrl in new System.Collections.ArrayList(this.tblpGenEditPanel.Controls))
                     {
                         ctrl = (Control)cntrl;
                         this.errorProvider1.SetError(ctrl, null);
@@ -46,7 +46,7 @@ namespace GalvoZa.PatientReg
                 }
                 else
                 {
-                    foreach (object cntrl in this.LayoutControl.Controls)
+                    foreach (object cntrl in new System.Collections.ArrayList(this.LayoutControl.Controls))
                     {
                         ctrl = (Control)cntrl;
                         this.errorProvider1.SetError(ctrl, null);

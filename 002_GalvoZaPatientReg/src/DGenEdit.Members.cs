@@ -292,12 +292,51 @@ namespace GalvoZa.PatientReg
                 else
                 {
                     tblpGenEditPanel.Visible = false;
+                    // Mono leaves docked Fill groups out of a control's preferred size, so an
+                    // AutoSize layout keeps its designed size rather than shrink to its top group.
+                    LayoutControl.AutoSize = false;
                     LayoutControl.Dock = DockStyle.Top;
                     pnlSpacer.Controls.Add(LayoutControl);
                     foreach (DataRow drDef in FormDefTable.Rows)
                     {
                         UpdateControl(drDef, FormDataTable);
                     }
+                }
+                #endregion
+
+                #region Loaded values
+                // Coded values come as "internal<FS>external": the record keeps the internal part
+                // (check boxes Y/N, choice codes, IENs) and the lookups learn the text they show.
+                if (FormDataTable.Rows.Count > 0 && FormDataTable.Rows[0].RowState != DataRowState.Deleted)
+                {
+                    DataRow drFirst = FormDataTable.Rows[0];
+                    bool bFirstUnchanged = (drFirst.RowState == DataRowState.Unchanged);
+                    foreach (DataRow drDef in FormDefTable.Rows)
+                    {
+                        string strCode = iCareUtilities.RowToValStr(drDef, "CODE");
+                        Control ctrlField = (strCode.Length > 0 ? GetControl(strCode) : null);
+                        if (ctrlField != null && ctrlField.Tag is DataRow && iCareUtilities.RowToValStr(drFirst, strCode).Contains("\u001C"))
+                            SetControlValueintoDataTable(ctrlField, iCareUtilities.RowToValStr(drFirst, strCode));
+                    }
+                    if (bFirstUnchanged)
+                        drFirst.AcceptChanges();
+                }
+                // Mono's ComboBox finds its SelectedValue with Equals, so the record's text "5" would
+                // not find a table's IEN 5: the binding hands such lists the number.
+                foreach (DataRow drDef in FormDefTable.Rows)
+                {
+                    string strCode = iCareUtilities.RowToValStr(drDef, "CODE");
+                    ComboBox cboField = (strCode.Length > 0 ? GetControl(strCode) as ComboBox : null);
+                    if (cboField == null || !(cboField.DataSource is DataView) || cboField.DataBindings["SelectedValue"] == null ||
+                        ((DataView)cboField.DataSource).Table.Columns[cboField.ValueMember].DataType != typeof(int))
+                        continue;
+                    cboField.DataBindings["SelectedValue"].Format += delegate(object oSender, ConvertEventArgs ceValue)
+                    {
+                        int iValue;
+                        if (ceValue.Value is string && int.TryParse((string)ceValue.Value, out iValue))
+                            ceValue.Value = iValue;
+                    };
+                    cboField.DataBindings["SelectedValue"].ReadValue();
                 }
                 #endregion
 

@@ -36,6 +36,15 @@ namespace GalvoZa.PatientReg
 		}
 
 		/// <summary>
+		/// Mono validates the first field when the dialog takes the focus; the form opens without
+		/// the error marks that leaves.
+		/// </summary>
+		private void DGenEditForm_Shown(object sender, System.EventArgs e)
+		{
+            BeginInvoke(new MethodInvoker(dGenEdit1.ClearErrors));
+		}
+
+		/// <summary>
 		/// Clean up any resources being used.
 		/// </summary>
 		protected override void Dispose( bool disposing )
@@ -96,6 +105,7 @@ namespace GalvoZa.PatientReg
             this.ShowIcon = false;
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
             this.Text = "DGenEditForm";
+            this.Shown += new System.EventHandler(this.DGenEditForm_Shown);
             this.TransparencyKey = System.Drawing.Color.Lime;
             this.ResumeLayout(false);
 

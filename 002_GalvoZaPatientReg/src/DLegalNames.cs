@@ -162,6 +162,17 @@ namespace GalvoZa.PatientReg
 			this.ugbLegalNames.Controls.Add(this.ulShortCutKey);
 			this.ugbLegalNames.Controls.Add(this.ubtnEdit);
 			this.ugbLegalNames.Dock = System.Windows.Forms.DockStyle.Fill;
+			// White under a gradient header, as the other sections
+			Infragistics.Win.Appearance appearanceBox = new Infragistics.Win.Appearance();
+			Infragistics.Win.Appearance appearanceHeader = new Infragistics.Win.Appearance();
+			appearanceBox.BackColor = System.Drawing.Color.White;
+			appearanceBox.BackColor2 = System.Drawing.SystemColors.GradientInactiveCaption;
+			this.ugbLegalNames.Appearance = appearanceBox;
+			appearanceHeader.BackColor = System.Drawing.SystemColors.GradientActiveCaption;
+			appearanceHeader.BackColor2 = System.Drawing.SystemColors.GradientInactiveCaption;
+			appearanceHeader.BackGradientStyle = Infragistics.Win.GradientStyle.Vertical;
+			this.ugbLegalNames.HeaderAppearance = appearanceHeader;
+			this.ugbLegalNames.HeaderBorderStyle = Infragistics.Win.UIElementBorderStyle.Rounded4Top;
 			this.ugbLegalNames.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Bold);
 			this.ugbLegalNames.Name = "ugbLegalNames";
 			this.ugbLegalNames.Size = new System.Drawing.Size(860, 120);

@@ -5,11 +5,14 @@ using System.Windows.Forms;
 namespace GalvoZa.PatientReg
 {
     /// <summary>
-    /// The notifications window. A click on a notification toast brings an open one to the front
-    /// (PatientRegDocumentManager.ToastSelect).
+    /// The notifications window (Tools: View Notifications...): the server notifications received
+    /// in this session, newest first. A click on a notification toast brings an open one to the
+    /// front (PatientRegDocumentManager.ToastSelect).
     /// </summary>
     public class DNotifications : System.Windows.Forms.Form
     {
+        private static readonly System.Collections.Generic.List<string> s_lstReceived = new System.Collections.Generic.List<string>();
+
         private System.Windows.Forms.ListBox lstNotifications;
         private System.Windows.Forms.Button btnClose;
         private System.ComponentModel.IContainer components = null;
@@ -17,6 +20,20 @@ namespace GalvoZa.PatientReg
         public DNotifications()
         {
             InitializeComponent();
+            foreach (string strNote in s_lstReceived)
+                lstNotifications.Items.Insert(0, strNote);
+        }
+
+        /// <summary>Keeps a notification received from the server and lists it in an open window.</summary>
+        public static void AddNotification(string strMessage)
+        {
+            string strNote = DateTime.Now.ToString("MMM dd, yyyy HH:mm") + "  " + strMessage;
+            s_lstReceived.Add(strNote);
+            foreach (Form frmOpen in Application.OpenForms)
+            {
+                if (frmOpen is DNotifications)
+                    ((DNotifications)frmOpen).lstNotifications.Items.Insert(0, strNote);
+            }
         }
 
         private void btnClose_Click(object sender, EventArgs e)

@@ -85,6 +85,8 @@ namespace GalvoZa.PatientReg {
       ButtonTool buttonTool7 = new ButtonTool ("Display Error Checks");
       ButtonTool buttonTool8 = new ButtonTool ("View Patient Registration Log");
       ButtonTool buttonTool9 = new ButtonTool ("Refresh Data");
+      ButtonTool buttonTool86 = new ButtonTool ("Notifications");
+      PopupMenuTool popupMenuTool29 = new PopupMenuTool ("Package Manager");
       RibbonGroup ribbonGroup4 = new RibbonGroup ("Help");
       ButtonTool buttonTool10 = new ButtonTool ("Patient Registration Help");
       ButtonTool buttonTool11 = new ButtonTool ("About iCare");
@@ -556,7 +558,9 @@ namespace GalvoZa.PatientReg {
             buttonTool6,
             buttonTool7,
             buttonTool8,
-            buttonTool9});
+            buttonTool9,
+            buttonTool86,
+            popupMenuTool29});
       ribbonGroup4.Caption = "Help";
       ribbonGroup4.Tools.AddRange (new ToolBase[] {
             buttonTool10,

@@ -153,6 +153,7 @@ namespace GalvoZa.PatientReg
 
 				RefreshRecentPatientsMenu();
 				RefreshReportsMenu();
+				RefreshAvailableMenuItemsBasedonUserAccess();
 
 				// Lets the explorer bar refresh and ribbon menu changes paint before the window is
 				// used.
@@ -708,7 +709,8 @@ namespace GalvoZa.PatientReg
 
 		public void RefreshAvailableMenuItemsBasedonUserAccess()
 		{
-			this.utbmDiCareMain.Tools["Package Manager"].SharedProps.Enabled = 
+			// Shown on the ribbon only to holders of the manager key.
+			this.utbmDiCareMain.Tools["Package Manager"].SharedProps.Visible = this.utbmDiCareMain.Tools["Package Manager"].SharedProps.Enabled = 
 			iCareUtilities.CurrentUserHasPackageManagerKey();
 		}
 

@@ -271,6 +271,13 @@ namespace GalvoZa.PatientReg
           RefreshAvailableMenuItemsBasedonUserAccess();
           return;
 
+        case "Notifications":
+          // One notifications window: an open one comes forward.
+          foreach (Form frmOpen in Application.OpenForms)
+            if (frmOpen is DNotifications) { frmOpen.Activate(); return; }
+          new DNotifications().Show();
+          return;
+
         case "View Patient Registration Log":
           DTextView dtw = new DTextView(this.Text + " - Patient Registration Application Log",
             PatientRegDocumentManager.Current.DebugLogText, false);

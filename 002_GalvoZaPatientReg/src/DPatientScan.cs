@@ -676,7 +676,6 @@ namespace GalvoZa.PatientReg
             e.Cell.Row.Selected = true;
             Infragistics.Win.ISelectionManager gridSelection = (Infragistics.Win.ISelectionManager)ugdSelectPatients;
             gridSelection.SetPivotItem(e.Cell.Row, false);
-            System.Windows.Forms.MessageBox.Show("activate");
         }
         private void txtSearch_KeyPress(object sender, System.Windows.Forms.KeyPressEventArgs e)
         {

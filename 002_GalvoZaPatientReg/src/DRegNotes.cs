@@ -84,7 +84,7 @@ namespace GalvoZa.PatientReg
         public void RefreshData()
         {
             //do not show caret in the middle of the edit box of RichTextBox.
-            HideCaret(this.AGGRGINF.Handle);
+            try { HideCaret(this.AGGRGINF.Handle); } catch (EntryPointNotFoundException) { } // no user32 on Mono
 
             Cursor.Current = Cursors.WaitCursor;
             // Any failure, including a server call error, is silently ignored; only the cursor is
@@ -336,7 +336,7 @@ namespace GalvoZa.PatientReg
         private void AGGRGINF_KeyDown(object sender, KeyEventArgs e)
         {
            //do not show caret in the middle of the edit box of RichTextBox.
-             HideCaret(this.AGGRGINF.Handle);
+             try { HideCaret(this.AGGRGINF.Handle); } catch (EntryPointNotFoundException) { } // no user32 on Mono
              // Marks every key as handled so the read-only box does no key processing of its own;
              // Ctrl+C still reaches the context menu's Copy shortcut.
              e.Handled = true;
@@ -345,13 +345,13 @@ namespace GalvoZa.PatientReg
             private void AGGRGINF_MouseDown(object sender, MouseEventArgs e)
         {
            //do not show caret in the middle of the edit box of RichTextBox.
-             HideCaret(this.AGGRGINF.Handle);
+             try { HideCaret(this.AGGRGINF.Handle); } catch (EntryPointNotFoundException) { } // no user32 on Mono
          }
 
             private void AGGRGINF_Enter(object sender, EventArgs e)
             {
              //do not show caret in the middle of the edit box of RichTextBox.
-                HideCaret(this.AGGRGINF.Handle);
+                try { HideCaret(this.AGGRGINF.Handle); } catch (EntryPointNotFoundException) { } // no user32 on Mono
             }
 
 

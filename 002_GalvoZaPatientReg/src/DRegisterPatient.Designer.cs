@@ -222,7 +222,7 @@ namespace GalvoZa.PatientReg {
             this.lblAGGPTCLB.Location = new System.Drawing.Point(9, 81);
             this.lblAGGPTCLB.Margin = new System.Windows.Forms.Padding(4, 0, 4, 0);
             this.lblAGGPTCLB.Name = "lblAGGPTCLB";
-            this.lblAGGPTCLB.Size = new System.Drawing.Size(417, 15);
+            this.lblAGGPTCLB.Size = new System.Drawing.Size(417, 16);
             this.lblAGGPTCLB.TabIndex = 65;
             this.lblAGGPTCLB.Text = "Classification/Beneficiary:";
             // 
@@ -489,7 +489,7 @@ namespace GalvoZa.PatientReg {
             this.lblAGGPTCTY.Location = new System.Drawing.Point(12, 81);
             this.lblAGGPTCTY.Margin = new System.Windows.Forms.Padding(4, 0, 4, 0);
             this.lblAGGPTCTY.Name = "lblAGGPTCTY";
-            this.lblAGGPTCTY.Size = new System.Drawing.Size(200, 15);
+            this.lblAGGPTCTY.Size = new System.Drawing.Size(200, 16);
             this.lblAGGPTCTY.TabIndex = 65;
             this.lblAGGPTCTY.Text = "City:";
             // 
@@ -517,7 +517,7 @@ namespace GalvoZa.PatientReg {
             this.lblAGGPTCOM.Location = new System.Drawing.Point(9, 208);
             this.lblAGGPTCOM.Margin = new System.Windows.Forms.Padding(4, 0, 4, 0);
             this.lblAGGPTCOM.Name = "lblAGGPTCOM";
-            this.lblAGGPTCOM.Size = new System.Drawing.Size(268, 15);
+            this.lblAGGPTCOM.Size = new System.Drawing.Size(268, 16);
             this.lblAGGPTCOM.TabIndex = 64;
             this.lblAGGPTCOM.Text = "Current Community:";
             // 

@@ -40,8 +40,27 @@ namespace GalvoZa.PatientReg
 		{
 		}
 
+		/// <summary>
+		/// Mono moves the focus through this panel while the dialog is being shown and validates
+		/// the panel on the way, which would ask for two criteria before any could be ticked; the
+		/// check waits until the dialog is on screen and waits for input.
+		/// </summary>
+		protected override void OnLoad(System.EventArgs e)
+		{
+			base.OnLoad(e);
+			Form frm = FindForm();
+			if (frm != null)
+				frm.Shown += delegate { frm.BeginInvoke((MethodInvoker)delegate { m_bDialogShown = true; }); };
+		}
+
+		private bool m_bDialogShown;
+
 		private void DRepDuplicatePatient_Validating(object sender, System.ComponentModel.CancelEventArgs e)
 		{
+			// Mono also validates when the dialog closes; a cancelled dialog (its Cancel button
+			// does not cause validation) needs no criteria.
+			if (!m_bDialogShown || (FindForm() != null && FindForm().DialogResult == DialogResult.Cancel))
+				return;
 			// Counts ticked criteria; QIN and QALL are combo boxes and are not counted.
 			int iQCa = 0;
 			if (QNAM.Checked) iQCa = iQCa +1;

@@ -28,7 +28,7 @@ namespace GalvoZa.PatientReg {
             // ubtnOK
             // 
             this.ubtnOK.Anchor = ( (System.Windows.Forms.AnchorStyles)( ( System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right ) ) );
-            this.ubtnOK.DialogResult = System.Windows.Forms.DialogResult.Cancel;
+            this.ubtnOK.DialogResult = System.Windows.Forms.DialogResult.OK;
             this.ubtnOK.Location = new System.Drawing.Point( 429, 324 );
             this.ubtnOK.Name = "ubtnOK";
             this.ubtnOK.Size = new System.Drawing.Size( 75, 23 );

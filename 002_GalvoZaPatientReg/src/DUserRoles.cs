@@ -1065,8 +1065,9 @@ namespace GalvoZa.PatientReg {
         }
 
         private void ubtnOK_Click( object sender, EventArgs e ) {
-            // The designer sets this button's DialogResult to Cancel. Setting OK here makes
-            // FormClosing save without asking and lets callers see OK.
+            // OK makes FormClosing save without asking and lets callers see OK. The button's own
+            // DialogResult is OK too: Mono closes a dialog as soon as a button sets its result,
+            // before this handler runs.
             this.DialogResult = DialogResult.OK;
         }
     }

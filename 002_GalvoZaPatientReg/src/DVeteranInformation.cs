@@ -200,6 +200,17 @@ namespace GalvoZa.PatientReg
 			this.ugbVeteranInformation.Controls.Add(this.ulShortCutKey);
 			this.ugbVeteranInformation.Controls.Add(this.ubtnEdit);
 			this.ugbVeteranInformation.Dock = System.Windows.Forms.DockStyle.Fill;
+			// White under a gradient header, as the other sections
+			Infragistics.Win.Appearance appearanceBox = new Infragistics.Win.Appearance();
+			Infragistics.Win.Appearance appearanceHeader = new Infragistics.Win.Appearance();
+			appearanceBox.BackColor = System.Drawing.Color.White;
+			appearanceBox.BackColor2 = System.Drawing.SystemColors.GradientInactiveCaption;
+			this.ugbVeteranInformation.Appearance = appearanceBox;
+			appearanceHeader.BackColor = System.Drawing.SystemColors.GradientActiveCaption;
+			appearanceHeader.BackColor2 = System.Drawing.SystemColors.GradientInactiveCaption;
+			appearanceHeader.BackGradientStyle = Infragistics.Win.GradientStyle.Vertical;
+			this.ugbVeteranInformation.HeaderAppearance = appearanceHeader;
+			this.ugbVeteranInformation.HeaderBorderStyle = Infragistics.Win.UIElementBorderStyle.Rounded4Top;
 			this.ugbVeteranInformation.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Bold);
 			this.ugbVeteranInformation.Name = "ugbVeteranInformation";
 			this.ugbVeteranInformation.Size = new System.Drawing.Size(860, 24 + 20 * iRows + 6);

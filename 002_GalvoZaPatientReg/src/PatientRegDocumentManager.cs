@@ -1094,6 +1094,7 @@ namespace GalvoZa.PatientReg
             DPatRegMain.utbmDiCareMain.Ribbon.Caption = strRibbonTitle;   
             DPatRegMain.RefreshRecentPatientsMenu();
             DPatRegMain.RefreshReportsMenu();
+            DPatRegMain.RefreshAvailableMenuItemsBasedonUserAccess();
 
         }
 
@@ -1232,6 +1233,7 @@ namespace GalvoZa.PatientReg
 			{ return; }
 
             DToast td = new DToast();
+            DNotifications.AddNotification(strMsg);
             DToast.ShowToast(strMsg, null, new ToastTargetClickHandler(ToastSelect));
 
         }

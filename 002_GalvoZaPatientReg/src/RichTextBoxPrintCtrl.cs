@@ -1,5 +1,6 @@
 using System;
 using System.Drawing;
+using System.Drawing.Drawing2D;
 using System.Drawing.Printing;
 using System.Windows.Forms;
 
@@ -48,7 +49,11 @@ namespace RichTextBoxPrintCtrl
                     if (!measureOnly && iLength > 0)
                     {
                         string strLine = strText.Substring(iPos, iLength).TrimEnd('\r');
+                        GraphicsState gs = g.Save();
+                        if (IsMonoPrinterGraphics(g))
+                            g.ScaleTransform(MonoPrinterTextScale, MonoPrinterTextScale);
                         g.DrawString(strLine, this.Font, brText, rcPage.Left, fTop, sf);
+                        g.Restore(gs);
                     }
                     iPos += iLength;
                     // The end of a paragraph takes its line break with it.
@@ -58,6 +63,19 @@ namespace RichTextBoxPrintCtrl
                 }
             }
             return iPos;
+        }
+
+        /// <summary>
+        /// Mono draws text on a printer page (its PostScript surface) 100/72 times too large and
+        /// too far from the page origin, while lines and measurements are right; a scale of 72/100
+        /// around the text puts it where it was measured. Such a page reports an empty visible
+        /// clip, which a preview page or a Windows printer page does not.
+        /// </summary>
+        private const float MonoPrinterTextScale = 0.72f;
+
+        private static bool IsMonoPrinterGraphics(Graphics g)
+        {
+            return Type.GetType("Mono.Runtime") != null && g.IsVisibleClipEmpty;
         }
 
         /// <summary>

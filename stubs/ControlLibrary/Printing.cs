@@ -210,6 +210,20 @@ namespace Infragistics.Win.Printing
             {
                 format.Alignment = alignment;
                 format.LineAlignment = StringAlignment.Near;
+                if (Type.GetType("Mono.Runtime") != null && g.IsVisibleClipEmpty)
+                {
+                    // A Mono printer page (the only page with an empty visible clip) draws no text
+                    // inside a layout rectangle and other text 100/72 too large and too far out:
+                    // the text goes to its start point under a 72/100 scale.
+                    float width = g.MeasureString(text, BandFont).Width;
+                    float x = alignment == StringAlignment.Near ? rect.Left
+                        : alignment == StringAlignment.Center ? rect.Left + (rect.Width - width) / 2 : rect.Right - width;
+                    System.Drawing.Drawing2D.GraphicsState state = g.Save();
+                    g.ScaleTransform(0.72f, 0.72f);
+                    g.DrawString(text, BandFont, Brushes.Black, x, rect.Top);
+                    g.Restore(state);
+                    return;
+                }
                 g.DrawString(text, BandFont, Brushes.Black, rect, format);
             }
         }

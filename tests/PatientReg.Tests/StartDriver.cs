@@ -5,6 +5,10 @@ using System.Windows.Forms;
 using GalvoZa.BMXNet.WinForm;
 using GalvoZa.BMXNet.WinForm.Configuration;
 using ServerStandIn;
+using Xunit;
+
+// The program runs in child processes that play the user with timed waits: one at a time.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
 
 namespace GalvoZa.PatientReg.Tests
 {
@@ -46,6 +50,10 @@ namespace GalvoZa.PatientReg.Tests
                     string[] name = mode.Split('.');
                     MethodInfo scenario = typeof(StartDriver).Assembly.GetType("GalvoZa.PatientReg.Tests." + name[0]).GetMethod(name[1]);
                     main.Invoke((MethodInvoker)(() => scenario.Invoke(null, null)));
+                    // Mono now and then fails while ending the process: the marker tells the test
+                    // that the scenario itself ran to its end.
+                    Console.WriteLine("SCENARIO DONE");
+                    Console.Out.Flush();
                     Environment.Exit(0);
                 }
                 Form login = null;

@@ -20,9 +20,19 @@ namespace GalvoZa.PatientReg.Tests
             };
             info.EnvironmentVariables["PATIENTREG_STORE"] = Path.Combine(home, "store");
             info.EnvironmentVariables["XDG_CONFIG_HOME"] = Path.Combine(home, "config");
+            info.EnvironmentVariables["XDG_DATA_HOME"] = Path.Combine(home, "data");
             Process p = Process.Start(info);
             Assert.True(p.WaitForExit(120000), "the program did not end");
             return p;
+        }
+
+        /// <summary>Runs a scenario ("Class.Method") in the started program; returns what it printed.</summary>
+        public static string RunScenario(string scenario)
+        {
+            Process p = Run(scenario);
+            string output = p.StandardOutput.ReadToEnd();
+            Assert.True(output.Contains("SCENARIO DONE"), output + p.StandardError.ReadToEnd());
+            return output;
         }
 
         // PatientRegDocumentManager.Main: sign-in, division, version check, then the main window
@@ -31,9 +41,7 @@ namespace GalvoZa.PatientReg.Tests
         [Fact]
         public void SignedInMainWindowListsReportsAndRecentPatients()
         {
-            Process p = Run("StartTests.PrintMenus");
-            string output = p.StandardOutput.ReadToEnd();
-            Assert.True(p.ExitCode == 0, output + p.StandardError.ReadToEnd());
+            string output = RunScenario("StartTests.PrintMenus");
             Assert.Contains("REPORT Daily Report", output);
             Assert.Contains("RECENT DOE,JANE HRN1", output);
         }

@@ -1,0 +1,613 @@
+using System;
+using System.Collections.Generic;
+using System.Diagnostics;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using Infragistics.Win.UltraWinToolbars;
+using Xunit;
+
+namespace GalvoZa.PatientReg.Tests
+{
+    /// <summary>
+    /// The main window's own jobs (utbmDiCareMain_ToolClick): reports, the text view, face sheet,
+    /// log, about, help, server and division changes, notifications, user access and exit, each
+    /// clicked as the user clicks them after sign-in (see StartDriver).
+    /// </summary>
+    public class MainJobsTests
+    {
+        private static DPatientRegMain Main
+        {
+            get { return PatientRegDocumentManager.DPatRegMain; }
+        }
+
+        private static string RunScenario(string scenario)
+        {
+            return StartTests.RunScenario("MainJobsTests." + scenario);
+        }
+
+        // ---------------------------------------------------------------- playing the user
+
+        /// <summary>Clicks the shown menu or ribbon entry of the tool with this key; false when none is shown.</summary>
+        public static bool ClickTool(string key)
+        {
+            ToolStripItem item = FindItem(Main, key);
+            if (item == null)
+                return false;
+            item.PerformClick();
+            return true;
+        }
+
+        private static ToolStripItem FindItem(Control parent, string key)
+        {
+            foreach (Control c in parent.Controls)
+            {
+                ToolStrip strip = c as ToolStrip;
+                if (strip != null && strip.Visible)
+                {
+                    ToolStripItem item = FindItem(strip.Items, key);
+                    if (item != null)
+                        return item;
+                }
+                if (c.Visible)
+                {
+                    ToolStripItem inner = FindItem(c, key);
+                    if (inner != null)
+                        return inner;
+                }
+            }
+            return null;
+        }
+
+        private static ToolStripItem FindItem(ToolStripItemCollection items, string key)
+        {
+            foreach (ToolStripItem item in items)
+            {
+                if (!item.Available)
+                    continue;
+                ToolBase tool = item.Tag as ToolBase;
+                if (tool != null && tool.Key == key)
+                    return item;
+                ToolStripDropDownItem dropDown = item as ToolStripDropDownItem;
+                if (dropDown != null)
+                {
+                    ToolStripItem inner = FindItem(dropDown.DropDownItems, key);
+                    if (inner != null)
+                        return inner;
+                }
+            }
+            return null;
+        }
+
+        /// <summary>The text of a message box (Mono's MessageBoxForm paints it).</summary>
+        public static string MessageText(Form box)
+        {
+            FieldInfo field = box.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
+            return field == null ? box.Text : (string)field.GetValue(box);
+        }
+
+        /// <summary>Answers the next message box with the button of that text, printing "MSG caption|text".</summary>
+        public static void AnswerMessage(string button)
+        {
+            StartDriver.OnForm("MessageBoxForm", box =>
+            {
+                Console.WriteLine("MSG " + box.Text + "|" + MessageText(box).Replace("\n", " "));
+                if (!ClickButton(box, button))
+                    Console.WriteLine("NO BUTTON " + button);
+            });
+        }
+
+        public static bool ClickButton(Control parent, string text)
+        {
+            foreach (Control c in parent.Controls)
+            {
+                if (c is ButtonBase && c.Visible && c.Text.Replace("&", "") == text)
+                {
+                    ((IButtonControl)c).PerformClick();
+                    return true;
+                }
+                if (ClickButton(c, text))
+                    return true;
+            }
+            return false;
+        }
+
+        public static T Find<T>(Control parent, string name) where T : Control
+        {
+            Control[] found = parent.Controls.Find(name, true);
+            return found.Length == 0 ? null : (T)found[0];
+        }
+
+        /// <summary>Lets the message loop run for the given time (timers, BeginInvoke, polling).</summary>
+        public static void Pump(int milliseconds)
+        {
+            DateTime end = DateTime.Now.AddMilliseconds(milliseconds);
+            while (DateTime.Now < end)
+            {
+                Application.DoEvents();
+                Thread.Sleep(20);
+            }
+        }
+
+        /// <summary>
+        /// Signs in again through File, "Sign on to other RPMS Server/User..." (Change RPMS Server)
+        /// as the given user, choosing the division at the given index when asked.
+        /// </summary>
+        public static void SignOnAs(string access, string verify, int division)
+        {
+            StartDriver.OnForm("LoginDialog", login =>
+            {
+                // The server change reads the connections of the local application data folder,
+                // which may have none yet: one is added then.
+                foreach (Control c in login.Controls)
+                {
+                    if (c is ComboBox && ((ComboBox)c).Items.Count == 0)
+                    {
+                        StartDriver.OnForm("ConnectionDialog", d => ((Button)d.AcceptButton).PerformClick());
+                        ClickButton(login, "Add...");
+                    }
+                }
+                List<TextBox> boxes = new List<TextBox>();
+                foreach (Control c in login.Controls)
+                    if (c is TextBox)
+                        boxes.Add((TextBox)c);
+                boxes.Sort((a, b) => a.Top.CompareTo(b.Top));
+                boxes[0].Text = access;
+                boxes[1].Text = verify;
+                ((Button)login.AcceptButton).PerformClick();
+            });
+            if (division >= 0)
+            {
+                StartDriver.OnForm("DivisionDialog", dialog =>
+                {
+                    foreach (Control c in dialog.Controls)
+                        if (c is ListBox)
+                            ((ListBox)c).SelectedIndex = division;
+                    ((Button)dialog.AcceptButton).PerformClick();
+                });
+            }
+            Assert.True(ClickTool("Change RPMS Server"), "no Change RPMS Server entry");
+        }
+
+        private static PatientRegDocumentManager Docs
+        {
+            get { return PatientRegDocumentManager.Current; }
+        }
+
+        /// <summary>Registers a patient through the program's own server call; returns the DFN.</summary>
+        public static int AddPatient(string last, string first, string dob, string more)
+        {
+            const char FS = '\u001c';
+            System.Data.DataTable added = Docs.RPMSDataTable("AGG ADD NEW PATIENT^New Patient^^AGGPTLNM=" + last + FS + "AGGPTFNM=" + first + FS +
+                "AGGPTDOB=" + dob + FS + "AGGPTSEX=F" + more, "Seed");
+            return Convert.ToInt32(added.Rows[0]["DFN"]);
+        }
+
+        /// <summary>Prints "VIEW title|text" for the next text view and closes it with its Close tool.</summary>
+        public static void ReadTextView()
+        {
+            ReadTextViews(1);
+        }
+
+        /// <summary>ReadTextView for the next count views, one after the other.</summary>
+        public static void ReadTextViews(int count)
+        {
+            StartDriver.OnForm("DTextView", f =>
+            {
+                DTextView view = (DTextView)f;
+                Console.WriteLine("VIEW " + view.Text + "|" + view.RichTextBox.Text.Replace("\r", "").Replace("\n", "~"));
+                if (count > 1)
+                    ReadTextViews(count - 1);
+                Assert.True(ClickToolOf(view, "Close"));
+            });
+        }
+
+        /// <summary>Clicks a tool shown on a form's own tool bars.</summary>
+        public static bool ClickToolOf(Control form, string key)
+        {
+            ToolStripItem item = FindItem(form, key);
+            if (item == null)
+                return false;
+            item.PerformClick();
+            return true;
+        }
+
+        // ---------------------------------------------------------------- reports
+
+        // Reports group: the duplicate report asks its criteria (DRepDuplicatePatient) and shows the
+        // duplicates the server finds in the store; a report without a definition runs at once;
+        // cancelling the criteria runs nothing.
+        [Fact]
+        public void ReportsAskTheirParametersRunAndShowTheirText()
+        {
+            string output = RunScenario("Reports");
+            Assert.Contains("VIEW Patient Reg - Dup Pat Report|DUPLICATE PATIENT REPORT", output);
+            Assert.Matches("Possible duplicates 1:~  DOE,JANE .*~  DOE,JULIA", output);
+            string duplicates = output.Substring(output.IndexOf("DUPLICATE PATIENT REPORT"));
+            Assert.DoesNotContain("SMITH,ANN", duplicates.Substring(0, duplicates.IndexOf('\n')));
+            Assert.Contains("VIEW Patient Reg - Invalid Patient Data Report|INVALID PATIENT DATA REPORT", output);
+            Assert.Contains("CANCELLED NO VIEW", output);
+            Assert.Contains("VIEW Patient Reg - Daily Report|DAILY REGISTRATION ACTIVITY REPORT", output);
+            Assert.Matches("PATIENTS REGISTERED~.*DOE,JULIA", output);
+        }
+
+        public static void Reports()
+        {
+            AddPatient("DOE", "JULIA", "Jan 02, 1980", "");
+            AddPatient("SMITH", "ANN", "Jan 02, 1980", "");
+            StartDriver.OnForm("DGenEditForm", f =>
+            {
+                Find<CheckBox>(f, "QNAM").Checked = true;
+                Find<CheckBox>(f, "QDOB").Checked = true;
+                ((DGenEditForm)f).GenEditControl.ApplyButton.PerformClick();
+            });
+            ReadTextView();
+            Assert.True(ClickTool("Dup Pat Report"));
+
+            ReadTextView();
+            Assert.True(ClickTool("Invalid Patient Data Report"));
+
+            // A report view would be modal and wait here; none comes.
+            StartDriver.OnForm("DGenEditForm", f => ((DGenEditForm)f).GenEditControl.CancelButton.PerformClick());
+            Assert.True(ClickTool("Dup Pat Report"));
+            Console.WriteLine("CANCELLED NO VIEW");
+
+            StartDriver.OnForm("DGenEditForm", f => ((DGenEditForm)f).GenEditControl.ApplyButton.PerformClick());
+            ReadTextView();
+            Assert.True(ClickTool("Daily Report"));
+        }
+
+        // The wait box (DReportMsgCancel) while the report runs on a pooled session: Cancel stops
+        // waiting and shows neither the report nor an error.
+        [Fact]
+        public void CancellingTheReportWaitShowsNothing()
+        {
+            string output = RunScenario("CancelReport");
+            Assert.Contains("WAIT Retrieving report from RPMS.", output);
+            Assert.Contains("AFTER CANCEL: no view, no message", output);
+        }
+
+        public static void CancelReport()
+        {
+            // Once the criteria are given, the server is kept busy (its lock held) until the user
+            // has pressed Cancel on the wait box.
+            object sync = typeof(ServerStandIn.MServer).GetField("sync", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(ServerStandIn.MServer.Instance);
+            ManualResetEvent cancelled = new ManualResetEvent(false);
+            StartDriver.OnForm("DGenEditForm", f =>
+            {
+                Find<CheckBox>(f, "QNAM").Checked = true;
+                Find<CheckBox>(f, "QDOB").Checked = true;
+                ManualResetEvent held = new ManualResetEvent(false);
+                new Thread(() => { lock (sync) { held.Set(); cancelled.WaitOne(20000); } }) { IsBackground = true }.Start();
+                held.WaitOne();
+                ((DGenEditForm)f).GenEditControl.ApplyButton.PerformClick();
+            });
+            StartDriver.OnForm("DReportMsgCancel", f =>
+            {
+                Console.WriteLine("WAIT " + Find<Label>(f, "lblMessage").Text.Replace("\n", " "));
+                ClickButton(f, "Cancel");
+                cancelled.Set();
+            });
+            bool shown = false;
+            StartDriver.OnForm("MessageBoxForm", f => { shown = true; Console.WriteLine("MSG " + MessageText(f)); ClickButton(f, "OK"); });
+            // A report view would be modal and wait here.
+            Assert.True(ClickTool("Dup Pat Report"));
+            Pump(1500);
+            Console.WriteLine("AFTER CANCEL: " + (shown ? "shown" : "no view, no message"));
+        }
+
+        // ---------------------------------------------------------------- text view
+
+        // DTextView on the application log: Find (DSearchText) selects each match in turn, Copy puts
+        // the selection on the clipboard, Print Preview pages the text (RichTextBoxPrintCtrl) with
+        // the footer, Close closes. Needs an installed printer (CUPS) for the page settings.
+        [Fact]
+        public void TextViewFindsCopiesPreviewsAndCloses()
+        {
+            string output = RunScenario("TextView");
+            Assert.Contains("TITLE RPMS Patient Registration - CLERK,CARL - GALLUP INDIAN MEDICAL CENTER (TEST) - Patient Registration Application Log", output);
+            Assert.Contains("FIND 1 RPC call:", output);
+            Assert.Matches("FIND 2 RPC call: at [0-9]+ after [0-9]+", output);
+            Assert.Contains("NOT FOUND Cannot find \"NO SUCH TEXT\".", output);
+            Assert.Contains("CLIPBOARD RPC call:", output);
+            Assert.Matches("PREVIEW PAGES [2-9]", output);
+            Assert.Contains("FIRST PAGE ENDS BEFORE THE TEXT", output);
+            Assert.Contains("CLOSED", output);
+        }
+
+        public static void TextView()
+        {
+            for (int i = 0; i < 60; i++)
+                iCareUtilities.UpdateDebugLogText("Filler line " + i + " to make the log longer than one printed page.");
+            StartDriver.OnForm("DTextView", f =>
+            {
+                DTextView view = (DTextView)f;
+                RichTextBoxPrintCtrl.RichTextBoxPrintCtrl text = view.RichTextBox;
+                Console.WriteLine("TITLE " + view.Text);
+                text.Select(0, 0);
+                Assert.True(ClickToolOf(view, "Find"));
+                DSearchText find = null;
+                foreach (Form open in Application.OpenForms)
+                    if (open is DSearchText) find = (DSearchText)open;
+                Find<TextBox>(find, "txtFind").Text = "rpc call:";
+                ClickButton(find, "Find Next");
+                int first = text.SelectionStart;
+                Console.WriteLine("FIND 1 " + text.SelectedText);
+                ClickButton(find, "Find Next");
+                Console.WriteLine("FIND 2 " + text.SelectedText + " at " + text.SelectionStart + " after " + first);
+                Assert.True(text.SelectionStart > first);
+                Clipboard.Clear();
+                Assert.True(ClickToolOf(view, "Copy"));
+                Console.WriteLine("CLIPBOARD " + Clipboard.GetText());
+                StartDriver.OnForm("MessageBoxForm", box => { Console.WriteLine("NOT FOUND " + MessageText(box)); ClickButton(box, "OK"); });
+                Find<TextBox>(find, "txtFind").Text = "NO SUCH TEXT";
+                ClickButton(find, "Find Next");
+
+                // Print Preview shows the pages that RichTextBoxPrintCtrl lays out.
+                StartDriver.OnForm("PrintPreviewDialog", p =>
+                {
+                    PrintPreviewControl preview = null;
+                    foreach (Control c in p.Controls)
+                        if (c is PrintPreviewControl) preview = (PrintPreviewControl)c;
+                    Pump(500);
+                    System.Drawing.Printing.PrintDocument doc = preview.Document;
+                    var controller = new System.Drawing.Printing.PreviewPrintController();
+                    doc.PrintController = controller;
+                    doc.Print();
+                    Console.WriteLine("PREVIEW PAGES " + controller.GetPreviewPageInfo().Length);
+                    p.Close();
+                });
+                Assert.True(ClickToolOf(view, "Print Preview"));
+                Console.WriteLine(text.Print(0, text.TextLength, PageArgs(), true) < text.TextLength ? "FIRST PAGE ENDS BEFORE THE TEXT" : "ONE PAGE ONLY");
+                Assert.True(ClickToolOf(view, "Close"));
+                Console.WriteLine(view.Visible ? "STILL OPEN" : "CLOSED");
+            });
+            Assert.True(ClickTool("View Patient Registration Log"));
+        }
+
+        private static System.Drawing.Printing.PrintPageEventArgs PageArgs()
+        {
+            System.Drawing.Bitmap page = new System.Drawing.Bitmap(850, 1100);
+            System.Drawing.Graphics g = System.Drawing.Graphics.FromImage(page);
+            return new System.Drawing.Printing.PrintPageEventArgs(g, new System.Drawing.Rectangle(75, 75, 700, 950),
+                new System.Drawing.Rectangle(0, 0, 850, 1100), new System.Drawing.Printing.PageSettings());
+        }
+
+        // ---------------------------------------------------------------- face sheet
+
+        // Face Sheet (Patient Reports) for the patient shown: refused without one; the warning
+        // and the sheet for a patient; for a restricted record the question comes first and No
+        // shows nothing.
+        [Fact]
+        public void FaceSheetShowsTheWarningAndTheSheetOfTheVisiblePatient()
+        {
+            string output = RunScenario("FaceSheet");
+            Assert.Contains("MSG |Face Sheet Report requires an open patient record.", output);
+            Assert.Matches("VIEW Face Sheet\\|PATIENT FACE SHEET~.*DOE,JANE.*~PERSONAL DETAIL~", output);
+            Assert.Contains("MSG This patient has restricted health information on file.|This patient has restricted health information on file. Would you like to view them now?", output);
+            Assert.Contains("RESTRICTED NO: no view", output);
+            Assert.Matches("RESTRICTED YES~MSG [^~]*~VIEW Face Sheet - Warning\\|RESTRICTED HEALTH INFORMATION: +FAMILY REQUEST~+VIEW Face Sheet\\|PATIENT FACE SHEET", output.Replace("\n", "~"));
+        }
+
+        public static void FaceSheet()
+        {
+            AnswerMessage("OK");
+            Assert.True(ClickTool("Face Sheet"));
+            Pump(500);
+
+            int dfn = Convert.ToInt32(Docs.RPMSDataTable("AGG GET PAT LIST", "x").Rows[0]["DIEN"]);
+            Main.OpenPatient(dfn);
+            Pump(500);
+            ReadTextView();
+            Assert.True(ClickTool("Face Sheet"));
+            Pump(1000);
+
+            Docs.RPMSDataTable("AGG UPDATE DOCUMENTS^Documents^" + dfn + "^AGGPTRSI=Y\u001cAGGRHTXT=FAMILY REQUEST", "x");
+            // The views are modal: one not closed here would keep the click from returning.
+            AnswerMessage("No");
+            Assert.True(ClickTool("Face Sheet"));
+            Console.WriteLine("RESTRICTED NO: no view");
+            AnswerMessage("Yes");
+            Console.WriteLine("RESTRICTED YES");
+            ReadTextViews(2);
+            Assert.True(ClickTool("Face Sheet"));
+            Pump(1000);
+        }
+
+        // ---------------------------------------------------------------- log, about, help
+
+        // View Application Log lists the session's server calls; About shows the versions from the
+        // server; Help does what Help.ShowHelp does under Mono (no help viewer: it says so).
+        [Fact]
+        public void LogAboutAndHelp()
+        {
+            string output = RunScenario("LogAboutHelp");
+            Assert.Matches("VIEW .* - Patient Registration Application Log\\|.*RPC call: AGG REPORT LIST", output);
+            Assert.Contains("MSG RPMS Patient Registration GUI|RPMS Patient Registration GUI Version 1.0.0.0 RPMS Server Patient Registration Installation Version 1.0", output);
+            Assert.Contains("Patient_Registration_v1.chm", output);
+        }
+
+        public static void LogAboutHelp()
+        {
+            ReadTextView();
+            Assert.True(ClickTool("View Patient Registration Log"));
+            AnswerMessage("OK");
+            Assert.True(ClickTool("About iCare"));
+            Pump(500);
+            AnswerMessage("OK");
+            Assert.True(ClickTool("Patient Registration Help"));
+            Pump(500);
+        }
+
+        // ---------------------------------------------------------------- server, division, user access
+
+        // Sign on to another server/user: a new session for the manager, the chosen division in the
+        // title, the manager's tools shown; Change Division asks before closing open views; a
+        // cancelled sign-on keeps the session.
+        [Fact]
+        public void ServerAndDivisionChanges()
+        {
+            string output = RunScenario("ServerAndDivision");
+            Assert.Contains("CLERK USER ACCESS SHOWN False", output);
+            Assert.Contains("CANCELLED MSG |Server change cancelled, continuing to use the origial server connection.", output);
+            Assert.Contains("AFTER CANCEL RPMS Patient Registration - CLERK,CARL", output);
+            Assert.Contains("TITLE RPMS Patient Registration - MANAGER,MARY - CROWNPOINT HEALTH CARE FACILITY (LOCAL)", output);
+            Assert.Contains("MANAGER USER ACCESS SHOWN True", output);
+            Assert.Contains("MSG RPMS Patient Registration|Are you sure you want close all open windows and exit Patient Registration?", output);
+            Assert.Contains("DIVISION RPMS Patient Registration - MANAGER,MARY - GALLUP INDIAN MEDICAL CENTER (LOCAL) VIEWS 0", output);
+        }
+
+        public static void ServerAndDivision()
+        {
+            Console.WriteLine("CLERK USER ACCESS SHOWN " + (FindItem(Main, "iCare User Access") != null));
+            StartDriver.OnForm("LoginDialog", login =>
+            {
+                StartDriver.OnForm("MessageBoxForm", box => { Console.WriteLine("CANCELLED MSG " + box.Text + "|" + MessageText(box)); ClickButton(box, "OK"); });
+                ((Button)login.CancelButton).PerformClick();
+            });
+            Assert.True(ClickTool("Change RPMS Server"));
+            Pump(500);
+            Console.WriteLine("AFTER CANCEL " + Main.Text + " " + Docs.RemoteSession.User.Name);
+
+            SignOnAs("manager", "manager1!", 1);
+            Console.WriteLine("TITLE " + Main.Text);
+            Console.WriteLine("MANAGER USER ACCESS SHOWN " + (FindItem(Main, "iCare User Access") != null));
+
+            int dfn = AddPatient("DOE", "JULIA", "Jan 02, 1980", "");
+            Main.OpenPatient(dfn);
+            Pump(500);
+            StartDriver.OnForm("DivisionDialog", dialog =>
+            {
+                foreach (Control c in dialog.Controls)
+                    if (c is ListBox)
+                        ((ListBox)c).SelectedIndex = 0;
+                AnswerMessage("OK");
+                ((Button)dialog.AcceptButton).PerformClick();
+            });
+            Assert.True(ClickTool("Change RPMS Division"));
+            Pump(500);
+            Console.WriteLine("DIVISION " + Main.Text + " VIEWS " + Docs.Patient_views.Count);
+        }
+
+        // iCare User Access (manager only): lists the users and their keys, saves a changed key
+        // (BQI UPDATE USER ROLES) on OK, and its Help explains the list; without the key the
+        // dispatcher refuses.
+        [Fact]
+        public void UserAccessListsAndSavesKeys()
+        {
+            string output = RunScenario("UserAccess");
+            Assert.Contains("REFUSED MSG Insufficent Security Access Rights|In order to use this option, you must hold the iCare Package Manager security key (BQIZMGR).", output);
+            Assert.Contains("TITLE iCare User Access Management", output);
+            Assert.Contains("USER 2 False False", output);
+            Assert.Contains("USER 1 True True", output);
+            Assert.Contains("HELP The users displayed on this list have been given basic access", output);
+            Assert.Contains("CLERK EDITOR Y", output);
+        }
+
+        public static void UserAccess()
+        {
+            StartDriver.OnForm("MessageBoxForm", box => { Console.WriteLine("REFUSED MSG " + box.Text + "|" + MessageText(box)); ClickButton(box, "OK"); });
+            Main.GetType().GetMethod("utbmDiCareMain_ToolClick", BindingFlags.NonPublic | BindingFlags.Instance)
+                .Invoke(Main, new object[] { Main.utbmDiCareMain, new ToolClickEventArgs(Main.utbmDiCareMain.Tools["iCare User Access"]) });
+            Pump(500);
+
+            SignOnAs("manager", "manager1!", 0);
+            StartDriver.OnForm("DUserRoles", f =>
+            {
+                Console.WriteLine("TITLE " + f.Text);
+                TelleRix.MultipleItemEditor editor = Find<TelleRix.MultipleItemEditor>(f, "multipleItemEditor1");
+                Infragistics.Win.UltraWinGrid.UltraGrid grid = (Infragistics.Win.UltraWinGrid.UltraGrid)editor.UltraGrid;
+                foreach (Infragistics.Win.UltraWinGrid.UltraGridRow row in grid.Rows)
+                {
+                    Console.WriteLine("USER " + row.Cells["BQIUSER"].Value + " " + row.Cells["BQIZMGR_BOOL"].Value + " " + row.Cells["BQIZCMED_BOOL"].Value);
+                    if (row.Cells["BQIUSER"].Value.ToString() == "2")
+                        row.Cells["BQIZCMED_BOOL"].Value = true;
+                }
+                StartDriver.OnForm("MessageBoxForm", box => { Console.WriteLine("HELP " + MessageText(box)); ClickButton(box, "OK"); });
+                Assert.True(ClickToolOf(f, "Help"));
+                Pump(700);
+                ClickButton(f, "OK");
+            });
+            Assert.True(ClickTool("iCare User Access"));
+            Console.WriteLine("CLERK EDITOR " + Docs.RPMSDataTable("BQI GET USER ROLES^2", "x").Rows[0]["BQIZCMED"]);
+        }
+
+        // ---------------------------------------------------------------- notifications
+
+        // A server notification for the signed-in user shows a toast with its text and is listed
+        // in View Notifications; one for another user shows nothing; clicking the toast brings the
+        // open notifications window forward.
+        [Fact]
+        public void NotificationsShowAToastForTheUserOnly()
+        {
+            string output = RunScenario("Notifications");
+            Assert.Contains("OTHER USER TOASTS 0", output);
+            Assert.Contains("TOAST Please call the front desk about DOE,JANE.", output);
+            Assert.Contains("LISTED Please call the front desk about DOE,JANE.", output);
+            Assert.Contains("AFTER CLICK toast closed, notifications active True", output);
+        }
+
+        public static void Notifications()
+        {
+            ServerStandIn.MServer.Instance.RaiseNotification("1", "For the manager only.");
+            Pump(5000);
+            Console.WriteLine("OTHER USER TOASTS " + CountOpen("DToast"));
+
+            Assert.True(ClickTool("Notifications"));
+            Form notes = null;
+            foreach (Form f in Application.OpenForms)
+                if (f is DNotifications) notes = f;
+            Main.Activate();
+            ServerStandIn.MServer.Instance.RaiseNotification(Docs.RemoteSession.User.Duz, "Please call the front desk about DOE,JANE.");
+            DateTime end = DateTime.Now.AddSeconds(8);
+            while (CountOpen("DToast") == 0 && DateTime.Now < end)
+                Pump(100);
+            Form toast = null;
+            foreach (Form f in Application.OpenForms)
+                if (f is DToast) toast = f;
+            Console.WriteLine("TOAST " + Find<Label>(toast, "lblMessage").Text);
+            Console.WriteLine("LISTED " + Find<ListBox>(notes, "lstNotifications").Items[0].ToString().Substring(20));
+            Find<Label>(toast, "lblMessage").GetType().GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance)
+                .Invoke(Find<Label>(toast, "lblMessage"), new object[] { EventArgs.Empty });
+            Pump(500);
+            Console.WriteLine("AFTER CLICK " + (toast.IsDisposed || !toast.Visible ? "toast closed" : "toast open") + ", notifications active " + (Form.ActiveForm == notes || notes.Focused || notes.ContainsFocus));
+        }
+
+        private static int CountOpen(string typeName)
+        {
+            int count = 0;
+            foreach (Form f in Application.OpenForms)
+                if (f.GetType().Name == typeName && f.Visible)
+                    count++;
+            return count;
+        }
+
+        // ---------------------------------------------------------------- exit
+
+        // Exit asks first when patient views are open (Cancel keeps the program), then ends it.
+        [Fact]
+        public void ExitAsksWhenViewsAreOpenThenEndsTheProgram()
+        {
+            Process p = StartTests.Run("MainJobsTests.Exit");
+            string output = p.StandardOutput.ReadToEnd();
+            Assert.Contains("|Are you sure you want close all open windows and exit Patient Registration?", output);
+            Assert.Contains("STILL RUNNING 1", output);
+            Assert.DoesNotContain("NOT ENDED", output);
+            Assert.Equal(255, p.ExitCode);
+        }
+
+        public static void Exit()
+        {
+            int dfn = Convert.ToInt32(Docs.RPMSDataTable("AGG GET PAT LIST", "x").Rows[0]["DIEN"]);
+            Main.OpenPatient(dfn);
+            Pump(500);
+            AnswerMessage("Cancel");
+            Assert.True(ClickTool("Exit iCare"));
+            Pump(500);
+            Console.WriteLine("STILL RUNNING " + Docs.Patient_views.Count);
+            AnswerMessage("OK");
+            Assert.True(ClickTool("Exit iCare"));
+            Console.WriteLine("NOT ENDED");
+        }
+    }
+}
