@@ -280,14 +280,20 @@ namespace Infragistics.Win.UltraWinToolbars
                 !dockWithinContainer.Visible)
                 return false;
             var shortcut = (Shortcut)(int)keyData;
-            HashSet<string> reachable = null;
+            // Shortcuts belong to the root tools: a tool shown somewhere wins, then one that is
+            // only on a hidden toolbar or menu.
+            HashSet<string> reachable = ReachableKeys();
+            var candidates = new List<ToolBase>();
+            int shown = 0;
             foreach (ToolBase tool in tools)
             {
                 SharedProps props = tool.SharedPropsInternal;
                 if (props.Shortcut != shortcut || !props.Enabled || !props.Visible) continue;
                 if (tool is PopupMenuTool) continue;
-                if (reachable == null) reachable = ReachableKeys();
-                if (!reachable.Contains(tool.Key)) continue;
+                candidates.Insert(reachable.Contains(tool.Key) ? shown++ : candidates.Count, tool);
+            }
+            foreach (ToolBase tool in candidates)
+            {
                 if (BeforeShortcutKeyProcessed != null)
                 {
                     var e = new BeforeShortcutKeyProcessedEventArgs(tool);
