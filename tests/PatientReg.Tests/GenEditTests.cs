@@ -9,6 +9,7 @@ using Infragistics.Win.UltraWinEditors;
 using Infragistics.Win.UltraWinGrid;
 using Infragistics.Win.UltraWinToolbars;
 using Xunit;
+using static GalvoZa.PatientReg.Tests.StartDriver;
 
 namespace GalvoZa.PatientReg.Tests
 {
@@ -298,22 +299,6 @@ namespace GalvoZa.PatientReg.Tests
             item.PerformClick();
         }
 
-        private static ToolStripItem FindItem(Control parent, string key)
-        {
-            foreach (Control c in parent.Controls)
-            {
-                ToolStrip strip = c as ToolStrip;
-                if (strip != null && strip.Visible)
-                    foreach (ToolStripItem item in strip.Items)
-                        if (item.Available && item.Tag is ToolBase && ((ToolBase)item.Tag).Key == key)
-                            return item;
-                ToolStripItem inner = c.Visible ? FindItem(c, key) : null;
-                if (inner != null)
-                    return inner;
-            }
-            return null;
-        }
-
         /// <summary>DGenEdit's Tools menu (utbmMain), as its menu item calls it.</summary>
         private static void ToolsMenu(DGenEdit genEdit, string key)
         {
@@ -375,28 +360,6 @@ namespace GalvoZa.PatientReg.Tests
                     Thread.Sleep(300);
                 }
             }) { IsBackground = true }.Start();
-        }
-
-        /// <summary>The text of a (Mono) message box.</summary>
-        private static string MessageText(Form box)
-        {
-            FieldInfo text = box.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
-            return text == null ? box.Text : (string)text.GetValue(box);
-        }
-
-        private static bool ClickButton(Control parent, string text)
-        {
-            foreach (Control c in parent.Controls)
-            {
-                if (c is IButtonControl && c.Visible && c.Text == text)
-                {
-                    ((IButtonControl)c).PerformClick();
-                    return true;
-                }
-                if (ClickButton(c, text))
-                    return true;
-            }
-            return false;
         }
 
         private static Control Find(Control parent, string name)

@@ -9,6 +9,7 @@ using System.Windows.Forms;
 using Infragistics.Win.UltraWinGrid;
 using Infragistics.Win.UltraWinToolbars;
 using Xunit;
+using static GalvoZa.PatientReg.Tests.StartDriver;
 
 namespace GalvoZa.PatientReg.Tests
 {
@@ -397,21 +398,6 @@ namespace GalvoZa.PatientReg.Tests
             }) { IsBackground = true }.Start();
         }
 
-        private static bool ClickButton(Control parent, string text)
-        {
-            foreach (Control c in parent.Controls)
-            {
-                if (c is ButtonBase && c.Visible && c.Text.Replace("&", "") == text)
-                {
-                    ((IButtonControl)c).PerformClick();
-                    return true;
-                }
-                if (ClickButton(c, text))
-                    return true;
-            }
-            return false;
-        }
-
         /// <summary>Clicks the shown ribbon or menu entry of the tool with this key.</summary>
         private static void ClickTool(string key)
         {
@@ -427,35 +413,6 @@ namespace GalvoZa.PatientReg.Tests
             ToolStripItem item = FindItem(recent.DropDownItems, "RP" + dfn);
             item.PerformClick();
             Pump(200);
-        }
-
-        private static ToolStripItem FindItem(Control parent, string key)
-        {
-            foreach (Control c in parent.Controls)
-            {
-                ToolStrip strip = c as ToolStrip;
-                ToolStripItem item = strip != null && strip.Visible ? FindItem(strip.Items, key) : null;
-                if (item == null && c.Visible)
-                    item = FindItem(c, key);
-                if (item != null)
-                    return item;
-            }
-            return null;
-        }
-
-        private static ToolStripItem FindItem(ToolStripItemCollection items, string key)
-        {
-            foreach (ToolStripItem item in items)
-            {
-                ToolBase tool = item.Tag as ToolBase;
-                if (tool != null && tool.Key == key)
-                    return item;
-                ToolStripDropDownItem dropDown = item as ToolStripDropDownItem;
-                ToolStripItem inner = dropDown == null ? null : FindItem(dropDown.DropDownItems, key);
-                if (inner != null)
-                    return inner;
-            }
-            return null;
         }
 
         /// <summary>Alt+letter as the main window gets it (ProcessCmdKey), with the view focused.</summary>

@@ -1,4 +1,5 @@
 using System;
+using Infragistics.Win.UltraWinToolbars;
 using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
@@ -96,6 +97,71 @@ namespace GalvoZa.PatientReg.Tests
                     }
                 }
             }) { IsBackground = true }.Start();
+        }
+
+        // ---------------------------------------------------------------- playing the user
+
+        public static ToolStripItem FindItem(Control parent, string key)
+        {
+            foreach (Control c in parent.Controls)
+            {
+                ToolStrip strip = c as ToolStrip;
+                if (strip != null && strip.Visible)
+                {
+                    ToolStripItem item = FindItem(strip.Items, key);
+                    if (item != null)
+                        return item;
+                }
+                if (c.Visible)
+                {
+                    ToolStripItem inner = FindItem(c, key);
+                    if (inner != null)
+                        return inner;
+                }
+            }
+            return null;
+        }
+
+        public static ToolStripItem FindItem(ToolStripItemCollection items, string key)
+        {
+            foreach (ToolStripItem item in items)
+            {
+                if (!item.Available)
+                    continue;
+                ToolBase tool = item.Tag as ToolBase;
+                if (tool != null && tool.Key == key)
+                    return item;
+                ToolStripDropDownItem dropDown = item as ToolStripDropDownItem;
+                if (dropDown != null)
+                {
+                    ToolStripItem inner = FindItem(dropDown.DropDownItems, key);
+                    if (inner != null)
+                        return inner;
+                }
+            }
+            return null;
+        }
+
+        /// <summary>The text of a message box (Mono's MessageBoxForm paints it).</summary>
+        public static string MessageText(Form box)
+        {
+            FieldInfo field = box.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
+            return field == null ? box.Text : (string)field.GetValue(box);
+        }
+
+        public static bool ClickButton(Control parent, string text)
+        {
+            foreach (Control c in parent.Controls)
+            {
+                if (c is ButtonBase && c.Visible && c.Text.Replace("&", "") == text)
+                {
+                    ((IButtonControl)c).PerformClick();
+                    return true;
+                }
+                if (ClickButton(c, text))
+                    return true;
+            }
+            return false;
         }
 
         private static void Answer(Form login, string mode)
