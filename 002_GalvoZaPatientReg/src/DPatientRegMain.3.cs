@@ -144,6 +144,7 @@ namespace GalvoZa.PatientReg
 				this.utbmDiCareMain.Ribbon.Caption = this.Text;
 
 				DateTime dt1 = DateTime.Now;
+				this.DocManager.AddDiCareMaintoOpenList();
 				iCareUtilities.UpdateDebugLogText( "AddDiCareMaintoOpenList duration " + DateTime.Now.Subtract( dt1 ) );
 
 

@@ -585,18 +585,18 @@ namespace GalvoZa.PatientReg
 		        
 		ultraGridToolbar GetActiveugtb()
 		{
-			if(ultraMDIDiCareMain.ActiveTab.Key==null) return null;		
+			if(ultraMDIDiCareMain.ActiveTab==null || ultraMDIDiCareMain.ActiveTab.Key==null) return null;		
 			return null;
 		}
 
 		Infragistics.Win.UltraWinGrid.UltraGrid  GetActiveugd()
 		{
-			if(ultraMDIDiCareMain.ActiveTab.Key==null) return null;
+			if(ultraMDIDiCareMain.ActiveTab==null || ultraMDIDiCareMain.ActiveTab.Key==null) return null;
 			return null;
 		}
 		UltraStatusBar GetActiveusts()
 		{
-			if(ultraMDIDiCareMain.ActiveTab.Key==null) return null;
+			if(ultraMDIDiCareMain.ActiveTab==null || ultraMDIDiCareMain.ActiveTab.Key==null) return null;
 			return null;
 		}
         private void DiCareMain_Load(object sender, EventArgs e)

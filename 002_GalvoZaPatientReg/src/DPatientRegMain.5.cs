@@ -56,8 +56,8 @@ namespace GalvoZa.PatientReg
           return;
 
         case "Page Setup":
-          // GetActiveugtb is not null-checked here. The four margins are set to 75 hundredths of
-          // an inch each.
+          // The four margins are set to 75 hundredths of an inch each.
+          if (this.GetActiveugtb() == null) return;
           pageSetupDialog1.Document = this.GetActiveugtb().PrintDocument;
           pageSetupDialog1.Document.DefaultPageSettings.Margins.Top = 75;
           pageSetupDialog1.Document.DefaultPageSettings.Margins.Left = 75;
@@ -234,11 +234,11 @@ namespace GalvoZa.PatientReg
         case "Select All":
           // Selects only rows that pass the filter and are not group-by rows, so hidden or grouped
           // rows stay unselected.
-          this.GetActiveugtb().ultraGridBinding.Selected.Rows.AddRange(this.GetActiveugtb().ultraGridBinding.Rows.GetFilteredInNonGroupByRows());
+          if (this.GetActiveugtb() != null) this.GetActiveugtb().ultraGridBinding.Selected.Rows.AddRange(this.GetActiveugtb().ultraGridBinding.Rows.GetFilteredInNonGroupByRows());
           return;
 
         case "Deselect All":
-          this.GetActiveugtb().ultraGridBinding.Selected.Rows.Clear();
+          if (this.GetActiveugtb() != null) this.GetActiveugtb().ultraGridBinding.Selected.Rows.Clear();
           return;
 
         case "DGenEditTest":
@@ -269,6 +269,10 @@ namespace GalvoZa.PatientReg
           DUserRoles dur = new DUserRoles(sSecName, sSecKeys, sSecKeyNames, "EDIT_CANDIDATE");
           dur.ShowDialog();
           RefreshAvailableMenuItemsBasedonUserAccess();
+          return;
+
+        case "User Preferences...":
+          new DUserAppPrefs().ShowDialog(this);
           return;
 
         case "Notifications":

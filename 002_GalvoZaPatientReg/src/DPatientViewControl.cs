@@ -99,6 +99,10 @@ namespace GalvoZa.PatientReg
             m_strSubTab = strSubTab;
             // The open-window lists of every view, this one included, get the patient's entry.
             docMgr.RegisterDPatientView(this, pt);
+            // ... and this one gets the entries the others already had.
+            docMgr.AddtoOpenList("ICM", "", "", "iCare Main");
+            foreach (PtDocument ptOpen in docMgr.Patient_views.Keys)
+                docMgr.AddtoOpenList("PAT", "Patient: ", ptOpen.DFN.ToString(), ptOpen.PatientName);
             InitializeForm();
         }
         #endregion
@@ -442,6 +446,16 @@ namespace GalvoZa.PatientReg
         }
         #endregion
 
+        private void utbmPatientMain_ToolClick(object sender, ToolClickEventArgs e)
+        {
+            // As the main window's list: the chosen window opens after the click has finished.
+            if (e.Tool.Key == "OpenWindowList")
+            {
+                string strKey = ((ListTool)e.Tool).SelectedItem.Key;
+                BeginInvoke((MethodInvoker)delegate { PatientRegDocumentManager.DPatRegMain.OpenSelectedWindowFromList(strKey); });
+            }
+        }
+
         #region Dispose and InitializeComponent
         protected override void Dispose(bool disposing)
         {
@@ -466,9 +480,17 @@ namespace GalvoZa.PatientReg
             this.tabPatient.SuspendLayout();
             this.SuspendLayout();
             // 
-            // utbmPatientMain: holds the list of open windows, which the document manager keeps
+            // utbmPatientMain: the Window menu with the list of open windows, which the document
+            // manager keeps
             // 
-            this.utbmPatientMain.Tools.Add(new ListTool("OpenWindowList"));
+            PopupMenuTool pmtWindow = new PopupMenuTool("Window");
+            pmtWindow.SharedProps.Caption = "&Window";
+            this.utbmPatientMain.Tools.AddRange(new ToolBase[] { pmtWindow, new ListTool("OpenWindowList") });
+            pmtWindow.Tools.AddTool("OpenWindowList");
+            this.utbmPatientMain.Toolbars.Add(new UltraToolbar("Window"));
+            this.utbmPatientMain.Toolbars[0].Tools.AddTool("Window");
+            this.utbmPatientMain.DockWithinContainer = this;
+            this.utbmPatientMain.ToolClick += new ToolClickEventHandler(utbmPatientMain_ToolClick);
             // 
             // pnlHeader
             // 

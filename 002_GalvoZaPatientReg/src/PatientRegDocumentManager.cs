@@ -668,8 +668,7 @@ namespace GalvoZa.PatientReg
         public void OpenFromWindowList(string strKey)
         {
             // The first three characters select the window type and the rest is the DFN. Keys
-            // shorter than 3 characters throw. Only ICM and PAT are handled, and PAT only looks
-            // the view up.
+            // shorter than 3 characters throw. Only ICM and PAT are handled.
             string strType = strKey.Substring(0,3);
             switch (strType)
             {
@@ -683,6 +682,7 @@ namespace GalvoZa.PatientReg
                     break;
                 case "PAT" :
                     DPatientViewControl pv = Current.GetPatientViewByDFN(Int32.Parse(strKey.Substring(3, strKey.Length - 3)));
+                    DPatRegMain.OpenPatient(pv.Patient.DFN);
                     break;
             }
         }

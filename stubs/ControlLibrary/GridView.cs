@@ -47,6 +47,7 @@ namespace Infragistics.Win.UltraWinGrid
             view.CurrentCellDirtyStateChanged += View_CurrentCellDirtyStateChanged;
             view.SelectionChanged += View_SelectionChanged;
             view.CellClick += View_CellClick;
+            view.CellContentClick += View_CellContentClick;
             view.ColumnHeaderMouseClick += View_ColumnHeaderMouseClick;
             view.ColumnWidthChanged += View_ColumnWidthChanged;
             view.CellFormatting += View_CellFormatting;
@@ -1148,6 +1149,22 @@ namespace Infragistics.Win.UltraWinGrid
             if (col.IsCheckBox) return;
             CellClickAction action = col.CellClickAction != CellClickAction.Default ? col.CellClickAction : DisplayLayout.Override.CellClickAction;
             BeginEditActiveCell(action == CellClickAction.EditAndSelectText);
+        }
+
+        private void View_CellContentClick(object sender, DataGridViewCellEventArgs e)
+        {
+            UltraGridRow row = RowOf(e.RowIndex);
+            UltraGridColumn col = ColumnOf(e.ColumnIndex);
+            if (row == null || col == null || !col.IsCheckBox || view.IsCurrentCellInEditMode && view.CurrentCell.ColumnIndex == e.ColumnIndex && view.CurrentCell.RowIndex == e.RowIndex) return;
+            // On Mono the box toggles after the click's edit has ended (or moved to another cell):
+            // the toggle goes to the clicked cell's value here.
+            UltraGridCell cell = row.GetCell(col);
+            if (!IsCellEditable(cell)) return;
+            object current;
+            bool was = TryConvert(row.GetCellValue(col), typeof(bool), true, out current) && current is bool && (bool)current;
+            CellChange?.Invoke(this, new CellEventArgs(cell));
+            SetCellValueFromUser(cell, !was);
+            view.InvalidateCell(e.ColumnIndex, e.RowIndex);
         }
 
         /// <summary>A double click on a row's cell or row selector raises DoubleClickRow.</summary>

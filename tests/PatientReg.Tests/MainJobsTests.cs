@@ -39,6 +39,13 @@ namespace GalvoZa.PatientReg.Tests
             return true;
         }
 
+        /// <summary>Runs the main window's tool dispatcher for a tool no shown entry offers.</summary>
+        public static void Dispatch(string key)
+        {
+            Main.GetType().GetMethod("utbmDiCareMain_ToolClick", BindingFlags.NonPublic | BindingFlags.Instance)
+                .Invoke(Main, new object[] { Main.utbmDiCareMain, new ToolClickEventArgs(Main.utbmDiCareMain.Tools[key]) });
+        }
+
         /// <summary>Answers the next message box with the button of that text, printing "MSG caption|text".</summary>
         public static void AnswerMessage(string button)
         {
@@ -445,8 +452,7 @@ namespace GalvoZa.PatientReg.Tests
         public static void UserAccess()
         {
             StartDriver.OnForm("MessageBoxForm", box => { Console.WriteLine("REFUSED MSG " + box.Text + "|" + MessageText(box)); ClickButton(box, "OK"); });
-            Main.GetType().GetMethod("utbmDiCareMain_ToolClick", BindingFlags.NonPublic | BindingFlags.Instance)
-                .Invoke(Main, new object[] { Main.utbmDiCareMain, new ToolClickEventArgs(Main.utbmDiCareMain.Tools["iCare User Access"]) });
+            Dispatch("iCare User Access");
             Pump(500);
 
             SignOnAs("manager", "manager1!", 0);
@@ -518,6 +524,46 @@ namespace GalvoZa.PatientReg.Tests
                 if (f.GetType().Name == typeName && f.Visible)
                     count++;
             return count;
+        }
+
+        // ---------------------------------------------------------------- window list
+
+        // Each patient view's Window menu lists the main window and every open patient (also the
+        // ones opened before it); choosing a patient shows that patient's view. The grid tools
+        // do nothing when no grid is shown.
+        [Fact]
+        public void WindowListShowsTheChosenPatient()
+        {
+            string output = RunScenario("WindowList");
+            Assert.Contains("LIST Patient: ROE,RITA|iCare Main|Patient: DOE,JANE|", output);
+            Assert.Contains("SHOWN DOE,JANE", output);
+            Assert.Contains("GRID TOOLS DONE", output);
+        }
+
+        public static void WindowList()
+        {
+            Main.OpenPatient(1);
+            int dfn = AddPatient("ROE", "RITA", "Mar 03, 1970", "");
+            Main.OpenPatient(dfn);
+            ToolStripDropDownItem window = (ToolStripDropDownItem)FindItem(Docs.GetPatientViewByDFN(dfn), "Window");
+            window.ShowDropDown();
+            string list = "";
+            ToolStripItem doe = null;
+            foreach (ToolStripItem item in window.DropDownItems)
+            {
+                list += item.Text + "|";
+                if (item.Text == "Patient: DOE,JANE")
+                    doe = item;
+            }
+            Console.WriteLine("LIST " + list);
+            doe.PerformClick();
+            Pump(500);
+            DPatientViewControl shown = Docs.GetPatientViewByDFN(1);
+            if (shown.Visible && shown.Parent.Controls.GetChildIndex(shown) == 0)
+                Console.WriteLine("SHOWN " + shown.Patient.PatientName);
+            foreach (string key in new string[] { "Select All", "Deselect All", "Page Setup", "Print", "Print Preview", "GridSearch", "GridExcelExport", "GridPrint", "GridCopy" })
+                Dispatch(key);
+            Console.WriteLine("GRID TOOLS DONE");
         }
 
         // ---------------------------------------------------------------- exit
