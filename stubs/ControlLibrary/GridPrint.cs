@@ -56,10 +56,7 @@ namespace Infragistics.Win.UltraWinGrid
             Graphics g = e.Graphics;
             Font font = Grid != null ? Grid.Font : SystemFonts.DefaultFont;
             using (var bold = new Font(font, FontStyle.Bold))
-            using (var format = new StringFormat(StringFormatFlags.NoWrap))
             {
-                format.Trimming = StringTrimming.EllipsisCharacter;
-                format.LineAlignment = StringAlignment.Center;
                 int total = 0;
                 foreach (UltraGridColumn col in columns) total += Math.Max(col.Width, 10);
                 float scale = total > area.Width ? (float)area.Width / total : 1f;
@@ -68,7 +65,7 @@ namespace Infragistics.Win.UltraWinGrid
                 float lineHeight = Math.Max(font.GetHeight(g), bold.GetHeight(g)) + 2 * CellPadding;
 
                 float y = area.Top;
-                DrawLine(g, area.Left, y, widths, lineHeight, i => columns[i].Header.Caption, bold, format, true);
+                DrawLine(g, area.Left, y, widths, lineHeight, i => columns[i].Header.Caption, bold, true);
                 y += lineHeight;
                 while (nextRow < rows.Count)
                 {
@@ -78,14 +75,14 @@ namespace Infragistics.Win.UltraWinGrid
                         return;
                     }
                     UltraGridRow row = rows[nextRow++];
-                    DrawLine(g, area.Left, y, widths, lineHeight, i => row.GetCellText(columns[i]), font, format, false);
+                    DrawLine(g, area.Left, y, widths, lineHeight, i => row.GetCellText(columns[i]), font, false);
                     y += lineHeight;
                 }
             }
         }
 
         private static void DrawLine(Graphics g, float left, float top, float[] widths, float height, Func<int, string> text,
-            Font font, StringFormat format, bool header)
+            Font font, bool header)
         {
             float x = left;
             for (int i = 0; i < widths.Length; i++)
@@ -93,8 +90,11 @@ namespace Infragistics.Win.UltraWinGrid
                 var cell = new RectangleF(x, top, widths[i], height);
                 if (header) g.FillRectangle(Brushes.Gainsboro, cell);
                 g.DrawRectangle(Pens.Gray, cell.X, cell.Y, cell.Width, cell.Height);
-                var inner = new RectangleF(cell.X + CellPadding, cell.Y, Math.Max(0, cell.Width - 2 * CellPadding), cell.Height);
-                g.DrawString(text(i) ?? string.Empty, font, Brushes.Black, inner, format);
+                // Mono's printer drops text drawn into a layout rectangle or a clip: the text is cut
+                // to the cell's width and drawn at a point.
+                string s = text(i) ?? string.Empty;
+                while (s.Length > 0 && g.MeasureString(s, font).Width > cell.Width - 2 * CellPadding) s = s.Substring(0, s.Length - 1);
+                g.DrawString(s, font, Brushes.Black, cell.X + CellPadding, cell.Y + (cell.Height - font.GetHeight(g)) / 2);
                 x += widths[i];
             }
         }
