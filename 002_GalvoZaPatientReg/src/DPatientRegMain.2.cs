@@ -776,9 +776,7 @@ namespace GalvoZa.PatientReg {
       buttonTool44.SharedPropsInternal.Caption = "&User Preferences";
       buttonTool44.SharedPropsInternal.MergeOrder = 31;
       buttonTool44.SharedPropsInternal.ToolTipText = "User Preferences";
-      // User Preferences is hidden at the root, which hides it in both the ribbon and the Tools
-      // menu.
-      buttonTool44.SharedPropsInternal.Visible = false;
+      buttonTool44.SharedPropsInternal.Visible = true;
       appearance31.Image = "Help.bmp";
       buttonTool45.SharedPropsInternal.AppearancesSmall.Appearance = appearance31;
       buttonTool45.SharedPropsInternal.Caption = "Patient Registration &Help";

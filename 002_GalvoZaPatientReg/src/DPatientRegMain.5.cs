@@ -253,6 +253,10 @@ namespace GalvoZa.PatientReg
           DataTable dtTest = fTest.GenEditControl.FormDataTable;
           return;
         
+        case "User Preferences...":
+          new DUserAppPrefs().ShowDialog(this);
+          return;
+
         case "iCare User Access":
           // User access editing is restricted to holders of the BQIZMGR key. After the dialog
           // closes, the menu items are refreshed, since the user's own access may have changed.

@@ -388,11 +388,17 @@ namespace ServerStandIn
             // iCare (BQI) user roles
             handlers["BQI GET USER ROLES"] = GetUserRoles;
             handlers["BQI UPDATE USER ROLES"] = UpdateUserRoles;
+            // iCare (BQI) user preferences
+            RegisterPrefHandlers();
         }
 
         // ---------------------------------------------------------------- global tables
 
-        /// <summary>GET GLOBAL TABLE^name: "Version Info", "AG Version Info", "Users", others empty.</summary>
+        /// <summary>
+        /// GET GLOBAL TABLE^name: "Version Info", "AG Version Info", "Users", the tables of
+        /// tables.txt by name (IEN, Column1 and their columns), others empty (IEN, Column1 and the
+        /// columns their callers read).
+        /// </summary>
         private DataTable GetGlobalTable(ServerContext context, string[] p)
         {
             string name = Piece(p, 1);
@@ -405,8 +411,17 @@ namespace ServerStandIn
             {
                 return version;
             }
-            DataTable empty = NewTable("IEN", typeof(int), "Column1", typeof(string));
-            return empty;
+            DataTable table = TableShape(name);
+            foreach (TableRow entry in data.TableRows(name))
+            {
+                AddTableRow(table, entry);
+            }
+            if (name.Equals("Tabs", StringComparison.OrdinalIgnoreCase) && !table.Columns.Contains("TAB_TYPE"))
+            {
+                table.Columns.Add("TAB_NAME", typeof(string));
+                table.Columns.Add("TAB_TYPE", typeof(string));
+            }
+            return table;
         }
 
         // ---------------------------------------------------------------- locks

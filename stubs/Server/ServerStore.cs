@@ -22,6 +22,7 @@ namespace ServerStandIn
         private readonly DataTable recents;
         private readonly DataTable events;
         private readonly DataTable userKeys;
+        private readonly DataTable userPrefs;
         private readonly DataTable counters;
 
         internal ServerStore(string folder)
@@ -55,6 +56,9 @@ namespace ServerStandIn
             // Security key changes made with BQI UPDATE USER ROLES (VALUE Y or N).
             userKeys = AddTable("UserKey", new string[] { "DUZ", "KEY" },
                 "DUZ", typeof(string), "KEY", typeof(string), "VALUE", typeof(string));
+            // User preferences (BQI SET USER PREFS, BQI SET USER MY PATIENTS DEF) by name.
+            userPrefs = AddTable("UserPref", new string[] { "DUZ", "NAME" },
+                "DUZ", typeof(string), "NAME", typeof(string), "VALUE", typeof(string));
             counters = AddTable("Counter", new string[] { "NAME" },
                 "NAME", typeof(string), "VALUE", typeof(int));
             Load();
@@ -515,6 +519,28 @@ namespace ServerStandIn
                 list.Add(new KeyValuePair<string, string>((string)row["KEY"], row["VALUE"] as string ?? ""));
             }
             return list;
+        }
+
+        // ---------------------------------------------------------------- user preferences
+
+        internal void SetUserPref(string duz, string name, string value)
+        {
+            DataRow row = userPrefs.Rows.Find(new object[] { duz, name });
+            if (row == null)
+            {
+                userPrefs.Rows.Add(duz, name, value);
+            }
+            else if ((string)row["VALUE"] != value)
+            {
+                row["VALUE"] = value;
+            }
+        }
+
+        /// <summary>The user's stored preference, "" when none.</summary>
+        internal string UserPref(string duz, string name)
+        {
+            DataRow row = userPrefs.Rows.Find(new object[] { duz, name });
+            return row == null ? "" : row["VALUE"] as string ?? "";
         }
     }
 }

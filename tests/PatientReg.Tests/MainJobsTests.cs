@@ -547,5 +547,53 @@ namespace GalvoZa.PatientReg.Tests
             Assert.True(ClickTool("Exit iCare"));
             Console.WriteLine("NOT ENDED");
         }
+
+        // ---------------------------------------------------------------- user preferences
+
+        // User Preferences: the startup view, the patient view size and a My Patients definition
+        // (provider list's own user, Primary with visits and timeframe) are saved on OK (BQI SET
+        // USER PREFS, BQI SET USER MY PATIENTS DEF) and shown again from the store after a server
+        // restart; reopening and cancelling without a change asks nothing.
+        [Fact]
+        public void UserPreferencesAreSavedAndShownAgain()
+        {
+            string output = RunScenario("UserPreferences");
+            Assert.Contains("REOPENED F X True 3 T-6M CLERK,CARL", output);
+            Assert.Contains("SERVER F X", output);
+            Assert.Contains("SERVER PRIMARY PROV=2|VISITS=3|TMFRAME=T-6M", output);
+            Assert.DoesNotContain("MSG", output);
+        }
+
+        public static void UserPreferences()
+        {
+            AnswerMessage("No");
+            StartDriver.OnForm("DUserAppPrefs", f =>
+            {
+                Find<RadioButton>(f, "radFlagView").Checked = true;
+                Find<RadioButton>(f, "radMaximized").Checked = true;
+                Find<CheckBox>(f, "chkNoPatients").Checked = false;
+                ComboBox provider = Find<ComboBox>(f, "cboDPCPProv");
+                typeof(ComboBox).GetMethod("OnDropDown", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(provider, new object[] { EventArgs.Empty });
+                Find<CheckBox>(f, "chkPrimary").Checked = true;
+                Find<ComboBox>(f, "cboPrimNumOfVisits").SelectedIndex = 2;
+                Find<ComboBox>(f, "cboPrimTimeframe").SelectedValue = "T-6M";
+                ClickButton(f, "OK");
+            });
+            Assert.True(ClickTool("User Preferences..."));
+            ServerStandIn.MServer.Reset();
+            StartDriver.OnForm("DUserAppPrefs", f =>
+            {
+                Console.WriteLine("REOPENED " + (Find<RadioButton>(f, "radFlagView").Checked ? "F" : "?") + " " + (Find<RadioButton>(f, "radMaximized").Checked ? "X" : "N") + " " +
+                    Find<CheckBox>(f, "chkPrimary").Checked + " " + Find<ComboBox>(f, "cboPrimNumOfVisits").Text + " " +
+                    Find<ComboBox>(f, "cboPrimTimeframe").SelectedValue + " " + Find<ComboBox>(f, "cboDPCPProv").Text);
+                ClickButton(f, "Cancel");
+            });
+            Assert.True(ClickTool("User Preferences..."));
+            System.Data.DataRow prefs = Docs.RPMSDataTable("BQI GET USER PREFS", "x").Rows[0];
+            Console.WriteLine("SERVER " + prefs["DEFAULT_VIEW"] + " " + prefs["RECORD_VIEW"]);
+            foreach (System.Data.DataRow row in Docs.RPMSDataTable("BQI GET USER MY PATIENTS DEF", "x").Rows)
+                if (row["SOURCE_NAME"].ToString() == "MY PATIENTS-PRIMARY")
+                    Console.WriteLine("SERVER PRIMARY " + row["PARMS"].ToString().Replace('\u001c', '|'));
+        }
     }
 }
