@@ -275,10 +275,6 @@ namespace GalvoZa.PatientReg
           RefreshAvailableMenuItemsBasedonUserAccess();
           return;
 
-        case "User Preferences...":
-          new DUserAppPrefs().ShowDialog(this);
-          return;
-
         case "Notifications":
           // One notifications window: an open one comes forward.
           foreach (Form frmOpen in Application.OpenForms)
