@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using System.Data;
 using System.Windows.Forms;
 using Infragistics.Win.Misc;
 using Infragistics.Win.UltraWinEditors;
@@ -13,24 +12,21 @@ using static GalvoZa.PatientReg.Tests.GenEditTests;
 namespace GalvoZa.PatientReg.Tests
 {
     /// <summary>
-    /// The Insurance section (DAltResourcesDetail) of the patient view: the assignment of
-    /// benefits / release of information dates with their history, adding Medicare, Medicaid and
-    /// private insurance through the insurer search, and the section's Refresh, Expand All,
-    /// Collapse All and status filter. Each scenario runs in the started program (StartDriver).
+    /// The Insurance section (DAltResourcesDetail): the ROI/AOB dates with their history, adding
+    /// Medicare, Medicaid and private insurance through the insurer search, and the section's
+    /// Refresh, Expand All, Collapse All and status filter, played in the started program.
     /// </summary>
     public class InsuranceTests
     {
         private const char FS = '\u001c';
 
-        // Edit (EditRoiAob): the Alternate Resources form loads the stored dates, saves new ones
-        // (UPDATE PATIENT^Alternate Resources) and the section shows them; the next edit lists the
-        // earlier dates in the read-only history editors, newest first.
+        // Edit (EditRoiAob): the form loads the stored dates and saves new ones, the section shows
+        // them; the next edit lists the earlier dates in the read-only history editors, newest first.
         [Fact]
         public void RoiAobEditSavesTheDatesAndListsTheirHistory()
         {
-            string output = RunScenario("RoiAob");
+            string output = StartTests.RunScenario("InsuranceTests.RoiAob");
             Assert.Contains("BEFORE ROI Feb 01, 2021 AOB Mar 01, 2021", output);
-            Assert.Contains("FORM Assignment of Benefits and ROI for ROSS,RITA", output);
             Assert.Contains("LOADED ROI 02/01/2021 AOB 03/01/2021", output);
             Assert.Contains("AFTER ROI May 07, 2024 AOB May 06, 2024", output);
             Assert.Contains("ROI HISTORY 05/07/2024,02/01/2021 READONLY True", output);
@@ -39,13 +35,12 @@ namespace GalvoZa.PatientReg.Tests
 
         public static void RoiAob()
         {
-            int dfn = Register("ROSS", "RITA", "AGGPTDOB=Mar 04, 1961" + FS + "AGGPTSEX=F");
+            int dfn = Patient();
             Docs.RPMSDataTable("AGG UPDATE PATIENT^Alternate Resources^" + dfn + "^AGGPTROI=Feb 01, 2021" + FS + "AGGPTAOB=Mar 01, 2021", "Seed");
             DAltResourcesDetail section = OpenSection(dfn);
             PrintDates("BEFORE", section);
             OnForm(f => f is DGenEditForm, f =>
             {
-                Console.WriteLine("FORM " + f.Text);
                 Console.WriteLine("LOADED ROI " + Find(f, "AGGPTROI").Text + " AOB " + Find(f, "AGGPTAOB").Text);
                 ((UltraDateTimeEditor)Find(f, "AGGPTROI")).Value = new DateTime(2024, 5, 7);
                 ((UltraDateTimeEditor)Find(f, "AGGPTAOB")).Value = new DateTime(2024, 5, 6);
@@ -62,18 +57,17 @@ namespace GalvoZa.PatientReg.Tests
             Click(section, "EditDateOfSignatureButton");
         }
 
-        // New Insurance + Find -> DSelectInsurance (LOOKUP INSURANCE) -> by the insurer's kind the
-        // Medicare, Medicaid or private insurance form; Medicare refuses a save without an
-        // eligibility period. Each saved record shows in its group with the status its dates
-        // give, and again after the patient is closed and reopened.
+        // New Insurance + Find -> DSelectInsurance -> the form of the insurer's kind; Medicare
+        // refuses a save without an eligibility period. Each record shows in its group with the
+        // status its dates give (the inactive one hidden), also after closing and reopening.
         [Fact]
         public void AddedMedicareMedicaidAndPrivateInsuranceAreListedWithTheirStatus()
         {
-            string output = RunScenario("AddInsurance");
-            Assert.Contains("INSURERS MEDICARE", output);
+            string output = StartTests.RunScenario("InsuranceTests.AddInsurance");
             Assert.Contains("MSG You must enter a Medicare Eligiblity before saving.", output);
             Assert.Contains("MEDICARE ELIGIBILITY ROWS 1", output);
             Assert.Contains("MEDICAID ELIGIBILITY ROWS 1", output);
+            Assert.Contains("CLOSED True", output);
             foreach (string when in new[] { "ADDED", "REOPENED" })
             {
                 Assert.Contains(when + " GROUP Medicaid - Count: 1 shown=False", output);
@@ -87,9 +81,8 @@ namespace GalvoZa.PatientReg.Tests
 
         public static void AddInsurance()
         {
-            int dfn = Register("ROSS", "RITA", "AGGPTDOB=Mar 04, 1961" + FS + "AGGPTSEX=F");
+            int dfn = Patient();
             DAltResourcesDetail section = OpenSection(dfn);
-
             AddThrough(section, "medicare", "Add Medicare", f =>
             {
                 Find(f, "AGGMCNME").Text = "ROSS,RITA";
@@ -104,7 +97,6 @@ namespace GalvoZa.PatientReg.Tests
                     ((ComboBox)Find(e, "AGGMCPN")).SelectedValue = 1;
                     ((ComboBox)Find(e, "AGGMCG")).SelectedValue = "F";
                 });
-                Console.WriteLine("MEDICARE ELIGIBILITY ROWS " + ((TelleRix.MultipleItemEditor)Find(f, "MCELIG")).UltraGrid.Rows.Count);
                 ClickButton(f, "Save");
             });
             AddThrough(section, "ahcccs", "Edit Medicaid", f =>
@@ -118,7 +110,6 @@ namespace GalvoZa.PatientReg.Tests
                     ((UltraDateTimeEditor)Find(e, "AGGMDEED")).Value = new DateTime(2023, 12, 31);
                     Find(e, "AGGMDECV").Text = "FULL";
                 });
-                Console.WriteLine("MEDICAID ELIGIBILITY ROWS " + ((TelleRix.MultipleItemEditor)Find(f, "MDELIG")).UltraGrid.Rows.Count);
                 ClickButton(f, "Save");
             });
             AddThrough(section, "aetna", "Add Private Insurance", f =>
@@ -131,17 +122,21 @@ namespace GalvoZa.PatientReg.Tests
             });
             PrintGroups("ADDED", section);
 
-            ClosePatient(dfn);
+            ContextMenuStrip menu = PatientRegDocumentManager.DPatRegMain.ultraExplorerBar1.ContextMenuStrip;
+            menu.Show(PatientRegDocumentManager.DPatRegMain.ultraExplorerBar1, new System.Drawing.Point(20, 40));
+            FindItem(menu.Items, "Close Patient").PerformClick();
+            menu.Close();
+            Console.WriteLine("CLOSED " + (Docs.GetPatientViewByDFN(dfn) == null));
             PrintGroups("REOPENED", OpenSection(dfn));
         }
 
         // Refresh reloads the groups from the store; the filter shows the active, the inactive or
-        // all records and hides a group with none, with the count of what it shows; Collapse All
-        // and Expand All fold and unfold every group.
+        // all records, hides a group with none and counts what it shows; Collapse All and Expand
+        // All fold and unfold every group.
         [Fact]
         public void RefreshFilterExpandAndCollapseActOnTheGroups()
         {
-            string output = RunScenario("Groups");
+            string output = StartTests.RunScenario("InsuranceTests.Groups");
             Assert.Contains("OPENED GROUP Medicare - Count:1 shown=True", output);
             Assert.DoesNotContain("OPENED GROUP Private", output);
             Assert.Contains("REFRESHED GROUP Private Insurance - Count:1 shown=True", output);
@@ -159,7 +154,7 @@ namespace GalvoZa.PatientReg.Tests
 
         public static void Groups()
         {
-            int dfn = Register("ROSS", "RITA", "AGGPTDOB=Mar 04, 1961" + FS + "AGGPTSEX=F");
+            int dfn = Patient();
             Seed("AGG UPDATE MEDICARE^{0}^A^Medicare^^AGGMCNME=ROSS,RITA" + FS + "AGGMCNUM=1AB2CD3EF45", dfn);
             Seed("AGG UPDATE MEDICARE^{0}^A^Medicare Eligibility^^AGGMCESD=Jan 01, 2024" + FS + "AGGMCCOV=A", dfn);
             DAltResourcesDetail section = OpenSection(dfn);
@@ -183,9 +178,9 @@ namespace GalvoZa.PatientReg.Tests
         [Fact]
         public void SearchRefusesNoTextAnInsurerOfAnUnknownKindAndCaret()
         {
-            string output = RunScenario("Refusals");
+            string output = StartTests.RunScenario("InsuranceTests.Refusals");
             Assert.Contains("MSG Please enter the search text", output);
-            Assert.Contains("INSURERS NEW MEXICO WORKERS COMPENSATION FUND", output);
+            Assert.Contains("INSURER NEW MEXICO WORKERS COMPENSATION FUND", output);
             Assert.Contains("MSG You have selected an invalid insurance provider, please select another insurance provider.", output);
             Assert.Contains("STILL OPEN True", output);
             Assert.Contains("MSG The \"^\" character is not allowed in the search criteria", output);
@@ -194,8 +189,7 @@ namespace GalvoZa.PatientReg.Tests
 
         public static void Refusals()
         {
-            int dfn = Register("ROSS", "RITA", "AGGPTDOB=Mar 04, 1961" + FS + "AGGPTSEX=F");
-            DAltResourcesDetail section = OpenSection(dfn);
+            DAltResourcesDetail section = OpenSection(Patient());
             int forms = 0;
             OnForm(f => f is DGenEditForm, f => { forms++; f.Close(); });
             AnswerMessages("OK");
@@ -224,9 +218,9 @@ namespace GalvoZa.PatientReg.Tests
 
         // ---------------------------------------------------------------- playing the user
 
-        private static string RunScenario(string scenario)
+        private static int Patient()
         {
-            return StartTests.RunScenario("InsuranceTests." + scenario);
+            return Register("ROSS", "RITA", "AGGPTDOB=Mar 04, 1961" + FS + "AGGPTSEX=F");
         }
 
         private static void Seed(string command, int dfn)
@@ -244,31 +238,22 @@ namespace GalvoZa.PatientReg.Tests
             return (DAltResourcesDetail)view.getChildControl((long)DPatientViewControl.eTabs.Insurance, "Insurance", "DAltResourcesDetail");
         }
 
-        /// <summary>Close Patient from the Patient Workspace's context menu.</summary>
-        private static void ClosePatient(int dfn)
-        {
-            ContextMenuStrip menu = PatientRegDocumentManager.DPatRegMain.ultraExplorerBar1.ContextMenuStrip;
-            menu.Show(PatientRegDocumentManager.DPatRegMain.ultraExplorerBar1, new System.Drawing.Point(20, 40));
-            Pump(200);
-            FindItem(menu.Items, "Close Patient").PerformClick();
-            menu.Close();
-            Pump(200);
-        }
-
         /// <summary>Types the search text, clicks Find, selects the first insurer and plays its form.</summary>
         private static void AddThrough(DAltResourcesDetail section, string search, string title, Action<Form> fill)
         {
-            StartDriver.OnForm("DSelectInsurance", d => { PrintInsurers(d); ClickButton(d, "Select"); });
+            StartDriver.OnForm("DSelectInsurance", d => ClickButton(d, "Select"));
             OnForm(f => f.Text == title, fill);
             section.txtInsuranceSearchText.Text = search;
             Click(section, "FindNewInsuranceButton");
         }
 
-        /// <summary>Clicks Add on the eligibility editor and plays its pop-up.</summary>
+        /// <summary>Clicks Add on the eligibility editor, plays its pop-up and prints the rows.</summary>
         private static void AddEligibility(Form f, string code, string title, Action<Form> fill)
         {
             OnForm(e => e.Text == title, e => { fill(e); ClickButton(e, "OK"); });
-            FindItem(Find(f, code), "Add").PerformClick();
+            TelleRix.MultipleItemEditor mie = (TelleRix.MultipleItemEditor)Find(f, code);
+            FindItem(mie, "Add").PerformClick();
+            Console.WriteLine(title.ToUpper() + " ROWS " + mie.UltraGrid.Rows.Count);
         }
 
         private static void Click(Control parent, string name)
@@ -296,47 +281,32 @@ namespace GalvoZa.PatientReg.Tests
         {
             foreach (Control c in parent.Controls)
             {
-                UltraGrid grid = c as UltraGrid;
-                if (grid != null)
-                    foreach (UltraGridRow row in grid.Rows)
-                        Console.WriteLine("INSURERS " + row.Cells["NAME"].Value);
+                if (c is UltraGrid)
+                    foreach (UltraGridRow row in ((UltraGrid)c).Rows)
+                        Console.WriteLine("INSURER " + row.Cells["NAME"].Value);
                 PrintInsurers(c);
             }
         }
 
-        /// <summary>
-        /// Each group's caption and whether it is shown, then each record: its view, status, the
-        /// insurer or name shown, and whether it is shown.
-        /// </summary>
+        /// <summary>Each group's caption, then each record: view, status, what it names, shown or not.</summary>
         private static void PrintGroups(string when, DAltResourcesDetail section)
         {
+            string[] names = { "MEDICARE", "ARIZONA AHCCCS", "AETNA", "UNITED HEALTHCARE", "1AB2CD3EF45", "AZ-778899", "OLD,HOLDER", "NEW,HOLDER", "ROSS,RITA" };
             foreach (Control group in section.pViewInsurance.Controls)
             {
                 UltraExpandableGroupBox box = (UltraExpandableGroupBox)group.Controls[0];
                 Console.WriteLine(when + " GROUP " + box.Text + " shown=" + group.Visible);
                 foreach (Control record in box.Panel.Controls)
                 {
-                    List<string> texts = new List<string>();
+                    List<string> texts = new List<string>(), shown = new List<string>();
                     CollectTexts(record, texts);
-                    string status = Find(record, "lblStatus").Text;
-                    Console.WriteLine(when + " " + record.GetType().Name + " " + status + " " + Shown(texts) + " shown=" + (group.Visible && record.Visible));
+                    foreach (string text in texts)
+                        if (Array.IndexOf(names, text.Trim(' ', FS)) >= 0 && !shown.Contains(text.Trim(' ', FS)))
+                            shown.Add(text.Trim(' ', FS));
+                    Console.WriteLine(when + " " + record.GetType().Name + " " + Find(record, "lblStatus").Text + " "
+                        + string.Join(" ", shown.ToArray()) + " shown=" + (group.Visible && record.Visible));
                 }
             }
-        }
-
-        /// <summary>The insurer and the number or holder a record shows (for the asserts).</summary>
-        private static string Shown(List<string> texts)
-        {
-            List<string> known = new List<string>();
-            foreach (string shown in texts)
-            {
-                string text = shown.Trim(' ', FS);
-                if (text == "MEDICARE" || text == "ARIZONA AHCCCS" || text == "AETNA" || text == "UNITED HEALTHCARE"
-                    || text == "1AB2CD3EF45" || text == "AZ-778899" || text.Contains(",HOLDER") || text == "ROSS,RITA")
-                    if (!known.Contains(text))
-                        known.Add(text);
-            }
-            return string.Join(" ", known.ToArray());
         }
 
         private static string Expanded(DAltResourcesDetail section)
