@@ -262,6 +262,8 @@ namespace GalvoZa.PatientReg
                 // The binding context exists before anything is bound, so the record list and the
                 // controls of a layout bind at once.
                 BindingContext bcForm = this.BindingContext;
+                // The sub-lists load once their editors have their definitions (below).
+                bsGenEdit.PositionChanged -= new EventHandler(bsGenEdit_PositionChanged);
                 bsGenEdit.DataSource = FormDataTable;
                 ugdGenEdit.DataSource = bsGenEdit;
                 ugdtGenEdit.ultraGridBinding = ugdGenEdit;
@@ -302,6 +304,7 @@ namespace GalvoZa.PatientReg
                         UpdateControl(drDef, FormDataTable);
                     }
                 }
+                bsGenEdit.PositionChanged += new EventHandler(bsGenEdit_PositionChanged);
                 #endregion
 
                 #region Loaded values
