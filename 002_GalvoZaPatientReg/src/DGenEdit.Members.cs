@@ -319,10 +319,17 @@ namespace GalvoZa.PatientReg
                         string strCode = iCareUtilities.RowToValStr(drDef, "CODE");
                         Control ctrlField = (strCode.Length > 0 ? GetControl(strCode) : null);
                         if (ctrlField != null && ctrlField.Tag is DataRow && iCareUtilities.RowToValStr(drFirst, strCode).Contains("\u001C"))
+                        {
                             SetControlValueintoDataTable(ctrlField, iCareUtilities.RowToValStr(drFirst, strCode));
+                            // The control shows the part kept at once (Mono may not push the change).
+                            foreach (Binding bndField in ctrlField.DataBindings)
+                                bndField.ReadValue();
+                        }
                     }
                     if (bFirstUnchanged)
                         drFirst.AcceptChanges();
+                    // The controls show the stored parts (the last one changed is not pushed).
+                    bsGenEdit.ResetCurrentItem();
                 }
                 // Mono's ComboBox finds its SelectedValue with Equals, so the record's text "5" would
                 // not find a table's IEN 5: the binding hands such lists the number.

@@ -28,6 +28,7 @@ namespace GalvoZa.PatientReg.Tests
         public void TribalMembershipChecksQuantaAndSavesOtherTribes()
         {
             string output = RunScenario("Tribal");
+            Assert.Contains("SHOWN INDIAN/ALASKA NATIVE|CHS AND DIRECT\n", output);
             Assert.Contains("ADD REFUSED Quantum Entry Error.\n\nThe tribal quanta together (0.813) are more than the Indian blood quantum (1/2). open=True", output);
             Assert.Contains("ADDED HOPI TRIBE 1/8", output);
             Assert.Contains("EDIT CHEROKEE NATION 1/16", output);
@@ -35,6 +36,7 @@ namespace GalvoZa.PatientReg.Tests
             Assert.Contains("REFUSED Quantum Entry Error.\n\nThe tribal quantum (3/4) cannot be more than the Indian blood quantum (1/2). open=True\nstored=\n", output);
             Assert.Contains("SAVED open=False", output);
             Assert.Contains("SECTION 1/2|1/4|NAVAJO NATION|CHEROKEE NATION (1/8), HOPI TRIBE (1/8)|", output);
+            Assert.Contains("STORED C" + FS + "CHS AND DIRECT", output);
         }
 
         public static void Tribal()
@@ -43,6 +45,7 @@ namespace GalvoZa.PatientReg.Tests
             Docs.RPMSDataTable("AGG UPDATE A MULTIPLE RECORD^Other Tribe^A^" + dfn + "^^AGGOTTRI=2" + FS + "AGGOTTRQ=1/16", "Seed");
             Edit(dfn, "B", "TribalMembership", "DTribalMembership", f =>
             {
+                Console.WriteLine("SHOWN " + GenEditTests.Find(f, "AGGPTCLB").Text + "|" + GenEditTests.Find(f, "AGGPTELG").Text);
                 GenEditTests.Find(f, "AGGPTBLQ").Text = "1/2";
                 MultipleItemEditor tribes = (MultipleItemEditor)GenEditTests.Find(f, "OTHTRIB");
                 PlayOtherTribe(tribes, "Add", a =>
@@ -71,6 +74,7 @@ namespace GalvoZa.PatientReg.Tests
                 GenEditTests.Find(f, "AGGPTTRQ").Text = "1/4";
                 Apply(f, "SAVED");
             }, "AGGPTBLQ", "AGGPTTRQ", "AGGPTTRI", "AGGOTRB");
+            Console.WriteLine("STORED " + Docs.RPMSDataTable("AGG BUILD WINDOW DISPLAY^Eligibility^" + dfn, "Check").Rows[0]["AGGPTELG"]);
         }
 
         // DOtherPatientData -> DOtherPatientDataEdit: Other Languages and Internet Access rows are
