@@ -328,8 +328,6 @@ namespace GalvoZa.PatientReg
                     }
                     if (bFirstUnchanged)
                         drFirst.AcceptChanges();
-                    // The controls show the stored parts (the last one changed is not pushed).
-                    bsGenEdit.ResetCurrentItem();
                 }
                 // Mono's ComboBox finds its SelectedValue with Equals, so the record's text "5" would
                 // not find a table's IEN 5: the binding hands such lists the number.
