@@ -262,10 +262,9 @@ namespace GalvoZa.PatientReg
                 // The binding context exists before anything is bound, so the record list and the
                 // controls of a layout bind at once.
                 BindingContext bcForm = this.BindingContext;
-                // The sub-lists load once their editors are set up (below), not at this first bind.
+                // The sub-lists load once their editors have their definitions (below).
                 bsGenEdit.PositionChanged -= new EventHandler(bsGenEdit_PositionChanged);
                 bsGenEdit.DataSource = FormDataTable;
-                bsGenEdit.PositionChanged += new EventHandler(bsGenEdit_PositionChanged);
                 ugdGenEdit.DataSource = bsGenEdit;
                 ugdtGenEdit.ultraGridBinding = ugdGenEdit;
 
@@ -305,6 +304,7 @@ namespace GalvoZa.PatientReg
                         UpdateControl(drDef, FormDataTable);
                     }
                 }
+                bsGenEdit.PositionChanged += new EventHandler(bsGenEdit_PositionChanged);
                 #endregion
 
                 #region Loaded values
@@ -319,7 +319,12 @@ namespace GalvoZa.PatientReg
                         string strCode = iCareUtilities.RowToValStr(drDef, "CODE");
                         Control ctrlField = (strCode.Length > 0 ? GetControl(strCode) : null);
                         if (ctrlField != null && ctrlField.Tag is DataRow && iCareUtilities.RowToValStr(drFirst, strCode).Contains("\u001C"))
+                        {
                             SetControlValueintoDataTable(ctrlField, iCareUtilities.RowToValStr(drFirst, strCode));
+                            // The control shows the part kept at once (Mono may not push the change).
+                            foreach (Binding bndField in ctrlField.DataBindings)
+                                bndField.ReadValue();
+                        }
                     }
                     if (bFirstUnchanged)
                         drFirst.AcceptChanges();

@@ -267,7 +267,7 @@ namespace GalvoZa.PatientReg.Tests
             return StartTests.RunScenario("GenEditTests." + scenario);
         }
 
-        private static DataTable Server(string command)
+        internal static DataTable Server(string command)
         {
             return PatientRegDocumentManager.Current.RPMSDataTable(command, "GenEditTest");
         }
@@ -342,7 +342,7 @@ namespace GalvoZa.PatientReg.Tests
         }
 
         /// <summary>Answers the next message boxes in turn, one action each.</summary>
-        private static void AnswerMessages(params Action<Form>[] answers)
+        internal static void AnswerMessages(params Action<Form>[] answers)
         {
             new Thread(() =>
             {

@@ -323,7 +323,7 @@ namespace GalvoZa.PatientReg.Tests
         }
 
         /// <summary>Registers SMITH,JOHN and fills every section of his record; returns the DFN.</summary>
-        private static int SeedPatient()
+        internal static int SeedPatient()
         {
             int dfn = Register("SMITH", "JOHN", "AGGPTDOB=Mar 04, 1961" + FS + "AGGPTSEX=M" + FS + "AGGPTSSN=123456789" + FS + "AGGPTHRN=4711");
             string[] updates =
