@@ -316,7 +316,12 @@ namespace GalvoZa.PatientReg
                         string strCode = iCareUtilities.RowToValStr(drDef, "CODE");
                         Control ctrlField = (strCode.Length > 0 ? GetControl(strCode) : null);
                         if (ctrlField != null && ctrlField.Tag is DataRow && iCareUtilities.RowToValStr(drFirst, strCode).Contains("\u001C"))
+                        {
                             SetControlValueintoDataTable(ctrlField, iCareUtilities.RowToValStr(drFirst, strCode));
+                            // Mono does not pass every value written into the row on to its control.
+                            foreach (Binding bndField in ctrlField.DataBindings)
+                                bndField.ReadValue();
+                        }
                     }
                     if (bFirstUnchanged)
                         drFirst.AcceptChanges();

@@ -323,7 +323,7 @@ namespace GalvoZa.PatientReg.Tests
         }
 
         /// <summary>Registers SMITH,JOHN and fills every section of his record; returns the DFN.</summary>
-        private static int SeedPatient()
+        internal static int SeedPatient()
         {
             int dfn = Register("SMITH", "JOHN", "AGGPTDOB=Mar 04, 1961" + FS + "AGGPTSEX=M" + FS + "AGGPTSSN=123456789" + FS + "AGGPTHRN=4711");
             string[] updates =
@@ -367,7 +367,7 @@ namespace GalvoZa.PatientReg.Tests
         /// Answers the next message boxes, one button each in turn, printing "MSG text" (the
         /// line breaks as spaces).
         /// </summary>
-        private static void AnswerMessages(params string[] buttons)
+        internal static void AnswerMessages(params string[] buttons)
         {
             Queue<string> queue = new Queue<string>(buttons);
             HashSet<Form> answered = new HashSet<Form>();
@@ -456,7 +456,7 @@ namespace GalvoZa.PatientReg.Tests
         }
 
         /// <summary>The texts the user reads: labels, text boxes and list entries.</summary>
-        private static void CollectTexts(Control parent, List<string> texts)
+        internal static void CollectTexts(Control parent, List<string> texts)
         {
             ListView list = parent as ListView;
             if (list != null)
@@ -469,7 +469,7 @@ namespace GalvoZa.PatientReg.Tests
                 CollectTexts(c, texts);
         }
 
-        private static void Pump(int milliseconds)
+        internal static void Pump(int milliseconds)
         {
             DateTime end = DateTime.Now.AddMilliseconds(milliseconds);
             while (DateTime.Now < end)

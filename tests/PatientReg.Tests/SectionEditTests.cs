@@ -1,0 +1,259 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Windows.Forms;
+using ServerStandIn;
+using Xunit;
+using static GalvoZa.PatientReg.Tests.StartDriver;
+
+namespace GalvoZa.PatientReg.Tests
+{
+    /// <summary>
+    /// Editing the sections of an open patient (SMITH,JOHN of PatientViewTests) as the user does:
+    /// the section's Edit button locks the patient, the DGenEditForm with the section's layout is
+    /// played and saved, and the section shows what the store now holds; the lock is released.
+    /// </summary>
+    public class SectionEditTests
+    {
+        // Address (DPatientDemographics -> DPatientDemoEdit): a new street and phone.
+        [Fact]
+        public void AddressEditIsStoredAndShown()
+        {
+            string output = RunScenario("Address");
+            Assert.Contains("SHOWN |928-555-0199|7 CANYON DRIVE|WINDOW ROCK, ARIZONA, 86515|", output);
+            Assert.Contains("STORED 7 CANYON DRIVE 928-555-0199", output);
+            Assert.Contains("LOCK FREE True", output);
+        }
+
+        public static void Address()
+        {
+            int dfn = OpenSmith();
+            Control section = Edit(dfn, "A", "Address", "DPatientDemographics", f =>
+            {
+                Field(f, "AGGPTAD1").Text = "7 CANYON DRIVE";
+                Field(f, "AGGPTHPH").Text = "928-555-0199";
+            });
+            Print("SHOWN", section);
+            DataRow stored = Server("AGG BUILD WINDOW DISPLAY^Address^" + dfn).Rows[0];
+            Console.WriteLine("STORED " + stored["AGGPTAD1"] + " " + stored["AGGPTHPH"]);
+            Console.WriteLine("LOCK FREE " + LockFree(dfn));
+        }
+
+        // Personal details (DPersonalDetails -> DPersonalDetailEdit): the loaded marital status is
+        // selected, a new one is saved, and the employer is picked in its LabelLookup's table.
+        [Fact]
+        public void PersonalDetailsEditWithTableLookupIsStoredAndShown()
+        {
+            string output = RunScenario("PersonalDetails");
+            Assert.Contains("LOADED MARITAL MARRIED", output);
+            Assert.Contains("|DIVORCED|", output);
+            Assert.Contains("|NAVAJO NATION|", output);
+            Assert.Contains("STORED D" + '\u001c' + "DIVORCED 2" + '\u001c' + "NAVAJO NATION", output);
+        }
+
+        public static void PersonalDetails()
+        {
+            int dfn = OpenSmith();
+            Control section = Edit(dfn, "S", "PersonalDetails", "DPersonalDetails", f =>
+            {
+                ComboBox marital = (ComboBox)Field(f, "AGGPTMAR");
+                Console.WriteLine("LOADED MARITAL " + marital.Text);
+                marital.SelectedValue = "D";
+                StartDriver.OnForm("DTableLookup", d =>
+                {
+                    Field(d, "txtSearch").Text = "navajo";
+                    ClickButton(d, "Find...");
+                    ClickButton(d, "Select");
+                });
+                ((LabelLookup)Field(f, "AGGPTEPL")).ubtnButton.PerformClick();
+            });
+            Print("SHOWN", section);
+            DataRow stored = Server("AGG BUILD WINDOW DISPLAY^Personal Detail^" + dfn).Rows[0];
+            Console.WriteLine("STORED " + stored["AGGPTMAR"] + " " + stored["AGGPTEPL"]);
+        }
+
+        // Family (DFamilyDetail -> DFamilyDetailEdit): a father's name with a leading comma is
+        // refused (the form stays open, Save is off, nothing stored); the corrected name is saved.
+        [Fact]
+        public void FamilyEditRefusesALeadingCommaThenStoresTheName()
+        {
+            string output = RunScenario("Family");
+            Assert.Contains("REFUSED open=True save=False error=Name is not in correct format stored=SMITH,ROBERT", output);
+            Assert.Contains("|SMITH,BOB|", output);
+            Assert.Contains("STORED SMITH,BOB", output);
+        }
+
+        public static void Family()
+        {
+            int dfn = OpenSmith();
+            Control section = Edit(dfn, "F", "FamilyDetails", "DFamilyDetail", f =>
+            {
+                DGenEdit genEdit = ((DGenEditForm)f).GenEditControl;
+                Leave(f, "AGGFTNME", ",SMITH");
+                genEdit.ApplyButton.PerformClick();
+                ErrorProvider errors = (ErrorProvider)typeof(DFamilyDetailEdit).GetField("errorProvider1").GetValue(genEdit.LayoutControl);
+                Console.WriteLine("REFUSED open=" + f.Visible + " save=" + genEdit.ApplyButton.Enabled + " error=" + errors.GetError(Field(f, "AGGFTNME"))
+                    + " stored=" + Server("AGG BUILD WINDOW DISPLAY^Family Info^" + dfn).Rows[0]["AGGFTNME"]);
+                Leave(f, "AGGFTNME", "SMITH,BOB");
+            });
+            Print("SHOWN", section);
+            Console.WriteLine("STORED " + Server("AGG BUILD WINDOW DISPLAY^Family Info^" + dfn).Rows[0]["AGGFTNME"]);
+        }
+
+        // Next of kin and emergency contact (DNextOfKin -> DEmergencyContactNextOfKinEdit, two
+        // files saved by saveMultiple): the patient's address is copied to the next of kin and
+        // from there to the emergency contact; both sections show it and both files keep it.
+        [Fact]
+        public void NextOfKinAndEmergencyContactTakeThePatientAddress()
+        {
+            string output = RunScenario("NextOfKin");
+            Assert.Contains("NOK |WINDOW ROCK, ARIZONA, 86515|SPOUSE|928-555-0102|SMITH,ANNA|12 MESA ROAD|", output);
+            Assert.Contains("EC |WINDOW ROCK, ARIZONA, 86515|FRIEND|928-555-0103|TSOSIE,PAUL|12 MESA ROAD|", output);
+            Assert.Contains("STORED 12 MESA ROAD 4 11 12 MESA ROAD 4 02", output);
+        }
+
+        public static void NextOfKin()
+        {
+            int dfn = OpenSmith();
+            Control section = Edit(dfn, "N", "NextOfKin", "DNextOfKin", f =>
+            {
+                ClickButton(f, "Copy Patient Address");
+                ClickButton(f, "Copy Address from Next of Kin");
+            });
+            Print("NOK", section);
+            Print("EC", Docs.GetPatientViewByDFN(dfn).getChildControl(0, "EmergencyContact", "DPatientEmergencyContact"));
+            DataRow stored = Server("AGG BUILD WINDOW DISPLAY^Emergency Contact Info^" + dfn).Rows[0];
+            Console.WriteLine("STORED " + stored["AGGECAD1"] + " " + stored["AGGECSTE"].ToString().Split('\u001c')[0] + " " + stored["AGGECREL"].ToString().Split('\u001c')[0]
+                + " " + stored["AGGNKAD1"] + " " + stored["AGGNKSTE"].ToString().Split('\u001c')[0] + " " + stored["AGGNKREL"].ToString().Split('\u001c')[0]);
+        }
+
+        // Registration notes (DRegNotes -> DRegNotesEdit): an added line is kept under the
+        // clerk's time stamp.
+        [Fact]
+        public void RegistrationNotesEditIsStoredAndShown()
+        {
+            string output = RunScenario("RegNotes");
+            Assert.Matches(@"SHOWN \|CARL C [0-9/]+ [0-9:]+\n\nPrefers morning appointments.\nNeeds an interpreter.\|", output);
+            Assert.Matches(@"STORED CARL C [0-9/]+ [0-9:]+\n\nPrefers morning appointments.\nNeeds an interpreter.\n", output);
+        }
+
+        public static void RegNotes()
+        {
+            int dfn = OpenSmith();
+            Control section = Edit(dfn, "R", "RegistrationNotes", "DRegNotes", f => ((TextBox)Field(f, "AGGRGINF")).AppendText("Needs an interpreter."));
+            Print("SHOWN", section);
+            Console.WriteLine("STORED " + Server("AGG BUILD WINDOW DISPLAY^Additional Registration Info^" + dfn).Rows[0]["AGGRGINF"].ToString().Replace("\r", ""));
+        }
+
+        // LOCK PATIENT: a patient another session edits is refused with the server's message and
+        // no form; once free, a cancelled edit releases the lock it took.
+        [Fact]
+        public void ALockedPatientIsRefusedAndACancelledEditReleasesTheLock()
+        {
+            string output = RunScenario("Locked");
+            Assert.Contains("MSG Another user is editing this patient: CLERK,CARL (since ", output);
+            Assert.Contains("Please try again when this user has finished working on the patient.", output);
+            Assert.Contains("FORMS WHILE LOCKED 0", output);
+            Assert.Contains("CANCELLED open=False lock free=True", output);
+        }
+
+        public static void Locked()
+        {
+            int dfn = OpenSmith();
+            Form form = null;
+            Edit(dfn, "A", "Address", "DPatientDemographics", f => form = f, "CancelButton");
+            Console.WriteLine("CANCELLED open=" + form.Visible + " lock free=" + LockFree(dfn));
+
+            ServerContext other = new ServerContext(MServer.Instance.SignIn("clerk", "clerk1!"));
+            MServer.Instance.Execute(other, "OBVIVIA LOCK PATIENT^" + dfn);
+            int forms = 0;
+            StartDriver.OnForm("DGenEditForm", f => { forms++; f.Close(); });
+            PatientViewTests.AnswerMessages("OK");
+            ClickButton(Docs.GetPatientViewByDFN(dfn).getChildControl(0, "Address", "DPatientDemographics"), "Edit");
+            PatientViewTests.Pump(800);
+            Console.WriteLine("FORMS WHILE LOCKED " + forms);
+        }
+
+        // ---------------------------------------------------------------- playing the user
+
+        private static PatientRegDocumentManager Docs
+        {
+            get { return PatientRegDocumentManager.Current; }
+        }
+
+        private static string RunScenario(string scenario)
+        {
+            return StartTests.RunScenario("SectionEditTests." + scenario);
+        }
+
+        private static int OpenSmith()
+        {
+            int dfn = PatientViewTests.SeedPatient();
+            PatientRegDocumentManager.DPatRegMain.OpenPatient(dfn);
+            return dfn;
+        }
+
+        /// <summary>
+        /// Shows the section (Alt+letter), clicks its Edit button and plays the form that opens,
+        /// then clicks (focuses) the form's Save or the named button; returns the section.
+        /// </summary>
+        private static Control Edit(int dfn, string letter, string key, string type, Action<Form> play, string button = "ApplyButton")
+        {
+            DPatientViewControl view = Docs.GetPatientViewByDFN(dfn);
+            view.processKey(letter, "");
+            Control section = view.getChildControl(0, key, type);
+            StartDriver.OnForm("DGenEditForm", f =>
+            {
+                play(f);
+                DGenEdit genEdit = ((DGenEditForm)f).GenEditControl;
+                Button click = (Button)typeof(DGenEdit).GetProperty(button).GetValue(genEdit);
+                f.ActiveControl = click;
+                click.PerformClick();
+            });
+            ClickButton(section, "Edit");
+            return section;
+        }
+
+        private static Control Field(Control parent, string name)
+        {
+            Control[] found = parent.Controls.Find(name, true);
+            Assert.True(found.Length > 0, "no control " + name);
+            return found[0];
+        }
+
+        /// <summary>Types the text in the field and leaves it for the next control.</summary>
+        private static void Leave(Form f, string name, string text)
+        {
+            Control field = Field(f, name);
+            field.Focus();
+            field.Text = text;
+            f.SelectNextControl(field, true, true, true, true);
+        }
+
+        /// <summary>Prints the values the section shows, "|"-separated (captions left out).</summary>
+        private static void Print(string title, Control section)
+        {
+            List<string> texts = new List<string>();
+            PatientViewTests.CollectTexts(section, texts);
+            string shown = "|";
+            foreach (string text in texts)
+                if (text.Length > 0 && !text.EndsWith(":") && !text.StartsWith("Shortcut"))
+                    shown += text.Replace("\r", "") + "|";
+            Console.WriteLine(title + " " + shown);
+        }
+
+        private static DataTable Server(string command)
+        {
+            return Docs.RPMSDataTable(command, "SectionEditTests");
+        }
+
+        /// <summary>Whether another session can lock the patient now (it then lets go again).</summary>
+        private static bool LockFree(int dfn)
+        {
+            ServerContext other = new ServerContext(MServer.Instance.SignIn("clerk", "clerk1!"));
+            bool free = Convert.ToInt32(MServer.Instance.Execute(other, "OBVIVIA LOCK PATIENT^" + dfn).Rows[0]["RESULT"]) == 1;
+            MServer.Instance.Execute(other, "OBVIVIA UNLOCK PATIENT^" + dfn);
+            return free;
+        }
+    }
+}
