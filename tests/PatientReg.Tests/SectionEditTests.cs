@@ -204,6 +204,8 @@ namespace GalvoZa.PatientReg.Tests
             Control section = view.getChildControl(0, key, type);
             StartDriver.OnForm("DGenEditForm", f =>
             {
+                // The form paints first (the notes get their time stamp then).
+                PatientViewTests.Pump(300);
                 play(f);
                 DGenEdit genEdit = ((DGenEditForm)f).GenEditControl;
                 Button click = (Button)typeof(DGenEdit).GetProperty(button).GetValue(genEdit);
