@@ -262,7 +262,10 @@ namespace GalvoZa.PatientReg
                 // The binding context exists before anything is bound, so the record list and the
                 // controls of a layout bind at once.
                 BindingContext bcForm = this.BindingContext;
+                // The sub-lists load once their editors are set up (below), not at this first bind.
+                bsGenEdit.PositionChanged -= new EventHandler(bsGenEdit_PositionChanged);
                 bsGenEdit.DataSource = FormDataTable;
+                bsGenEdit.PositionChanged += new EventHandler(bsGenEdit_PositionChanged);
                 ugdGenEdit.DataSource = bsGenEdit;
                 ugdtGenEdit.ultraGridBinding = ugdGenEdit;
 

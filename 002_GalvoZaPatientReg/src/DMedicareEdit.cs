@@ -636,6 +636,7 @@ namespace GalvoZa.PatientReg
                     Infragistics.Win.ValueList valList = (Infragistics.Win.ValueList)mie.UltraGrid.Rows.Band.Columns[dc.ColumnName].ValueList;
                     ComboBox lk = (ComboBox)dgfPopup.GenEditControl.GetControl(dc.ColumnName);
                     DataRowView drv = (DataRowView)lk.SelectedItem;
+                    if (drv == null) { drFormData[dc.ColumnName] = ""; continue; } // a field left empty
                     string strIEN = drv["CHOICE_CODE"].ToString();
                     string strValue = drv["CHOICE_TEXT"].ToString();
                     if (valList == null)
@@ -657,6 +658,7 @@ namespace GalvoZa.PatientReg
                     Infragistics.Win.ValueList valList = (Infragistics.Win.ValueList)mie.UltraGrid.Rows.Band.Columns[dc.ColumnName].ValueList;
                     ComboBox lk = (ComboBox)dgfPopup.GenEditControl.GetControl(dc.ColumnName);
                     DataRowView drv = (DataRowView)lk.SelectedItem;
+                    if (drv == null) { drFormData[dc.ColumnName] = ""; continue; } // a field left empty
                     string strIEN = drv["CHOICE_CODE"].ToString();
                     string strValue = drv["CHOICE_TEXT"].ToString();
                     if (valList == null)
@@ -678,6 +680,7 @@ namespace GalvoZa.PatientReg
                     Infragistics.Win.ValueList valList = (Infragistics.Win.ValueList)mie.UltraGrid.Rows.Band.Columns[dc.ColumnName].ValueList;
                     ComboBox lk = (ComboBox)dgfPopup.GenEditControl.GetControl(dc.ColumnName);
                     DataRowView drv = (DataRowView)lk.SelectedItem;
+                    if (drv == null) { drFormData[dc.ColumnName] = ""; continue; } // a field left empty
                     string strIEN = drv["IEN"].ToString();
                     string strValue = drv["Column1"].ToString();
                     if (valList == null)

@@ -856,6 +856,12 @@ namespace ServerStandIn
             string list = FieldList(p, 4);
             CheckNotLockedByOther(context, dfn);
             int policy = ToInt(SentValue(list, "PHOLD"));
+            if (policy == 0)
+            {
+                // The pickers' hidden PHOLD box does not reach the save: the policy whose holder
+                // fields the holder search filled in is the one joined.
+                policy = MatchingPolicy(ToInt(SentValue(list, "AGGPIINS")), SentValue(list, "AGGPIHLN"), SentValue(list, "AGGPINUM"));
+            }
             if (policy > 0 && !store.RecordExists(policy, "Policy"))
             {
                 throw new Refusal("The policy " + policy + " does not exist.");
@@ -922,6 +928,25 @@ namespace ServerStandIn
             }
             CheckRecord("Private Insurance", entry);
             return ResultWith(1, "", "AGGPIIEN", entry, "AGGPLIEN", policy);
+        }
+
+        /// <summary>The policy of this insurer, holder name and policy number (0 when none).</summary>
+        private int MatchingPolicy(int insurer, string holderName, string number)
+        {
+            if (insurer == 0 || holderName.Length == 0 || number.Length == 0)
+            {
+                return 0;
+            }
+            foreach (int policy in store.Records("Policy", 0, 0))
+            {
+                if (ToInt(store.GetRecordField(policy, "AGGPIINS")) == insurer
+                    && store.GetRecordField(policy, "AGGPIHLN").Equals(holderName, StringComparison.OrdinalIgnoreCase)
+                    && store.GetRecordField(policy, "AGGPINUM").Equals(number, StringComparison.OrdinalIgnoreCase))
+                {
+                    return policy;
+                }
+            }
+            return 0;
         }
 
         /// <summary>Holder fields left empty on the policy are taken from the holder's registration.</summary>

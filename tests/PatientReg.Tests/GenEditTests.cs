@@ -308,7 +308,7 @@ namespace GalvoZa.PatientReg.Tests
         }
 
         /// <summary>Plays the user at the next shown form that matches, on its own thread.</summary>
-        private static void OnForm(Func<Form, bool> match, Action<Form> act)
+        internal static void OnForm(Func<Form, bool> match, Action<Form> act)
         {
             new Thread(() =>
             {
@@ -342,7 +342,7 @@ namespace GalvoZa.PatientReg.Tests
         }
 
         /// <summary>Answers the next message boxes in turn, one action each.</summary>
-        private static void AnswerMessages(params Action<Form>[] answers)
+        internal static void AnswerMessages(params Action<Form>[] answers)
         {
             new Thread(() =>
             {
@@ -362,7 +362,7 @@ namespace GalvoZa.PatientReg.Tests
             }) { IsBackground = true }.Start();
         }
 
-        private static Control Find(Control parent, string name)
+        internal static Control Find(Control parent, string name)
         {
             Control[] found = parent.Controls.Find(name, true);
             Assert.True(found.Length > 0, "no control " + name);

@@ -316,7 +316,7 @@ namespace GalvoZa.PatientReg.Tests
         }
 
         /// <summary>Registers a patient (ADD NEW PATIENT) with more identifiers "CODE=value" FS ...; returns the DFN.</summary>
-        private static int Register(string last, string first, string more)
+        internal static int Register(string last, string first, string more)
         {
             DataTable added = Docs.RPMSDataTable("AGG ADD NEW PATIENT^New Patient^^AGGPTLNM=" + last + FS + "AGGPTFNM=" + first + FS + more, "Seed");
             return Convert.ToInt32(added.Rows[0]["DFN"]);
@@ -456,7 +456,7 @@ namespace GalvoZa.PatientReg.Tests
         }
 
         /// <summary>The texts the user reads: labels, text boxes and list entries.</summary>
-        private static void CollectTexts(Control parent, List<string> texts)
+        internal static void CollectTexts(Control parent, List<string> texts)
         {
             ListView list = parent as ListView;
             if (list != null)
@@ -469,7 +469,7 @@ namespace GalvoZa.PatientReg.Tests
                 CollectTexts(c, texts);
         }
 
-        private static void Pump(int milliseconds)
+        internal static void Pump(int milliseconds)
         {
             DateTime end = DateTime.Now.AddMilliseconds(milliseconds);
             while (DateTime.Now < end)
