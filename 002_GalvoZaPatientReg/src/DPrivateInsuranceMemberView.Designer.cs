@@ -659,6 +659,7 @@ namespace GalvoZa.PatientReg
 						System.Windows.Forms.ComboBox cbo = (System.Windows.Forms.ComboBox)
 							genEdit.GenEditControl.GetControl(gde_dc.ColumnName);
 						System.Data.DataRowView vDR = (System.Data.DataRowView)cbo.SelectedItem;
+						if (vDR == null) { newRow[gde_dc.ColumnName] = ""; continue; } // a field left empty
 						string val = vDR["IEN"].ToString();
 						string txt = vDR["Column1"].ToString();
 

@@ -129,8 +129,9 @@ namespace GalvoZa.PatientReg.Tests
         }
 
         // Private insurance: Edit Policy Holder's policy holder scan (POLICY HOLDER LOOKUP) puts the
-        // patient on the chosen holder's policy; Add/Edit Policy Members adds a registered patient
-        // found with the patient scan; the view lists the holder and the three members.
+        // patient on the chosen holder's policy; Add/Edit Policy Members changes a member (no
+        // relationship on file) and adds a registered patient found with the patient scan; the
+        // view lists the holder and the three members.
         [Fact]
         public void PrivateInsuranceJoinsAHoldersPolicyAndAddsAMember()
         {
@@ -141,6 +142,7 @@ namespace GalvoZa.PatientReg.Tests
             Assert.Contains("MEMBER PICKED CHILD,CARL", output);
             Assert.Contains("VIEW SPOUSE,SAM MEMBERS CHILD,CARL|INSURED,IDA|SPOUSE,SAM|", output);
             Assert.Contains("STORED CHILD,CARL M-3 CHILD", output);
+            Assert.Contains("STORED M-9", output);
         }
 
         public static void Private()
@@ -172,6 +174,13 @@ namespace GalvoZa.PatientReg.Tests
                 Console.WriteLine("MEMBERS BEFORE: " + Rows(mie, "AGGPLMNM", "AGGPMNUM"));
                 GenEditTests.OnForm(p => p.Text == "Policy Members", p =>
                 {
+                    GenEditTests.Find(p, "AGGPMNUM").Text = "M-9";
+                    ((DGenEditForm)p).GenEditControl.ApplyButton.PerformClick();
+                });
+                SelectOnly(mie, "AGGPMNUM", "M-1");
+                FindItem(mie, "Edit").PerformClick();
+                GenEditTests.OnForm(p => p.Text == "Policy Members", p =>
+                {
                     GenEditTests.OnForm(d => d is DPrivateInsurancePatientScan, d =>
                     {
                         GenEditTests.Find(d, "utxtPatientName").Text = "CHILD";
@@ -198,6 +207,7 @@ namespace GalvoZa.PatientReg.Tests
             DataRow entry = Seed("AGG BUILD WINDOW MULTIPLE^Private Insurance^11^" + child).Rows[0];
             DataRow member = Seed("AGG GET POLICY MEMBERS^8^" + entry["AGGPLIEN"]).Select("AGGPMNUM='M-3'")[0];
             Console.WriteLine("STORED " + member["AGGPLMNM"] + " " + member["AGGPMNUM"] + " " + ((string)member["AGGPMREL"]).Split('\u001c')[1]);
+            Console.WriteLine("STORED " + Seed("AGG BUILD WINDOW MULTIPLE^Private Insurance^11^" + dfn).Rows[0]["AGGPIMBN"]);
         }
 
         // ---------------------------------------------------------------- seeding and finding
