@@ -317,7 +317,7 @@ namespace GalvoZa.PatientReg
         }
 
         /// <summary>
-        /// Table-lookup columns of a multiple-item grid: the loaded values come as
+        /// Table-lookup columns (lists and lookups) of a multiple-item grid: the loaded values come as
         /// "IEN&lt;FS&gt;NAME"; each pair goes into the column's value list and the row keeps the IEN.
         /// </summary>
         public static void ConvertLookupColumns(UltraGrid ugd, DataTable dtSubDef)
@@ -325,8 +325,7 @@ namespace GalvoZa.PatientReg
             foreach (DataRow drSubDef in dtSubDef.Rows)
             {
                 string strCode = RowToValStr(drSubDef, "CODE");
-                if (RowToValStr(drSubDef, "CODE_TYPE") != "T" || RowToValStr(drSubDef, "TABLE_LOOKUP") != "Y"
-                    || !ugd.Rows.Band.Columns.Exists(strCode))
+                if (RowToValStr(drSubDef, "CODE_TYPE") != "T" || !ugd.Rows.Band.Columns.Exists(strCode))
                     continue;
 
                 UltraGridColumn ugc = ugd.Rows.Band.Columns[strCode];

@@ -26,9 +26,9 @@ namespace GalvoZa.PatientReg.Tests
         public void MedicareEditChangesTheRecordAndItsEligibilityPeriods()
         {
             string output = StartTests.RunScenario("InsuranceEditTests.Medicare");
-            Assert.Contains("AFTER ADD: Jan 01, 2024 PART B|Mar 01, 2020 PART A|", output);
-            Assert.Contains("AFTER EDIT: Jan 01, 2024 PART B|Mar 01, 2020 PART C (ADVANTAGE)|", output);
-            Assert.Contains("AFTER DELETE: Jan 01, 2024 PART B|", output);
+            Assert.Contains("AFTER ADD: Jan 01, 2024 PART B |Mar 01, 2020 PART A AETNA|", output);
+            Assert.Contains("AFTER EDIT: Jan 01, 2024 PART B |Mar 01, 2020 PART C (ADVANTAGE) AETNA|", output);
+            Assert.Contains("AFTER DELETE: Jan 01, 2024 PART B |", output);
             Assert.Contains("CLOSED True", output);
             Assert.Contains("STORED 01/01/2024 00:00:00 B\n", output);
             Assert.DoesNotContain("STORED 03/01/2020", output);
@@ -49,7 +49,7 @@ namespace GalvoZa.PatientReg.Tests
                     ((DGenEditForm)p).GenEditControl.ApplyButton.PerformClick();
                 });
                 FindItem(mie, "Add").PerformClick();
-                Console.WriteLine("AFTER ADD: " + Rows(mie, "AGGMCESD", "AGGMCCOV"));
+                Console.WriteLine("AFTER ADD: " + Rows(mie, "AGGMCESD", "AGGMCCOV", "AGGMCPN"));
                 GenEditTests.OnForm(p => p.Text == "Medicare Eligibility", p =>
                 {
                     ((ComboBox)GenEditTests.Find(p, "AGGMCCOV")).SelectedValue = "C";
@@ -57,11 +57,11 @@ namespace GalvoZa.PatientReg.Tests
                 });
                 SelectOnly(mie, "AGGMCESD", "Mar 01, 2020");
                 DoubleClickRow(mie);
-                Console.WriteLine("AFTER EDIT: " + Rows(mie, "AGGMCESD", "AGGMCCOV"));
+                Console.WriteLine("AFTER EDIT: " + Rows(mie, "AGGMCESD", "AGGMCCOV", "AGGMCPN"));
                 SelectOnly(mie, "AGGMCESD", "Mar 01, 2020");
                 GenEditTests.AnswerMessages(m => ClickButton(m, "Yes"));
                 FindItem(mie, "Delete").PerformClick();
-                Console.WriteLine("AFTER DELETE: " + Rows(mie, "AGGMCESD", "AGGMCCOV"));
+                Console.WriteLine("AFTER DELETE: " + Rows(mie, "AGGMCESD", "AGGMCCOV", "AGGMCPN"));
                 GenEditTests.Find(f, "AGGMCNUM").Text = "2FG5UF6NL83";
                 ((DGenEditForm)f).GenEditControl.ApplyButton.PerformClick();
                 Console.WriteLine("CLOSED " + !f.Visible);
@@ -222,7 +222,7 @@ namespace GalvoZa.PatientReg.Tests
         {
             int dfn = PatientViewTests.Register("INSURED", "IDA", "AGGPTDOB=Mar 04, 1961" + FS + "AGGPTSEX=F" + FS + "AGGPTHRN=6100");
             Seed("AGG UPDATE MEDICARE^" + dfn + "^A^Medicare^^AGGMCNME=INSURED,IDA" + FS + "AGGMCNUM=1EG4TE5MK72" + FS + "AGGMCSUF=A");
-            Seed("AGG UPDATE MEDICARE^" + dfn + "^A^Medicare Eligibility^^AGGMCESD=Mar 01, 2020" + FS + "AGGMCCOV=A");
+            Seed("AGG UPDATE MEDICARE^" + dfn + "^A^Medicare Eligibility^^AGGMCESD=Mar 01, 2020" + FS + "AGGMCCOV=A" + FS + "AGGMCPN=8");
             DataTable medicaid = Seed("AGG UPDATE MEDICAID^" + dfn + "^A^Medicaid^^^AGGMDNME=INSURED,IDA" + FS + "AGGMDNUM=MD-7" + FS + "AGGMDSTE=32");
             Seed("AGG UPDATE MEDICAID^" + dfn + "^A^Medicaid Eligibility^" + medicaid.Rows[0]["RIEN"] + "^^AGGMDESD=Jan 01, 2020" + FS + "AGGMDEED=Dec 31, 2030" + FS + "AGGMDECV=FULL");
             Seed("AGG BUILD PRIVATE INS^" + dfn + "^^8");
