@@ -76,11 +76,11 @@ namespace ServerStandIn
                     throw new ServerException("The window '" + name + "' is not defined on the server.");
                 }
                 list.Add(window);
-                // A form's definition carries the sub-windows of its multiple fields as well; the
-                // forms pick their rows by VFILE_NAME or VFILE_NUMBER.
+                // A patient form's definition carries the sub-windows of its multiple fields as
+                // well; the forms pick their rows by VFILE_NAME or VFILE_NUMBER.
                 foreach (FieldDef field in window.Fields)
                 {
-                    if (Piece(p, 2) == "C" && field.CodeType == "M" && data.Window(field["MULT_REF"]) != null)
+                    if (Piece(p, 2) == "C" && window.IsPatient && field.CodeType == "M" && data.Window(field["MULT_REF"]) != null)
                     {
                         list.Add(data.Window(field["MULT_REF"]));
                     }
