@@ -489,7 +489,6 @@ namespace GalvoZa.PatientReg
             pmtWindow.Tools.AddTool("OpenWindowList");
             this.utbmPatientMain.Toolbars.Add(new UltraToolbar("Window"));
             this.utbmPatientMain.Toolbars[0].Tools.AddTool("Window");
-            this.utbmPatientMain.DockWithinContainer = this;
             this.utbmPatientMain.ToolClick += new ToolClickEventHandler(utbmPatientMain_ToolClick);
             // 
             // pnlHeader
@@ -544,6 +543,8 @@ namespace GalvoZa.PatientReg
             // 
             this.Controls.Add(this.tabPatient);
             this.Controls.Add(this.pnlHeader);
+            // The Window menu's bar docks above the header (docked after the pages, it would cover their tabs).
+            this.utbmPatientMain.DockWithinContainer = this;
             this.Name = "DPatientViewControl";
             this.Size = new System.Drawing.Size(900, 600);
             this.pnlHeader.ResumeLayout(false);
