@@ -189,6 +189,7 @@ namespace Infragistics.Win.UltraWinEditors
         private bool settingText;
         private bool droppedDown;
         private bool editing;
+        private bool selectOnMouseUp;
         private ButtonDisplayStyle dropDownButtonDisplayStyle;
         private ToolStripDropDown dropDown;
         private MonthCalendar calendar;
@@ -205,6 +206,12 @@ namespace Infragistics.Win.UltraWinEditors
             textBox.Enter += OnTextBoxEnter;
             textBox.Leave += OnTextBoxLeave;
             textBox.KeyDown += OnTextBoxKeyDown;
+            // A click that gave the focus places the caret after Enter: typing still replaces the date.
+            textBox.MouseUp += delegate
+            {
+                if (selectOnMouseUp) textBox.SelectAll();
+                selectOnMouseUp = false;
+            };
             Controls.Add(textBox);
             ShowValue();
         }
@@ -438,10 +445,12 @@ namespace Infragistics.Win.UltraWinEditors
             editing = true;
             if (showingNullText) ShowText(string.Empty, false);
             textBox.SelectAll();
+            selectOnMouseUp = true;
         }
 
         private void OnTextBoxLeave(object sender, EventArgs e)
         {
+            selectOnMouseUp = false;
             if (droppedDown) return;
             editing = false;
             Commit();

@@ -283,7 +283,14 @@ namespace GalvoZa.PatientReg.Tests
                 Assert.True(text.SelectionStart > first);
                 Clipboard.Clear();
                 Assert.True(ClickToolOf(view, "Copy"));
-                Console.WriteLine("CLIPBOARD " + Clipboard.GetText());
+                // The X clipboard may answer late while an earlier test's program still ends.
+                string copied = Clipboard.GetText();
+                for (int i = 0; i < 30 && copied.Length == 0; i++)
+                {
+                    Pump(100);
+                    copied = Clipboard.GetText();
+                }
+                Console.WriteLine("CLIPBOARD " + copied);
                 StartDriver.OnForm("MessageBoxForm", box => { Console.WriteLine("NOT FOUND " + MessageText(box)); ClickButton(box, "OK"); });
                 Find<TextBox>(find, "txtFind").Text = "NO SUCH TEXT";
                 ClickButton(find, "Find Next");
