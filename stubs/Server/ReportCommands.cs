@@ -480,11 +480,11 @@ namespace ServerStandIn
             List<KeyValuePair<string, string>> values = HolderValues(holder);
             if (Piece(p, 2).Equals("SELF", StringComparison.OrdinalIgnoreCase))
             {
-                foreach (string[] choice in data.Choices("AGGPIREL"))
+                foreach (TableRow relation in data.TableRows("9999999.36"))
                 {
-                    if (choice[1] == "SELF")
+                    if (relation.Name == "SELF")
                     {
-                        values.Add(new KeyValuePair<string, string>("AGGPIREL", choice[0]));
+                        values.Add(new KeyValuePair<string, string>("AGGPIREL", relation.Ien.ToString()));
                     }
                 }
             }
