@@ -993,8 +993,7 @@ namespace Infragistics.Win.UltraWinGrid
             object value = row.GetCellValue(col);
             if (col.IsCheckBox)
             {
-                object converted;
-                e.Value = TryConvert(value, typeof(bool), true, out converted) && converted is bool && (bool)converted;
+                e.Value = IsChecked(value);
                 return;
             }
             e.Value = UltraGridRow.CellText(col, value);
@@ -1011,11 +1010,7 @@ namespace Infragistics.Win.UltraWinGrid
             {
                 bool isChecked = value is bool && (bool)value;
                 if (value is CheckState) isChecked = (CheckState)value == CheckState.Checked;
-                object current;
-                bool was = TryConvert(row.GetCellValue(col), typeof(bool), true, out current) && current is bool && (bool)current;
-                if (was == isChecked) return;
-                CellChange?.Invoke(this, new CellEventArgs(cell));
-                SetCellValueFromUser(cell, isChecked);
+                CheckFromUser(cell, isChecked);
                 return;
             }
             string text = value == null ? string.Empty : Convert.ToString(value);
@@ -1160,11 +1155,23 @@ namespace Infragistics.Win.UltraWinGrid
             // the toggle goes to the clicked cell's value here.
             UltraGridCell cell = row.GetCell(col);
             if (!IsCellEditable(cell)) return;
-            object current;
-            bool was = TryConvert(row.GetCellValue(col), typeof(bool), true, out current) && current is bool && (bool)current;
-            CellChange?.Invoke(this, new CellEventArgs(cell));
-            SetCellValueFromUser(cell, !was);
+            CheckFromUser(cell, !IsChecked(row.GetCellValue(col)));
             view.InvalidateCell(e.ColumnIndex, e.RowIndex);
+        }
+
+        /// <summary>A check box cell's value as a bool (false when it is none).</summary>
+        private static bool IsChecked(object value)
+        {
+            object converted;
+            return TryConvert(value, typeof(bool), true, out converted) && converted is bool && (bool)converted;
+        }
+
+        /// <summary>The user checked or cleared a check box cell: CellChange, then the new value.</summary>
+        private void CheckFromUser(UltraGridCell cell, bool isChecked)
+        {
+            if (IsChecked(cell.Row.GetCellValue(cell.Column)) == isChecked) return;
+            CellChange?.Invoke(this, new CellEventArgs(cell));
+            SetCellValueFromUser(cell, isChecked);
         }
 
         /// <summary>A double click on a row's cell or row selector raises DoubleClickRow.</summary>

@@ -411,11 +411,7 @@ namespace ServerStandIn
             {
                 return version;
             }
-            DataTable table = TableShape(name);
-            foreach (TableRow entry in data.TableRows(name))
-            {
-                AddTableRow(table, entry);
-            }
+            DataTable table = TableWithRows(name);
             if (name.Equals("Tabs", StringComparison.OrdinalIgnoreCase) && !table.Columns.Contains("TAB_TYPE"))
             {
                 table.Columns.Add("TAB_NAME", typeof(string));

@@ -500,10 +500,16 @@ namespace ServerStandIn
 
         internal void SetUserKey(string duz, string key, string value)
         {
-            DataRow row = userKeys.Rows.Find(new object[] { duz, key });
+            SetUserValue(userKeys, duz, key, value);
+        }
+
+        /// <summary>Keeps a user's value by name in a table keyed DUZ + name (with a VALUE column).</summary>
+        private static void SetUserValue(DataTable table, string duz, string name, string value)
+        {
+            DataRow row = table.Rows.Find(new object[] { duz, name });
             if (row == null)
             {
-                userKeys.Rows.Add(duz, key, value);
+                table.Rows.Add(duz, name, value);
             }
             else if ((string)row["VALUE"] != value)
             {
@@ -525,15 +531,7 @@ namespace ServerStandIn
 
         internal void SetUserPref(string duz, string name, string value)
         {
-            DataRow row = userPrefs.Rows.Find(new object[] { duz, name });
-            if (row == null)
-            {
-                userPrefs.Rows.Add(duz, name, value);
-            }
-            else if ((string)row["VALUE"] != value)
-            {
-                row["VALUE"] = value;
-            }
+            SetUserValue(userPrefs, duz, name, value);
         }
 
         /// <summary>The user's stored preference, "" when none.</summary>

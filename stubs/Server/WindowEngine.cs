@@ -154,6 +154,12 @@ namespace ServerStandIn
             {
                 throw new ServerException("The table '" + tableName + "' does not exist on the server.");
             }
+            return TableWithRows(tableName);
+        }
+
+        /// <summary>Every row of a table of tables.txt, IEN and Column1 (+ extras); empty when it has none.</summary>
+        private DataTable TableWithRows(string tableName)
+        {
             DataTable table = TableShape(tableName);
             foreach (TableRow entry in data.TableRows(tableName))
             {

@@ -67,7 +67,7 @@ namespace GalvoZa.PatientReg.Tests
                 Console.WriteLine("CLOSED " + !f.Visible);
             });
             ClickButton(FindType(Section(dfn), "DMedicareView"), "Edit");
-            foreach (DataRow r in Seed("AGG BUILD WINDOW MULTIPLE^Medicare Eligibility^11^" + dfn).Rows)
+            foreach (DataRow r in GenEditTests.Server("AGG BUILD WINDOW MULTIPLE^Medicare Eligibility^11^" + dfn).Rows)
                 Console.WriteLine("STORED " + r["AGGMCESD"] + " " + r["AGGMCCOV"] + "\n");
             Control view = FindType(Section(dfn), "DMedicareView");
             Console.WriteLine("VIEW " + GenEditTests.Find(view, "lblPolicyNumberData").Text + " " + GenEditTests.Find(view, "lblStatus").Text);
@@ -120,8 +120,8 @@ namespace GalvoZa.PatientReg.Tests
                 ((DGenEditForm)f).GenEditControl.ApplyButton.PerformClick();
             });
             ClickButton(FindType(Section(dfn), "DMedicaidView"), "Edit");
-            DataTable medicaid = Seed("AGG BUILD WINDOW MANY^Medicaid^B^" + dfn);
-            foreach (DataRow r in Seed("AGG BUILD WINDOW MULTIPLE^Medicaid Eligibility^11^" + medicaid.Rows[0]["RIEN"]).Rows)
+            DataTable medicaid = GenEditTests.Server("AGG BUILD WINDOW MANY^Medicaid^B^" + dfn);
+            foreach (DataRow r in GenEditTests.Server("AGG BUILD WINDOW MULTIPLE^Medicaid Eligibility^11^" + medicaid.Rows[0]["RIEN"]).Rows)
                 Console.WriteLine("STORED " + r["AGGMDESD"] + " " + r["AGGMDEED"] + " " + r["AGGMDECV"] + "\n");
             List<string> texts = new List<string>();
             PatientViewTests.CollectTexts(FindType(Section(dfn), "DMedicaidView"), texts);
@@ -149,7 +149,7 @@ namespace GalvoZa.PatientReg.Tests
         {
             int dfn = SeedInsured();
             int spouse = PatientViewTests.Register("SPOUSE", "SAM", "AGGPTDOB=Jan 04, 1960" + FS + "AGGPTSEX=M");
-            Seed("AGG UPDATE PRIVATE INSUR^A^" + spouse + "^^^AGGPIINS=8" + FS + "AGGPIHLN=SPOUSE,SAM" + FS + "AGGPINUM=P-200" + FS + "AGGPIMBN=M-2");
+            GenEditTests.Server("AGG UPDATE PRIVATE INSUR^A^" + spouse + "^^^AGGPIINS=8" + FS + "AGGPIHLN=SPOUSE,SAM" + FS + "AGGPINUM=P-200" + FS + "AGGPIMBN=M-2");
             int child = PatientViewTests.Register("CHILD", "CARL", "AGGPTDOB=Jan 04, 2010" + FS + "AGGPTSEX=M");
             PatientRegDocumentManager.DPatRegMain.OpenPatient(dfn);
             GenEditTests.OnForm(f => f.Text == "Edit Private Insurance", f =>
@@ -204,29 +204,24 @@ namespace GalvoZa.PatientReg.Tests
             foreach (UltraGridRow row in ((UltraGrid)GenEditTests.Find(view, "ugdInsurance")).Rows)
                 members += row.Cells["AGGPLMNM"].Text + "|";
             Console.WriteLine("VIEW " + (texts.Contains("SPOUSE,SAM") ? "SPOUSE,SAM" : "?") + " MEMBERS " + members);
-            DataRow entry = Seed("AGG BUILD WINDOW MULTIPLE^Private Insurance^11^" + child).Rows[0];
-            DataRow member = Seed("AGG GET POLICY MEMBERS^8^" + entry["AGGPLIEN"]).Select("AGGPMNUM='M-3'")[0];
+            DataRow entry = GenEditTests.Server("AGG BUILD WINDOW MULTIPLE^Private Insurance^11^" + child).Rows[0];
+            DataRow member = GenEditTests.Server("AGG GET POLICY MEMBERS^8^" + entry["AGGPLIEN"]).Select("AGGPMNUM='M-3'")[0];
             Console.WriteLine("STORED " + member["AGGPLMNM"] + " " + member["AGGPMNUM"] + " " + ((string)member["AGGPMREL"]).Split('\u001c')[1]);
-            Console.WriteLine("STORED " + Seed("AGG BUILD WINDOW MULTIPLE^Private Insurance^11^" + dfn).Rows[0]["AGGPIMBN"]);
+            Console.WriteLine("STORED " + GenEditTests.Server("AGG BUILD WINDOW MULTIPLE^Private Insurance^11^" + dfn).Rows[0]["AGGPIMBN"]);
         }
 
         // ---------------------------------------------------------------- seeding and finding
-
-        private static DataTable Seed(string command)
-        {
-            return PatientRegDocumentManager.Current.RPMSDataTable(command, "Seed");
-        }
 
         /// <summary>Registers INSURED,IDA with Medicare, Medicaid and a private policy; returns the DFN.</summary>
         private static int SeedInsured()
         {
             int dfn = PatientViewTests.Register("INSURED", "IDA", "AGGPTDOB=Mar 04, 1961" + FS + "AGGPTSEX=F" + FS + "AGGPTHRN=6100");
-            Seed("AGG UPDATE MEDICARE^" + dfn + "^A^Medicare^^AGGMCNME=INSURED,IDA" + FS + "AGGMCNUM=1EG4TE5MK72" + FS + "AGGMCSUF=A");
-            Seed("AGG UPDATE MEDICARE^" + dfn + "^A^Medicare Eligibility^^AGGMCESD=Mar 01, 2020" + FS + "AGGMCCOV=A" + FS + "AGGMCPN=8");
-            DataTable medicaid = Seed("AGG UPDATE MEDICAID^" + dfn + "^A^Medicaid^^^AGGMDNME=INSURED,IDA" + FS + "AGGMDNUM=MD-7" + FS + "AGGMDSTE=32");
-            Seed("AGG UPDATE MEDICAID^" + dfn + "^A^Medicaid Eligibility^" + medicaid.Rows[0]["RIEN"] + "^^AGGMDESD=Jan 01, 2020" + FS + "AGGMDEED=Dec 31, 2030" + FS + "AGGMDECV=FULL");
-            Seed("AGG BUILD PRIVATE INS^" + dfn + "^^8");
-            Seed("AGG UPDATE PRIVATE INSUR^A^" + dfn + "^^^AGGPIINS=8" + FS + "AGGPIHLN=INSURED,IDA" + FS + "AGGPINUM=P-100" + FS + "AGGPIMBN=M-1");
+            GenEditTests.Server("AGG UPDATE MEDICARE^" + dfn + "^A^Medicare^^AGGMCNME=INSURED,IDA" + FS + "AGGMCNUM=1EG4TE5MK72" + FS + "AGGMCSUF=A");
+            GenEditTests.Server("AGG UPDATE MEDICARE^" + dfn + "^A^Medicare Eligibility^^AGGMCESD=Mar 01, 2020" + FS + "AGGMCCOV=A" + FS + "AGGMCPN=8");
+            DataTable medicaid = GenEditTests.Server("AGG UPDATE MEDICAID^" + dfn + "^A^Medicaid^^^AGGMDNME=INSURED,IDA" + FS + "AGGMDNUM=MD-7" + FS + "AGGMDSTE=32");
+            GenEditTests.Server("AGG UPDATE MEDICAID^" + dfn + "^A^Medicaid Eligibility^" + medicaid.Rows[0]["RIEN"] + "^^AGGMDESD=Jan 01, 2020" + FS + "AGGMDEED=Dec 31, 2030" + FS + "AGGMDECV=FULL");
+            GenEditTests.Server("AGG BUILD PRIVATE INS^" + dfn + "^^8");
+            GenEditTests.Server("AGG UPDATE PRIVATE INSUR^A^" + dfn + "^^^AGGPIINS=8" + FS + "AGGPIHLN=INSURED,IDA" + FS + "AGGPINUM=P-100" + FS + "AGGPIMBN=M-1");
             return dfn;
         }
 

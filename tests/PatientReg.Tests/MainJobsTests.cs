@@ -122,10 +122,7 @@ namespace GalvoZa.PatientReg.Tests
         /// <summary>Registers a patient through the program's own server call; returns the DFN.</summary>
         public static int AddPatient(string last, string first, string dob, string more)
         {
-            const char FS = '\u001c';
-            System.Data.DataTable added = Docs.RPMSDataTable("AGG ADD NEW PATIENT^New Patient^^AGGPTLNM=" + last + FS + "AGGPTFNM=" + first + FS +
-                "AGGPTDOB=" + dob + FS + "AGGPTSEX=F" + more, "Seed");
-            return Convert.ToInt32(added.Rows[0]["DFN"]);
+            return PatientViewTests.Register(last, first, "AGGPTDOB=" + dob + "\u001cAGGPTSEX=F" + more);
         }
 
         /// <summary>Prints "VIEW title|text" for the next text view and closes it with its Close tool.</summary>

@@ -34,7 +34,7 @@ namespace GalvoZa.PatientReg.Tests
                 Field(f, "AGGPTHPH").Text = "928-555-0199";
             });
             Print("SHOWN", section);
-            DataRow stored = Server("AGG BUILD WINDOW DISPLAY^Address^" + dfn).Rows[0];
+            DataRow stored = GenEditTests.Server("AGG BUILD WINDOW DISPLAY^Address^" + dfn).Rows[0];
             Console.WriteLine("STORED " + stored["AGGPTAD1"] + " " + stored["AGGPTHPH"]);
             Console.WriteLine("LOCK FREE " + LockFree(dfn));
         }
@@ -68,7 +68,7 @@ namespace GalvoZa.PatientReg.Tests
                 ((LabelLookup)Field(f, "AGGPTEPL")).ubtnButton.PerformClick();
             });
             Print("SHOWN", section);
-            DataRow stored = Server("AGG BUILD WINDOW DISPLAY^Personal Detail^" + dfn).Rows[0];
+            DataRow stored = GenEditTests.Server("AGG BUILD WINDOW DISPLAY^Personal Detail^" + dfn).Rows[0];
             Console.WriteLine("STORED " + stored["AGGPTMAR"] + " " + stored["AGGPTEPL"]);
         }
 
@@ -93,11 +93,11 @@ namespace GalvoZa.PatientReg.Tests
                 genEdit.ApplyButton.PerformClick();
                 ErrorProvider errors = (ErrorProvider)typeof(DFamilyDetailEdit).GetField("errorProvider1").GetValue(genEdit.LayoutControl);
                 Console.WriteLine("REFUSED open=" + f.Visible + " save=" + genEdit.ApplyButton.Enabled + " error=" + errors.GetError(Field(f, "AGGFTNME"))
-                    + " stored=" + Server("AGG BUILD WINDOW DISPLAY^Family Info^" + dfn).Rows[0]["AGGFTNME"]);
+                    + " stored=" + GenEditTests.Server("AGG BUILD WINDOW DISPLAY^Family Info^" + dfn).Rows[0]["AGGFTNME"]);
                 Leave(f, "AGGFTNME", "SMITH,BOB");
             });
             Print("SHOWN", section);
-            Console.WriteLine("STORED " + Server("AGG BUILD WINDOW DISPLAY^Family Info^" + dfn).Rows[0]["AGGFTNME"]);
+            Console.WriteLine("STORED " + GenEditTests.Server("AGG BUILD WINDOW DISPLAY^Family Info^" + dfn).Rows[0]["AGGFTNME"]);
         }
 
         // Next of kin and emergency contact (DNextOfKin -> DEmergencyContactNextOfKinEdit, two
@@ -122,7 +122,7 @@ namespace GalvoZa.PatientReg.Tests
             });
             Print("NOK", section);
             Print("EC", Docs.GetPatientViewByDFN(dfn).getChildControl(0, "EmergencyContact", "DPatientEmergencyContact"));
-            DataRow stored = Server("AGG BUILD WINDOW DISPLAY^Emergency Contact Info^" + dfn).Rows[0];
+            DataRow stored = GenEditTests.Server("AGG BUILD WINDOW DISPLAY^Emergency Contact Info^" + dfn).Rows[0];
             Console.WriteLine("STORED " + stored["AGGECAD1"] + " " + stored["AGGECSTE"].ToString().Split('\u001c')[0] + " " + stored["AGGECREL"].ToString().Split('\u001c')[0]
                 + " " + stored["AGGNKAD1"] + " " + stored["AGGNKSTE"].ToString().Split('\u001c')[0] + " " + stored["AGGNKREL"].ToString().Split('\u001c')[0]);
         }
@@ -142,7 +142,7 @@ namespace GalvoZa.PatientReg.Tests
             int dfn = OpenSmith();
             Control section = Edit(dfn, "R", "RegistrationNotes", "DRegNotes", f => ((TextBox)Field(f, "AGGRGINF")).AppendText("Needs an interpreter."));
             Print("SHOWN", section);
-            Console.WriteLine("STORED " + Server("AGG BUILD WINDOW DISPLAY^Additional Registration Info^" + dfn).Rows[0]["AGGRGINF"].ToString().Replace("\r", ""));
+            Console.WriteLine("STORED " + GenEditTests.Server("AGG BUILD WINDOW DISPLAY^Additional Registration Info^" + dfn).Rows[0]["AGGRGINF"].ToString().Replace("\r", ""));
         }
 
         // LOCK PATIENT: a patient another session edits is refused with the server's message and
@@ -242,11 +242,6 @@ namespace GalvoZa.PatientReg.Tests
                 if (text.Length > 0 && !text.EndsWith(":") && !text.StartsWith("Shortcut"))
                     shown += text.Replace("\r", "") + "|";
             Console.WriteLine(title + " " + shown);
-        }
-
-        private static DataTable Server(string command)
-        {
-            return Docs.RPMSDataTable(command, "SectionEditTests");
         }
 
         /// <summary>Whether another session can lock the patient now (it then lets go again).</summary>
