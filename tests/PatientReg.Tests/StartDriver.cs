@@ -1,6 +1,7 @@
 using System;
 using Infragistics.Win.UltraWinToolbars;
 using System.Reflection;
+using System.Runtime.InteropServices;
 using System.Threading;
 using System.Windows.Forms;
 using GalvoZa.BMXNet.WinForm;
@@ -40,6 +41,9 @@ namespace GalvoZa.PatientReg.Tests
             return 1;
         }
 
+        [DllImport("libc")]
+        private static extern void _exit(int status);
+
         private static void Play(string mode)
         {
             while (true)
@@ -51,11 +55,12 @@ namespace GalvoZa.PatientReg.Tests
                     string[] name = mode.Split('.');
                     MethodInfo scenario = typeof(StartDriver).Assembly.GetType("GalvoZa.PatientReg.Tests." + name[0]).GetMethod(name[1]);
                     main.Invoke((MethodInvoker)(() => scenario.Invoke(null, null)));
-                    // Mono now and then fails while ending the process: the marker tells the test
-                    // that the scenario itself ran to its end.
+                    // Mono now and then fails, or waits, while ending a WinForms process (a
+                    // finalizer of a drawable throws): the marker tells the test that the scenario
+                    // itself ran to its end, and the process leaves at once, without that ending.
                     Console.WriteLine("SCENARIO DONE");
                     Console.Out.Flush();
-                    Environment.Exit(0);
+                    _exit(0);
                 }
                 Form login = null;
                 try

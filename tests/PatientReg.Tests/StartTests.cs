@@ -22,7 +22,14 @@ namespace GalvoZa.PatientReg.Tests
             info.EnvironmentVariables["XDG_CONFIG_HOME"] = Path.Combine(home, "config");
             info.EnvironmentVariables["XDG_DATA_HOME"] = Path.Combine(home, "data");
             Process p = Process.Start(info);
-            Assert.True(p.WaitForExit(120000), "the program did not end");
+            if (!p.WaitForExit(120000))
+            {
+                // Mono prints the stack of every thread on SIGQUIT: the failure shows where it waits.
+                Process.Start("kill", "-QUIT " + p.Id).WaitForExit();
+                p.WaitForExit(3000);
+                p.Kill();
+                Assert.True(false, "the program did not end\n" + p.StandardOutput.ReadToEnd() + p.StandardError.ReadToEnd());
+            }
             return p;
         }
 
