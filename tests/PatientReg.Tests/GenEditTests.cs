@@ -294,9 +294,7 @@ namespace GalvoZa.PatientReg.Tests
 
         private static void ClickToolIn(Control parent, string key)
         {
-            ToolStripItem item = FindItem(parent, key);
-            Assert.True(item != null, parent.Name + " shows no tool " + key);
-            item.PerformClick();
+            Assert.True(ClickToolOf(parent, key), parent.Name + " shows no tool " + key);
         }
 
         /// <summary>DGenEdit's Tools menu (utbmMain), as its menu item calls it.</summary>
@@ -307,38 +305,20 @@ namespace GalvoZa.PatientReg.Tests
                 .Invoke(genEdit, new object[] { menu, new ToolClickEventArgs(menu.Tools[key]) });
         }
 
-        /// <summary>Plays the user at the next shown form that matches, on its own thread.</summary>
+        /// <summary>Plays the user at the next shown form that matches, on its own thread; an error is printed.</summary>
         internal static void OnForm(Func<Form, bool> match, Action<Form> act)
         {
-            new Thread(() =>
+            WhenShown(match, f =>
             {
-                while (true)
+                try
                 {
-                    Thread.Sleep(200);
-                    try
-                    {
-                        foreach (Form f in Application.OpenForms)
-                            if (f.Visible && f.IsHandleCreated && match(f))
-                            {
-                                f.Invoke((MethodInvoker)(() =>
-                                {
-                                    try
-                                    {
-                                        act(f);
-                                    }
-                                    catch (Exception ex)
-                                    {
-                                        Console.WriteLine("SCENARIO ERROR: " + ex);
-                                    }
-                                }));
-                                return;
-                            }
-                    }
-                    catch (InvalidOperationException)
-                    {
-                    }
+                    act(f);
                 }
-            }) { IsBackground = true }.Start();
+                catch (Exception ex)
+                {
+                    Console.WriteLine("SCENARIO ERROR: " + ex);
+                }
+            });
         }
 
         /// <summary>Answers the next message boxes in turn, one action each.</summary>

@@ -7,6 +7,7 @@ using Infragistics.Win.UltraWinEditors;
 using Infragistics.Win.UltraWinGrid;
 using Xunit;
 using static GalvoZa.PatientReg.Tests.StartDriver;
+using static GalvoZa.PatientReg.Tests.PatientViewTests;
 
 namespace GalvoZa.PatientReg.Tests
 {
@@ -38,7 +39,6 @@ namespace GalvoZa.PatientReg.Tests
         public static void Medicare()
         {
             int dfn = SeedInsured();
-            PatientRegDocumentManager.DPatRegMain.OpenPatient(dfn);
             GenEditTests.OnForm(f => f.Text == "Edit Medicare", f =>
             {
                 TelleRix.MultipleItemEditor mie = (TelleRix.MultipleItemEditor)GenEditTests.Find(f, "MCELIG");
@@ -66,10 +66,10 @@ namespace GalvoZa.PatientReg.Tests
                 ((DGenEditForm)f).GenEditControl.ApplyButton.PerformClick();
                 Console.WriteLine("CLOSED " + !f.Visible);
             });
-            ClickButton(FindType(Section(dfn), "DMedicareView"), "Edit");
+            ClickButton(FindType(InsuranceSection(dfn), "DMedicareView"), "Edit");
             foreach (DataRow r in GenEditTests.Server("AGG BUILD WINDOW MULTIPLE^Medicare Eligibility^11^" + dfn).Rows)
                 Console.WriteLine("STORED " + r["AGGMCESD"] + " " + r["AGGMCCOV"] + "\n");
-            Control view = FindType(Section(dfn), "DMedicareView");
+            Control view = FindType(InsuranceSection(dfn), "DMedicareView");
             Console.WriteLine("VIEW " + GenEditTests.Find(view, "lblPolicyNumberData").Text + " " + GenEditTests.Find(view, "lblStatus").Text);
         }
 
@@ -92,7 +92,6 @@ namespace GalvoZa.PatientReg.Tests
         public static void Medicaid()
         {
             int dfn = SeedInsured();
-            PatientRegDocumentManager.DPatRegMain.OpenPatient(dfn);
             GenEditTests.OnForm(f => f.Text == "Edit Medicaid", f =>
             {
                 TelleRix.MultipleItemEditor mie = (TelleRix.MultipleItemEditor)GenEditTests.Find(f, "MDELIG");
@@ -119,12 +118,12 @@ namespace GalvoZa.PatientReg.Tests
                 GenEditTests.Find(f, "AGGMDNUM").Text = "MD-8";
                 ((DGenEditForm)f).GenEditControl.ApplyButton.PerformClick();
             });
-            ClickButton(FindType(Section(dfn), "DMedicaidView"), "Edit");
+            ClickButton(FindType(InsuranceSection(dfn), "DMedicaidView"), "Edit");
             DataTable medicaid = GenEditTests.Server("AGG BUILD WINDOW MANY^Medicaid^B^" + dfn);
             foreach (DataRow r in GenEditTests.Server("AGG BUILD WINDOW MULTIPLE^Medicaid Eligibility^11^" + medicaid.Rows[0]["RIEN"]).Rows)
                 Console.WriteLine("STORED " + r["AGGMDESD"] + " " + r["AGGMDEED"] + " " + r["AGGMDECV"] + "\n");
             List<string> texts = new List<string>();
-            PatientViewTests.CollectTexts(FindType(Section(dfn), "DMedicaidView"), texts);
+            PatientViewTests.CollectTexts(FindType(InsuranceSection(dfn), "DMedicaidView"), texts);
             Console.WriteLine("VIEW " + (texts.Contains("MD-8") ? "MD-8" : "?") + " " + (texts.Contains("ACTIVE") ? "ACTIVE" : "?"));
         }
 
@@ -151,7 +150,6 @@ namespace GalvoZa.PatientReg.Tests
             int spouse = PatientViewTests.Register("SPOUSE", "SAM", "AGGPTDOB=Jan 04, 1960" + FS + "AGGPTSEX=M");
             GenEditTests.Server("AGG UPDATE PRIVATE INSUR^A^" + spouse + "^^^AGGPIINS=8" + FS + "AGGPIHLN=SPOUSE,SAM" + FS + "AGGPINUM=P-200" + FS + "AGGPIMBN=M-2");
             int child = PatientViewTests.Register("CHILD", "CARL", "AGGPTDOB=Jan 04, 2010" + FS + "AGGPTSEX=M");
-            PatientRegDocumentManager.DPatRegMain.OpenPatient(dfn);
             GenEditTests.OnForm(f => f.Text == "Edit Private Insurance", f =>
             {
                 GenEditTests.OnForm(d => d is DPrivateInsurancePolicyScan, d =>
@@ -166,7 +164,7 @@ namespace GalvoZa.PatientReg.Tests
                 Console.WriteLine("HOLDER " + GenEditTests.Find(f, "AGGPIHLN").Text);
                 ((DGenEditForm)f).GenEditControl.ApplyButton.PerformClick();
             });
-            ClickButton(FindType(Section(dfn), "DPrivateInsuranceView"), "Edit Policy Holder");
+            ClickButton(FindType(InsuranceSection(dfn), "DPrivateInsuranceView"), "Edit Policy Holder");
 
             GenEditTests.OnForm(f => f.Text == "Add/Edit Policy Members", f =>
             {
@@ -196,8 +194,8 @@ namespace GalvoZa.PatientReg.Tests
                 FindItem(mie, "Add").PerformClick();
                 ((DGenEditForm)f).GenEditControl.ApplyButton.PerformClick();
             });
-            ClickButton(FindType(Section(dfn), "DPrivateInsuranceView"), "Add/Edit Policy Members");
-            Control view = FindType(Section(dfn), "DPrivateInsuranceView");
+            ClickButton(FindType(InsuranceSection(dfn), "DPrivateInsuranceView"), "Add/Edit Policy Members");
+            Control view = FindType(InsuranceSection(dfn), "DPrivateInsuranceView");
             List<string> texts = new List<string>();
             PatientViewTests.CollectTexts(view, texts);
             string members = "";
@@ -223,12 +221,6 @@ namespace GalvoZa.PatientReg.Tests
             GenEditTests.Server("AGG BUILD PRIVATE INS^" + dfn + "^^8");
             GenEditTests.Server("AGG UPDATE PRIVATE INSUR^A^" + dfn + "^^^AGGPIINS=8" + FS + "AGGPIHLN=INSURED,IDA" + FS + "AGGPINUM=P-100" + FS + "AGGPIMBN=M-1");
             return dfn;
-        }
-
-        private static Control Section(int dfn)
-        {
-            PatientRegDocumentManager.Current.GetPatientViewByDFN(dfn).processKey("I", "");
-            return PatientRegDocumentManager.Current.GetPatientViewByDFN(dfn).getChildControl((long)DPatientViewControl.eTabs.Insurance, "Insurance", "DAltResourcesDetail");
         }
 
         /// <summary>The rows of an editor's grid: the cells' texts, "|" after each row.</summary>

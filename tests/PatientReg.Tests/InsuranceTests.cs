@@ -37,7 +37,7 @@ namespace GalvoZa.PatientReg.Tests
         {
             int dfn = Patient();
             Docs.RPMSDataTable("AGG UPDATE PATIENT^Alternate Resources^" + dfn + "^AGGPTROI=Feb 01, 2021" + FS + "AGGPTAOB=Mar 01, 2021", "Seed");
-            DAltResourcesDetail section = OpenSection(dfn);
+            DAltResourcesDetail section = InsuranceSection(dfn);
             PrintDates("BEFORE", section);
             OnForm(f => f is DGenEditForm, f =>
             {
@@ -82,7 +82,7 @@ namespace GalvoZa.PatientReg.Tests
         public static void AddInsurance()
         {
             int dfn = Patient();
-            DAltResourcesDetail section = OpenSection(dfn);
+            DAltResourcesDetail section = InsuranceSection(dfn);
             AddThrough(section, "medicare", "Add Medicare", f =>
             {
                 Find(f, "AGGMCNME").Text = "ROSS,RITA";
@@ -127,7 +127,7 @@ namespace GalvoZa.PatientReg.Tests
             FindItem(menu.Items, "Close Patient").PerformClick();
             menu.Close();
             Console.WriteLine("CLOSED " + (Docs.GetPatientViewByDFN(dfn) == null));
-            PrintGroups("REOPENED", OpenSection(dfn));
+            PrintGroups("REOPENED", InsuranceSection(dfn));
         }
 
         // Refresh reloads the groups from the store; the filter shows the active, the inactive or
@@ -157,7 +157,7 @@ namespace GalvoZa.PatientReg.Tests
             int dfn = Patient();
             Seed("AGG UPDATE MEDICARE^{0}^A^Medicare^^AGGMCNME=ROSS,RITA" + FS + "AGGMCNUM=1AB2CD3EF45", dfn);
             Seed("AGG UPDATE MEDICARE^{0}^A^Medicare Eligibility^^AGGMCESD=Jan 01, 2024" + FS + "AGGMCCOV=A", dfn);
-            DAltResourcesDetail section = OpenSection(dfn);
+            DAltResourcesDetail section = InsuranceSection(dfn);
             PrintGroups("OPENED", section);
             Seed("AGG UPDATE PRIVATE INSUR^A^{0}^^^AGGPIINS=8" + FS + "AGGPIHLN=OLD,HOLDER" + FS + "AGGPHESD=Jan 01, 2019" + FS + "AGGPHEED=Dec 31, 2020", dfn);
             Seed("AGG UPDATE PRIVATE INSUR^A^{0}^^^AGGPIINS=9" + FS + "AGGPIHLN=NEW,HOLDER" + FS + "AGGPHESD=Jan 01, 2021", dfn);
@@ -189,7 +189,7 @@ namespace GalvoZa.PatientReg.Tests
 
         public static void Refusals()
         {
-            DAltResourcesDetail section = OpenSection(Patient());
+            DAltResourcesDetail section = InsuranceSection(Patient());
             int forms = 0;
             OnForm(f => f is DGenEditForm, f => { forms++; f.Close(); });
             AnswerMessages("OK");
@@ -226,16 +226,6 @@ namespace GalvoZa.PatientReg.Tests
         private static void Seed(string command, int dfn)
         {
             Docs.RPMSDataTable(string.Format(command, dfn), "Seed");
-        }
-
-        /// <summary>Opens the patient and shows the Insurance section (Alt+I).</summary>
-        private static DAltResourcesDetail OpenSection(int dfn)
-        {
-            PatientRegDocumentManager.DPatRegMain.OpenPatient(dfn);
-            Pump(300);
-            DPatientViewControl view = Docs.GetPatientViewByDFN(dfn);
-            PressAlt(view, Keys.I);
-            return (DAltResourcesDetail)view.getChildControl((long)DPatientViewControl.eTabs.Insurance, "Insurance", "DAltResourcesDetail");
         }
 
         /// <summary>Types the search text, clicks Find, selects the first insurer and plays its form.</summary>

@@ -7,6 +7,7 @@ using System.Windows.Forms;
 using Infragistics.Win.UltraWinToolbars;
 using Xunit;
 using static GalvoZa.PatientReg.Tests.StartDriver;
+using static GalvoZa.PatientReg.Tests.PatientViewTests;
 
 namespace GalvoZa.PatientReg.Tests
 {
@@ -32,11 +33,7 @@ namespace GalvoZa.PatientReg.Tests
         /// <summary>Clicks the shown menu or ribbon entry of the tool with this key; false when none is shown.</summary>
         public static bool ClickTool(string key)
         {
-            ToolStripItem item = FindItem(Main, key);
-            if (item == null)
-                return false;
-            item.PerformClick();
-            return true;
+            return ClickToolOf(Main, key);
         }
 
         /// <summary>Runs the main window's tool dispatcher for a tool no shown entry offers.</summary>
@@ -61,17 +58,6 @@ namespace GalvoZa.PatientReg.Tests
         {
             Control[] found = parent.Controls.Find(name, true);
             return found.Length == 0 ? null : (T)found[0];
-        }
-
-        /// <summary>Lets the message loop run for the given time (timers, BeginInvoke, polling).</summary>
-        public static void Pump(int milliseconds)
-        {
-            DateTime end = DateTime.Now.AddMilliseconds(milliseconds);
-            while (DateTime.Now < end)
-            {
-                Application.DoEvents();
-                Thread.Sleep(20);
-            }
         }
 
         /// <summary>
@@ -114,11 +100,6 @@ namespace GalvoZa.PatientReg.Tests
             Assert.True(ClickTool("Change RPMS Server"), "no Change RPMS Server entry");
         }
 
-        private static PatientRegDocumentManager Docs
-        {
-            get { return PatientRegDocumentManager.Current; }
-        }
-
         /// <summary>Registers a patient through the program's own server call; returns the DFN.</summary>
         public static int AddPatient(string last, string first, string dob, string more)
         {
@@ -142,16 +123,6 @@ namespace GalvoZa.PatientReg.Tests
                     ReadTextViews(count - 1);
                 Assert.True(ClickToolOf(view, "Close"));
             });
-        }
-
-        /// <summary>Clicks a tool shown on a form's own tool bars.</summary>
-        public static bool ClickToolOf(Control form, string key)
-        {
-            ToolStripItem item = FindItem(form, key);
-            if (item == null)
-                return false;
-            item.PerformClick();
-            return true;
         }
 
         // ---------------------------------------------------------------- reports

@@ -384,8 +384,7 @@ namespace GalvoZa.PatientReg.Tests
                                 string button = queue.Dequeue();
                                 box.Invoke((MethodInvoker)(() =>
                                 {
-                                    FieldInfo text = box.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
-                                    Console.WriteLine("MSG " + ((string)text.GetValue(box)).Replace("\n", " "));
+                                    Console.WriteLine("MSG " + MessageText(box).Replace("\n", " "));
                                     ClickButton(box, button);
                                 }));
                                 break;
@@ -401,9 +400,7 @@ namespace GalvoZa.PatientReg.Tests
         /// <summary>Clicks the shown ribbon or menu entry of the tool with this key.</summary>
         private static void ClickTool(string key)
         {
-            ToolStripItem item = FindItem(Main, key);
-            Assert.True(item != null, "no shown entry for the tool " + key);
-            item.PerformClick();
+            Assert.True(ClickToolOf(Main, key), "no shown entry for the tool " + key);
         }
 
         /// <summary>Clicks the patient's entry in File > Recent Patients.</summary>
@@ -423,6 +420,29 @@ namespace GalvoZa.PatientReg.Tests
             typeof(DPatientRegMain).GetMethod("ProcessCmdKey", BindingFlags.NonPublic | BindingFlags.Instance)
                 .Invoke(Main, new object[] { msg, Keys.Alt | letter });
             Pump(100);
+        }
+
+        /// <summary>
+        /// Opens the patient unless open and shows the section as its Alt+letter does (processKey);
+        /// returns the section's control (getChildControl finds it on any page).
+        /// </summary>
+        internal static Control ShowSection(int dfn, string letter, string key, string type)
+        {
+            if (Docs.GetPatientViewByDFN(dfn) == null)
+            {
+                Main.OpenPatient(dfn);
+                Pump(300);
+            }
+            DPatientViewControl view = Docs.GetPatientViewByDFN(dfn);
+            view.processKey(letter, "");
+            Pump(100);
+            return view.getChildControl(0, key, type);
+        }
+
+        /// <summary>ShowSection for the Insurance section (Alt+I).</summary>
+        internal static DAltResourcesDetail InsuranceSection(int dfn)
+        {
+            return (DAltResourcesDetail)ShowSection(dfn, "I", "Insurance", "DAltResourcesDetail");
         }
 
         private static UltraGrid Grid(Control parent)
@@ -469,6 +489,7 @@ namespace GalvoZa.PatientReg.Tests
                 CollectTexts(c, texts);
         }
 
+        /// <summary>Lets the message loop run for the given time (timers, BeginInvoke, polling).</summary>
         internal static void Pump(int milliseconds)
         {
             DateTime end = DateTime.Now.AddMilliseconds(milliseconds);

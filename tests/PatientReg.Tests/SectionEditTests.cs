@@ -5,6 +5,8 @@ using System.Windows.Forms;
 using ServerStandIn;
 using Xunit;
 using static GalvoZa.PatientReg.Tests.StartDriver;
+using static GalvoZa.PatientReg.Tests.PatientViewTests;
+using static GalvoZa.PatientReg.Tests.GenEditTests;
 
 namespace GalvoZa.PatientReg.Tests
 {
@@ -27,11 +29,11 @@ namespace GalvoZa.PatientReg.Tests
 
         public static void Address()
         {
-            int dfn = OpenSmith();
+            int dfn = SeedPatient();
             Control section = Edit(dfn, "A", "Address", "DPatientDemographics", f =>
             {
-                Field(f, "AGGPTAD1").Text = "7 CANYON DRIVE";
-                Field(f, "AGGPTHPH").Text = "928-555-0199";
+                Find(f, "AGGPTAD1").Text = "7 CANYON DRIVE";
+                Find(f, "AGGPTHPH").Text = "928-555-0199";
             });
             Print("SHOWN", section);
             DataRow stored = GenEditTests.Server("AGG BUILD WINDOW DISPLAY^Address^" + dfn).Rows[0];
@@ -53,19 +55,19 @@ namespace GalvoZa.PatientReg.Tests
 
         public static void PersonalDetails()
         {
-            int dfn = OpenSmith();
+            int dfn = SeedPatient();
             Control section = Edit(dfn, "S", "PersonalDetails", "DPersonalDetails", f =>
             {
-                ComboBox marital = (ComboBox)Field(f, "AGGPTMAR");
+                ComboBox marital = (ComboBox)Find(f, "AGGPTMAR");
                 Console.WriteLine("LOADED MARITAL " + marital.Text);
                 marital.SelectedValue = "D";
                 StartDriver.OnForm("DTableLookup", d =>
                 {
-                    Field(d, "txtSearch").Text = "navajo";
+                    Find(d, "txtSearch").Text = "navajo";
                     ClickButton(d, "Find...");
                     ClickButton(d, "Select");
                 });
-                ((LabelLookup)Field(f, "AGGPTEPL")).ubtnButton.PerformClick();
+                ((LabelLookup)Find(f, "AGGPTEPL")).ubtnButton.PerformClick();
             });
             Print("SHOWN", section);
             DataRow stored = GenEditTests.Server("AGG BUILD WINDOW DISPLAY^Personal Detail^" + dfn).Rows[0];
@@ -85,14 +87,14 @@ namespace GalvoZa.PatientReg.Tests
 
         public static void Family()
         {
-            int dfn = OpenSmith();
+            int dfn = SeedPatient();
             Control section = Edit(dfn, "F", "FamilyDetails", "DFamilyDetail", f =>
             {
                 DGenEdit genEdit = ((DGenEditForm)f).GenEditControl;
                 Leave(f, "AGGFTNME", ",SMITH");
                 genEdit.ApplyButton.PerformClick();
                 ErrorProvider errors = (ErrorProvider)typeof(DFamilyDetailEdit).GetField("errorProvider1").GetValue(genEdit.LayoutControl);
-                Console.WriteLine("REFUSED open=" + f.Visible + " save=" + genEdit.ApplyButton.Enabled + " error=" + errors.GetError(Field(f, "AGGFTNME"))
+                Console.WriteLine("REFUSED open=" + f.Visible + " save=" + genEdit.ApplyButton.Enabled + " error=" + errors.GetError(Find(f, "AGGFTNME"))
                     + " stored=" + GenEditTests.Server("AGG BUILD WINDOW DISPLAY^Family Info^" + dfn).Rows[0]["AGGFTNME"]);
                 Leave(f, "AGGFTNME", "SMITH,BOB");
             });
@@ -114,7 +116,7 @@ namespace GalvoZa.PatientReg.Tests
 
         public static void NextOfKin()
         {
-            int dfn = OpenSmith();
+            int dfn = SeedPatient();
             Control section = Edit(dfn, "N", "NextOfKin", "DNextOfKin", f =>
             {
                 ClickButton(f, "Copy Patient Address");
@@ -139,8 +141,8 @@ namespace GalvoZa.PatientReg.Tests
 
         public static void RegNotes()
         {
-            int dfn = OpenSmith();
-            Control section = Edit(dfn, "R", "RegistrationNotes", "DRegNotes", f => ((TextBox)Field(f, "AGGRGINF")).AppendText("Needs an interpreter."));
+            int dfn = SeedPatient();
+            Control section = Edit(dfn, "R", "RegistrationNotes", "DRegNotes", f => ((TextBox)Find(f, "AGGRGINF")).AppendText("Needs an interpreter."));
             Print("SHOWN", section);
             Console.WriteLine("STORED " + GenEditTests.Server("AGG BUILD WINDOW DISPLAY^Additional Registration Info^" + dfn).Rows[0]["AGGRGINF"].ToString().Replace("\r", ""));
         }
@@ -159,7 +161,7 @@ namespace GalvoZa.PatientReg.Tests
 
         public static void Locked()
         {
-            int dfn = OpenSmith();
+            int dfn = SeedPatient();
             Form form = null;
             Edit(dfn, "A", "Address", "DPatientDemographics", f => form = f, "CancelButton");
             Console.WriteLine("CANCELLED open=" + form.Visible + " lock free=" + LockFree(dfn));
@@ -176,32 +178,18 @@ namespace GalvoZa.PatientReg.Tests
 
         // ---------------------------------------------------------------- playing the user
 
-        private static PatientRegDocumentManager Docs
-        {
-            get { return PatientRegDocumentManager.Current; }
-        }
-
         private static string RunScenario(string scenario)
         {
             return StartTests.RunScenario("SectionEditTests." + scenario);
         }
 
-        private static int OpenSmith()
-        {
-            int dfn = PatientViewTests.SeedPatient();
-            PatientRegDocumentManager.DPatRegMain.OpenPatient(dfn);
-            return dfn;
-        }
-
         /// <summary>
-        /// Shows the section (Alt+letter), clicks its Edit button and plays the form that opens,
-        /// then clicks (focuses) the form's Save or the named button; returns the section.
+        /// Opens and shows the section (Alt+letter), clicks its Edit button and plays the form that
+        /// opens, then clicks (focuses) the form's Save or the named button; returns the section.
         /// </summary>
         private static Control Edit(int dfn, string letter, string key, string type, Action<Form> play, string button = "ApplyButton")
         {
-            DPatientViewControl view = Docs.GetPatientViewByDFN(dfn);
-            view.processKey(letter, "");
-            Control section = view.getChildControl(0, key, type);
+            Control section = ShowSection(dfn, letter, key, type);
             StartDriver.OnForm("DGenEditForm", f =>
             {
                 // The form paints first (the notes get their time stamp then).
@@ -216,17 +204,10 @@ namespace GalvoZa.PatientReg.Tests
             return section;
         }
 
-        private static Control Field(Control parent, string name)
-        {
-            Control[] found = parent.Controls.Find(name, true);
-            Assert.True(found.Length > 0, "no control " + name);
-            return found[0];
-        }
-
         /// <summary>Types the text in the field and leaves it for the next control.</summary>
         private static void Leave(Form f, string name, string text)
         {
-            Control field = Field(f, name);
+            Control field = Find(f, name);
             field.Focus();
             field.Text = text;
             f.SelectNextControl(field, true, true, true, true);

@@ -7,6 +7,7 @@ using Infragistics.Win.UltraWinGrid;
 using TelleRix;
 using Xunit;
 using static GalvoZa.PatientReg.Tests.StartDriver;
+using static GalvoZa.PatientReg.Tests.PatientViewTests;
 
 namespace GalvoZa.PatientReg.Tests
 {
@@ -113,7 +114,7 @@ namespace GalvoZa.PatientReg.Tests
         public static void LegalNames()
         {
             int dfn = PatientViewTests.SeedPatient();
-            Control section = Section(dfn, "L", "LegalNames", "DLegalNames");
+            Control section = ShowSection(dfn, "L", "LegalNames", "DLegalNames");
             GenEditTests.OnForm(f => f is DLegalNamesEdit, f =>
             {
                 MultipleItemEditor names = (MultipleItemEditor)GenEditTests.Find(f, "mLegalNames");
@@ -188,25 +189,9 @@ namespace GalvoZa.PatientReg.Tests
 
         // ---------------------------------------------------------------- playing the user
 
-        private static PatientRegDocumentManager Docs
-        {
-            get { return PatientRegDocumentManager.Current; }
-        }
-
         private static string RunScenario(string scenario)
         {
             return StartTests.RunScenario("SectionRecordsTests." + scenario);
-        }
-
-        /// <summary>Opens the patient and shows the section as its Alt+letter does; returns its control.</summary>
-        private static Control Section(int dfn, string letter, string key, string type)
-        {
-            if (Docs.GetPatientViewByDFN(dfn) == null)
-                PatientRegDocumentManager.DPatRegMain.OpenPatient(dfn);
-            DPatientViewControl view = Docs.GetPatientViewByDFN(dfn);
-            view.processKey(letter, "");
-            PatientViewTests.Pump(100);
-            return view.getChildControl(1, key, type);
         }
 
         /// <summary>
@@ -215,7 +200,7 @@ namespace GalvoZa.PatientReg.Tests
         /// </summary>
         private static void Edit(int dfn, string letter, string key, string type, Action<Form> play, params string[] codes)
         {
-            Control section = Section(dfn, letter, key, type);
+            Control section = ShowSection(dfn, letter, key, type);
             GenEditTests.OnForm(f => f is DGenEditForm, play);
             ClickButton(section, "Edit");
             string shown = "";

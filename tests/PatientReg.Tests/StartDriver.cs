@@ -83,6 +83,12 @@ namespace GalvoZa.PatientReg.Tests
         /// </summary>
         public static void OnForm(string typeName, Action<Form> act)
         {
+            WhenShown(f => f.GetType().Name == typeName, act);
+        }
+
+        /// <summary>Runs act on the next shown form that matches, on the form's own thread.</summary>
+        public static void WhenShown(Func<Form, bool> match, Action<Form> act)
+        {
             new Thread(() =>
             {
                 while (true)
@@ -91,7 +97,7 @@ namespace GalvoZa.PatientReg.Tests
                     try
                     {
                         foreach (Form f in Application.OpenForms)
-                            if (f.GetType().Name == typeName && f.Visible && f.IsHandleCreated)
+                            if (f.Visible && f.IsHandleCreated && match(f))
                             {
                                 f.Invoke((MethodInvoker)(() => act(f)));
                                 return;
@@ -145,6 +151,16 @@ namespace GalvoZa.PatientReg.Tests
                 }
             }
             return null;
+        }
+
+        /// <summary>Clicks a tool shown on a form's own tool bars; false when none is shown.</summary>
+        public static bool ClickToolOf(Control form, string key)
+        {
+            ToolStripItem item = FindItem(form, key);
+            if (item == null)
+                return false;
+            item.PerformClick();
+            return true;
         }
 
         /// <summary>The text of a message box (Mono's MessageBoxForm paints it).</summary>
