@@ -57,14 +57,30 @@ namespace GalvoZa.PatientReg
                 if (((LookInItem)cboLookIn.Items[i]).Key == m_SearchInfo.strLookIn)
                     cboLookIn.SelectedIndex = i;
             }
-            if (!this.Visible)
+            ShowFindDialog(this, (ugd == null ? null : ugd.FindForm()), txtFind);
+        }
+
+        /// <summary>Shows a find dialog beside its owner, or brings it to the front, with the text to find selected.</summary>
+        internal static void ShowFindDialog(Form frm, Form frmOwner, TextBox txtFind)
+        {
+            if (!frm.Visible)
             {
-                this.Owner = (ugd == null ? null : ugd.FindForm());
-                this.Show();
+                frm.Owner = frmOwner;
+                frm.Show();
             }
-            this.Activate();
+            frm.Activate();
             txtFind.SelectAll();
             txtFind.Focus();
+        }
+
+        /// <summary>Closing a find dialog by the user only hides it, so that it can be shown again.</summary>
+        internal static void HideOnUserClosing(Form frm, FormClosingEventArgs e)
+        {
+            if (e.CloseReason == CloseReason.UserClosing)
+            {
+                e.Cancel = true;
+                frm.Hide();
+            }
         }
 
         #region Search
@@ -182,14 +198,9 @@ namespace GalvoZa.PatientReg
             this.Hide();
         }
 
-        /// <summary>Closing by the user only hides the dialog, so that it can be shown again.</summary>
         protected override void OnFormClosing(FormClosingEventArgs e)
         {
-            if (e.CloseReason == CloseReason.UserClosing)
-            {
-                e.Cancel = true;
-                this.Hide();
-            }
+            HideOnUserClosing(this, e);
             base.OnFormClosing(e);
         }
 

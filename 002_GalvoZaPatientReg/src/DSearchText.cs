@@ -29,14 +29,7 @@ namespace GalvoZa.PatientReg
         public void ShowMe(RichTextBoxPrintCtrl.RichTextBoxPrintCtrl rtb)
         {
             m_rtbSearch = rtb;
-            if (!this.Visible)
-            {
-                this.Owner = rtb.FindForm();
-                this.Show();
-            }
-            this.Activate();
-            txtFind.SelectAll();
-            txtFind.Focus();
+            DSearchInfo.ShowFindDialog(this, rtb.FindForm(), txtFind);
         }
 
         private void btnFindNext_Click(object sender, EventArgs e)
@@ -70,14 +63,9 @@ namespace GalvoZa.PatientReg
             this.Hide();
         }
 
-        /// <summary>Closing by the user only hides the dialog, so that it can be shown again.</summary>
         protected override void OnFormClosing(FormClosingEventArgs e)
         {
-            if (e.CloseReason == CloseReason.UserClosing)
-            {
-                e.Cancel = true;
-                this.Hide();
-            }
+            DSearchInfo.HideOnUserClosing(this, e);
             base.OnFormClosing(e);
         }
 

@@ -11,18 +11,58 @@ using ServerStandIn;
 
 namespace GalvoZa.BMXNet.WinForm
 {
+    /// <summary>What the stand-in's dialogs share: the fixed frame, a label, OK and Cancel.</summary>
+    internal static class DialogParts
+    {
+        internal static void Frame(Form form, string text, FormStartPosition start, int width, int height)
+        {
+            form.Text = text;
+            form.FormBorderStyle = FormBorderStyle.FixedDialog;
+            form.MaximizeBox = false;
+            form.MinimizeBox = false;
+            form.ShowInTaskbar = false;
+            form.StartPosition = start;
+            form.ClientSize = new Size(width, height);
+        }
+
+        /// <summary>Adds a label at the left (at y) and the control beside it.</summary>
+        internal static void AddField(Form form, string text, int y, Control control, int width, int height)
+        {
+            Label label = new Label();
+            label.Text = text;
+            label.SetBounds(12, y, 95, 20);
+            form.Controls.Add(label);
+            control.SetBounds(110, y - 3, width, height);
+            form.Controls.Add(control);
+        }
+
+        /// <summary>Adds OK (at x, y) and Cancel to its right as the accept and cancel buttons; returns OK.</summary>
+        internal static Button AddOkCancel(Form form, int x, int y)
+        {
+            Button ok = new Button();
+            ok.Text = "OK";
+            ok.DialogResult = DialogResult.OK;
+            ok.SetBounds(x, y, 75, 25);
+            form.Controls.Add(ok);
+
+            Button cancel = new Button();
+            cancel.Text = "Cancel";
+            cancel.DialogResult = DialogResult.Cancel;
+            cancel.SetBounds(x + 81, y, 75, 25);
+            form.Controls.Add(cancel);
+
+            form.AcceptButton = ok;
+            form.CancelButton = cancel;
+            return ok;
+        }
+    }
+
     /// <summary>A plain about box of the broker stand-in.</summary>
     public class AboutDialog : Form
     {
         public AboutDialog()
         {
-            Text = "About";
-            FormBorderStyle = FormBorderStyle.FixedDialog;
-            MaximizeBox = false;
-            MinimizeBox = false;
-            ShowInTaskbar = false;
-            StartPosition = FormStartPosition.CenterParent;
-            ClientSize = new Size(360, 110);
+            DialogParts.Frame(this, "About", FormStartPosition.CenterParent, 360, 110);
 
             Label text = new Label();
             text.Text = "Broker client stand-in: commands go to the server stand-in inside this program. "
@@ -65,18 +105,10 @@ namespace GalvoZa.BMXNet.WinForm
             this.maxAttempts = maxAttempts;
             this.attempt = attempt;
 
-            Text = string.IsNullOrEmpty(title) ? "Sign in" : title;
-            FormBorderStyle = FormBorderStyle.FixedDialog;
-            MaximizeBox = false;
-            MinimizeBox = false;
-            ShowInTaskbar = false;
-            StartPosition = FormStartPosition.CenterScreen;
-            ClientSize = new Size(400, 206);
+            DialogParts.Frame(this, string.IsNullOrEmpty(title) ? "Sign in" : title, FormStartPosition.CenterScreen, 400, 206);
 
-            AddLabel("Connection:", 12, 15);
             connection.DropDownStyle = ComboBoxStyle.DropDownList;
-            connection.SetBounds(110, 12, 200, 21);
-            Controls.Add(connection);
+            DialogParts.AddField(this, "Connection:", 15, connection, 200, 21);
 
             add.Text = "Add...";
             add.SetBounds(316, 11, 72, 23);
@@ -85,34 +117,19 @@ namespace GalvoZa.BMXNet.WinForm
             add.Visible = allowConnectionEdit || settings.ConnectionSpecs.Count == 0;
             Controls.Add(add);
 
-            AddLabel("Access code:", 12, 50);
             accessCode.PasswordChar = '*';
-            accessCode.SetBounds(110, 47, 200, 20);
-            Controls.Add(accessCode);
+            DialogParts.AddField(this, "Access code:", 50, accessCode, 200, 20);
 
-            AddLabel("Verify code:", 12, 82);
             verifyCode.PasswordChar = '*';
-            verifyCode.SetBounds(110, 79, 200, 20);
-            Controls.Add(verifyCode);
+            DialogParts.AddField(this, "Verify code:", 82, verifyCode, 200, 20);
 
             message.ForeColor = Color.DarkRed;
             message.SetBounds(12, 110, 376, 50);
             Controls.Add(message);
 
-            Button ok = new Button();
-            ok.Text = "OK";
-            ok.SetBounds(232, 170, 75, 25);
+            Button ok = DialogParts.AddOkCancel(this, 232, 170);
+            ok.DialogResult = DialogResult.None;
             ok.Click += OkClick;
-            Controls.Add(ok);
-
-            Button cancel = new Button();
-            cancel.Text = "Cancel";
-            cancel.DialogResult = DialogResult.Cancel;
-            cancel.SetBounds(313, 170, 75, 25);
-            Controls.Add(cancel);
-
-            AcceptButton = ok;
-            CancelButton = cancel;
             FillConnections(settings.DefaultConnectionSpec);
             if (settings.ConnectionSpecs.Count == 0)
             {
@@ -135,14 +152,6 @@ namespace GalvoZa.BMXNet.WinForm
         {
             base.OnShown(e);
             accessCode.Focus();
-        }
-
-        private void AddLabel(string text, int x, int y)
-        {
-            Label label = new Label();
-            label.Text = text;
-            label.SetBounds(x, y, 95, 20);
-            Controls.Add(label);
         }
 
         private void FillConnections(RpmsConnectionSpec selected)
@@ -233,49 +242,24 @@ namespace GalvoZa.BMXNet.WinForm
 
         internal ConnectionDialog()
         {
-            Text = "Add connection";
-            FormBorderStyle = FormBorderStyle.FixedDialog;
-            MaximizeBox = false;
-            MinimizeBox = false;
-            ShowInTaskbar = false;
-            StartPosition = FormStartPosition.CenterParent;
-            ClientSize = new Size(330, 172);
+            DialogParts.Frame(this, "Add connection", FormStartPosition.CenterParent, 330, 172);
 
             Label note = new Label();
             note.Text = "The server stand-in runs inside this program: server and port are only labels.";
             note.SetBounds(12, 9, 306, 32);
             Controls.Add(note);
 
-            AddLabel("Server:", 12, 50);
             server.Text = "in-process";
-            server.SetBounds(110, 47, 208, 20);
-            Controls.Add(server);
+            DialogParts.AddField(this, "Server:", 50, server, 208, 20);
 
-            AddLabel("Port:", 12, 80);
             port.Minimum = 0;
             port.Maximum = 65535;
-            port.SetBounds(110, 77, 80, 20);
-            Controls.Add(port);
+            DialogParts.AddField(this, "Port:", 80, port, 80, 20);
 
-            AddLabel("Namespace:", 12, 110);
             nameSpace.Text = "LOCAL";
-            nameSpace.SetBounds(110, 107, 208, 20);
-            Controls.Add(nameSpace);
+            DialogParts.AddField(this, "Namespace:", 110, nameSpace, 208, 20);
 
-            Button ok = new Button();
-            ok.Text = "OK";
-            ok.DialogResult = DialogResult.OK;
-            ok.SetBounds(162, 138, 75, 25);
-            Controls.Add(ok);
-
-            Button cancel = new Button();
-            cancel.Text = "Cancel";
-            cancel.DialogResult = DialogResult.Cancel;
-            cancel.SetBounds(243, 138, 75, 25);
-            Controls.Add(cancel);
-
-            AcceptButton = ok;
-            CancelButton = cancel;
+            DialogParts.AddOkCancel(this, 162, 138);
         }
 
         internal RpmsConnectionSpec Spec
@@ -289,14 +273,6 @@ namespace GalvoZa.BMXNet.WinForm
                 return spec;
             }
         }
-
-        private void AddLabel(string text, int x, int y)
-        {
-            Label label = new Label();
-            label.Text = text;
-            label.SetBounds(x, y, 95, 20);
-            Controls.Add(label);
-        }
     }
 
     /// <summary>A list of the user's divisions to choose one from.</summary>
@@ -308,13 +284,7 @@ namespace GalvoZa.BMXNet.WinForm
         internal DivisionDialog(string title, IList<ServerDivision> divisions, ServerDivision current)
         {
             this.divisions = divisions;
-            Text = string.IsNullOrEmpty(title) ? "Division" : title;
-            FormBorderStyle = FormBorderStyle.FixedDialog;
-            MaximizeBox = false;
-            MinimizeBox = false;
-            ShowInTaskbar = false;
-            StartPosition = FormStartPosition.CenterScreen;
-            ClientSize = new Size(320, 250);
+            DialogParts.Frame(this, string.IsNullOrEmpty(title) ? "Division" : title, FormStartPosition.CenterScreen, 320, 250);
 
             Label label = new Label();
             label.Text = "Choose the division to work in:";
@@ -338,20 +308,7 @@ namespace GalvoZa.BMXNet.WinForm
             };
             Controls.Add(list);
 
-            Button ok = new Button();
-            ok.Text = "OK";
-            ok.DialogResult = DialogResult.OK;
-            ok.SetBounds(152, 214, 75, 25);
-            Controls.Add(ok);
-
-            Button cancel = new Button();
-            cancel.Text = "Cancel";
-            cancel.DialogResult = DialogResult.Cancel;
-            cancel.SetBounds(233, 214, 75, 25);
-            Controls.Add(cancel);
-
-            AcceptButton = ok;
-            CancelButton = cancel;
+            DialogParts.AddOkCancel(this, 152, 214);
         }
 
         /// <summary>The chosen division (null when none is selected).</summary>

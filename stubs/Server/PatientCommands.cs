@@ -750,13 +750,8 @@ namespace ServerStandIn
                 }
                 return UpdateRecord(context, window, action, dfn, parent, ToInt(Piece(p, 5)), list);
             }
-            DataTable result = UpdateRecord(context, window, action, dfn, 0, ToInt(Piece(p, 4)), list);
-            int ien = (int)result.Rows[0]["RIEN"];
-            if (action != "D" && store.GetRecordField(ien, "AGGMDINS").Length == 0)
-            {
-                store.SetRecordField(ien, "AGGMDINS", DefaultInsurer("MEDICAID", store.GetRecordField(ien, "AGGMDSTE")));
-            }
-            return result;
+            return WithDefaultInsurer(UpdateRecord(context, window, action, dfn, 0, ToInt(Piece(p, 4)), list),
+                action, "AGGMDINS", "MEDICAID", "AGGMDSTE");
         }
 
         /// <summary>
@@ -779,19 +774,21 @@ namespace ServerStandIn
             {
                 action = ien > 0 ? "E" : "A";
             }
-            DataTable result = UpdateRecord(context, window, action, dfn, 0, ien, list);
-            ien = (int)result.Rows[0]["RIEN"];
-            if (action != "D" && store.GetRecordField(ien, "AGGMCINS").Length == 0)
-            {
-                store.SetRecordField(ien, "AGGMCINS", DefaultInsurer("MEDICARE", ""));
-            }
-            return result;
+            return WithDefaultInsurer(UpdateRecord(context, window, action, dfn, 0, ien, list), action, "AGGMCINS", "MEDICARE", "");
         }
 
-        /// <summary>The insurer of a type (HIDE_WINDOW), preferring one of the given state.</summary>
-        private string DefaultInsurer(string type, string stateIen)
+        /// <summary>
+        /// Gives the saved record (not on a delete) that has no insurer in the field code the insurer of
+        /// a type (HIDE_WINDOW), preferring one of the state in its field stateCode ("" = none).
+        /// </summary>
+        private DataTable WithDefaultInsurer(DataTable result, string action, string code, string type, string stateCode)
         {
-            TableRow state = data.FindTableRow("5", ToInt(stateIen));
+            int ien = (int)result.Rows[0]["RIEN"];
+            if (action == "D" || store.GetRecordField(ien, code).Length > 0)
+            {
+                return result;
+            }
+            TableRow state = data.FindTableRow("5", ToInt(store.GetRecordField(ien, stateCode)));
             string first = "";
             foreach (TableRow insurer in data.TableRows("9999999.18"))
             {
@@ -805,10 +802,12 @@ namespace ServerStandIn
                 }
                 if (state != null && insurer.Get("STATE").Equals(state.Get("ABBR"), StringComparison.OrdinalIgnoreCase))
                 {
-                    return insurer.Ien.ToString();
+                    first = insurer.Ien.ToString();
+                    break;
                 }
             }
-            return first;
+            store.SetRecordField(ien, code, first);
+            return result;
         }
 
         /// <summary>

@@ -327,14 +327,7 @@ namespace ServerStandIn
 
         internal ServerUser FindUser(string duz)
         {
-            foreach (ServerUser user in users)
-            {
-                if (user.Duz == duz)
-                {
-                    return user;
-                }
-            }
-            return null;
+            return users.Find(delegate (ServerUser user) { return user.Duz == duz; });
         }
 
         internal IList<ServerUser> Users()
@@ -350,14 +343,7 @@ namespace ServerStandIn
 
         internal ServerDivision FindDivision(string ien)
         {
-            foreach (ServerDivision division in divisions)
-            {
-                if (division.Ien == ien)
-                {
-                    return division;
-                }
-            }
-            return null;
+            return divisions.Find(delegate (ServerDivision division) { return division.Ien == ien; });
         }
 
         /// <summary>Every security key named in users.txt, plus BQIZMGR and BQIZCMED.</summary>

@@ -220,15 +220,22 @@ namespace ServerStandIn
         /// <summary>Sets a field; returns true when the stored value changed.</summary>
         internal bool SetField(int dfn, string code, string value)
         {
+            return SetFieldValue(patientFields, dfn, code, value);
+        }
+
+        /// <summary>Sets a field in a table keyed number + CODE (with a VALUE column); "" deletes it;
+        /// returns true when the stored value changed.</summary>
+        private static bool SetFieldValue(DataTable table, int key, string code, string value)
+        {
             value = value ?? "";
-            DataRow row = patientFields.Rows.Find(new object[] { dfn, code });
+            DataRow row = table.Rows.Find(new object[] { key, code });
             if (row == null)
             {
                 if (value.Length == 0)
                 {
                     return false;
                 }
-                patientFields.Rows.Add(dfn, code, value);
+                table.Rows.Add(key, code, value);
                 return true;
             }
             if ((row["VALUE"] as string ?? "") == value)
@@ -349,30 +356,7 @@ namespace ServerStandIn
 
         internal bool SetRecordField(int ien, string code, string value)
         {
-            value = value ?? "";
-            DataRow row = recordFields.Rows.Find(new object[] { ien, code });
-            if (row == null)
-            {
-                if (value.Length == 0)
-                {
-                    return false;
-                }
-                recordFields.Rows.Add(ien, code, value);
-                return true;
-            }
-            if ((row["VALUE"] as string ?? "") == value)
-            {
-                return false;
-            }
-            if (value.Length == 0)
-            {
-                row.Delete();
-            }
-            else
-            {
-                row["VALUE"] = value;
-            }
-            return true;
+            return SetFieldValue(recordFields, ien, code, value);
         }
 
         // ---------------------------------------------------------------- locks
