@@ -750,8 +750,13 @@ namespace ServerStandIn
                 }
                 return UpdateRecord(context, window, action, dfn, parent, ToInt(Piece(p, 5)), list);
             }
-            return WithDefaultInsurer(UpdateRecord(context, window, action, dfn, 0, ToInt(Piece(p, 4)), list),
-                action, "AGGMDINS", "MEDICAID", "AGGMDSTE");
+            DataTable result = UpdateRecord(context, window, action, dfn, 0, ToInt(Piece(p, 4)), list);
+            int ien = (int)result.Rows[0]["RIEN"];
+            if (action != "D" && store.GetRecordField(ien, "AGGMDINS").Length == 0)
+            {
+                store.SetRecordField(ien, "AGGMDINS", DefaultInsurer("MEDICAID", store.GetRecordField(ien, "AGGMDSTE")));
+            }
+            return result;
         }
 
         /// <summary>
@@ -774,21 +779,19 @@ namespace ServerStandIn
             {
                 action = ien > 0 ? "E" : "A";
             }
-            return WithDefaultInsurer(UpdateRecord(context, window, action, dfn, 0, ien, list), action, "AGGMCINS", "MEDICARE", "");
+            DataTable result = UpdateRecord(context, window, action, dfn, 0, ien, list);
+            ien = (int)result.Rows[0]["RIEN"];
+            if (action != "D" && store.GetRecordField(ien, "AGGMCINS").Length == 0)
+            {
+                store.SetRecordField(ien, "AGGMCINS", DefaultInsurer("MEDICARE", ""));
+            }
+            return result;
         }
 
-        /// <summary>
-        /// Gives the saved record (not on a delete) that has no insurer in the field code the insurer of
-        /// a type (HIDE_WINDOW), preferring one of the state in its field stateCode ("" = none).
-        /// </summary>
-        private DataTable WithDefaultInsurer(DataTable result, string action, string code, string type, string stateCode)
+        /// <summary>The insurer of a type (HIDE_WINDOW), preferring one of the given state.</summary>
+        private string DefaultInsurer(string type, string stateIen)
         {
-            int ien = (int)result.Rows[0]["RIEN"];
-            if (action == "D" || store.GetRecordField(ien, code).Length > 0)
-            {
-                return result;
-            }
-            TableRow state = data.FindTableRow("5", ToInt(store.GetRecordField(ien, stateCode)));
+            TableRow state = data.FindTableRow("5", ToInt(stateIen));
             string first = "";
             foreach (TableRow insurer in data.TableRows("9999999.18"))
             {
@@ -802,12 +805,10 @@ namespace ServerStandIn
                 }
                 if (state != null && insurer.Get("STATE").Equals(state.Get("ABBR"), StringComparison.OrdinalIgnoreCase))
                 {
-                    first = insurer.Ien.ToString();
-                    break;
+                    return insurer.Ien.ToString();
                 }
             }
-            store.SetRecordField(ien, code, first);
-            return result;
+            return first;
         }
 
         /// <summary>
