@@ -114,15 +114,12 @@ namespace Infragistics.UltraChart.Resources.Appearance
         }
     }
 
-    public class NumericDataPointCollection : IProvideDataPoints, IEnumerable
+    /// <summary>The points of a series, in the order added.</summary>
+    public abstract class DataPointCollection<T> : IProvideDataPoints, IEnumerable
     {
-        private readonly List<NumericDataPoint> points = new List<NumericDataPoint>();
+        private readonly List<T> points = new List<T>();
 
-        public NumericDataPointCollection(IChartComponent chartComponent)
-        {
-        }
-
-        public int Add(NumericDataPoint point)
+        public int Add(T point)
         {
             points.Add(point);
             return points.Count - 1;
@@ -134,23 +131,17 @@ namespace Infragistics.UltraChart.Resources.Appearance
         }
     }
 
-    public class NumericTimeDataPointCollection : IProvideDataPoints, IEnumerable
+    public class NumericDataPointCollection : DataPointCollection<NumericDataPoint>
     {
-        private readonly List<NumericTimeDataPoint> points = new List<NumericTimeDataPoint>();
+        public NumericDataPointCollection(IChartComponent chartComponent)
+        {
+        }
+    }
 
+    public class NumericTimeDataPointCollection : DataPointCollection<NumericTimeDataPoint>
+    {
         public NumericTimeDataPointCollection(IChartComponent chartComponent)
         {
-        }
-
-        public int Add(NumericTimeDataPoint point)
-        {
-            points.Add(point);
-            return points.Count - 1;
-        }
-
-        public IEnumerator GetEnumerator()
-        {
-            return points.GetEnumerator();
         }
     }
 

@@ -308,20 +308,13 @@ namespace Infragistics.Win.UltraWinGrid
 
         public Appearance Appearance
         {
-            get
-            {
-                if (appearance == null)
-                {
-                    appearance = new Appearance();
-                    appearance.SubObjectPropChanged += (s, e) => Row.Grid.OnRowChanged(Row);
-                }
-                return appearance;
-            }
-            set
-            {
-                appearance = value;
-                Row.Grid.OnRowChanged(Row);
-            }
+            get { return appearance ?? (appearance = Appearance.MoveHandler(null, new Appearance(), OnAppearanceChanged)); }
+            set { appearance = Appearance.MoveHandler(appearance, value, OnAppearanceChanged); OnAppearanceChanged(this, EventArgs.Empty); }
+        }
+
+        private void OnAppearanceChanged(object sender, EventArgs e)
+        {
+            Row.Grid.OnRowChanged(Row);
         }
 
         public string ToolTipText { get { return toolTipText; } set { toolTipText = value; } }

@@ -1446,13 +1446,13 @@ namespace Infragistics.Win.UltraWinGrid
                 // The view keeps its own anchor; moving the current cell there sets it.
             }
 
-            protected override void OnMouseDown(MouseEventArgs e)
+            /// <summary>Runs a base handler of user input; InUserInput is true meanwhile.</summary>
+            private void AsUserInput(Action handler)
             {
-                if (!owner.OnViewMouseDown(e)) return;
                 userInput++;
                 try
                 {
-                    base.OnMouseDown(e);
+                    handler();
                 }
                 finally
                 {
@@ -1460,17 +1460,14 @@ namespace Infragistics.Win.UltraWinGrid
                 }
             }
 
+            protected override void OnMouseDown(MouseEventArgs e)
+            {
+                if (owner.OnViewMouseDown(e)) AsUserInput(() => base.OnMouseDown(e));
+            }
+
             protected override void OnMouseUp(MouseEventArgs e)
             {
-                userInput++;
-                try
-                {
-                    base.OnMouseUp(e);
-                }
-                finally
-                {
-                    userInput--;
-                }
+                AsUserInput(() => base.OnMouseUp(e));
             }
 
             protected override void Dispose(bool disposing)
@@ -1525,28 +1522,14 @@ namespace Infragistics.Win.UltraWinGrid
 
             protected override void OnKeyDown(KeyEventArgs e)
             {
-                userInput++;
-                try
-                {
-                    base.OnKeyDown(e);
-                }
-                finally
-                {
-                    userInput--;
-                }
+                AsUserInput(() => base.OnKeyDown(e));
             }
 
             protected override bool ProcessDialogKey(Keys keyData)
             {
-                userInput++;
-                try
-                {
-                    return base.ProcessDialogKey(keyData);
-                }
-                finally
-                {
-                    userInput--;
-                }
+                bool processed = false;
+                AsUserInput(() => processed = base.ProcessDialogKey(keyData));
+                return processed;
             }
 
             protected override bool ProcessCmdKey(ref Message msg, Keys keyData)

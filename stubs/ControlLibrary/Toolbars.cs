@@ -873,25 +873,39 @@ namespace Infragistics.Win.UltraWinToolbars
         public bool ShowInToolbarList { get; set; }
     }
 
-    public class ToolbarsCollection : KeyedSubObjectsCollectionBase<UltraToolbar>
+    /// <summary>
+    /// The toolbars, ribbon tabs or ribbon groups of an owner: an item added learns its owner (null
+    /// again when removed), and any change lays out the manager's toolbars and ribbon again.
+    /// </summary>
+    public abstract class OwnedLayoutCollection<TOwner, T> : KeyedSubObjectsCollectionBase<T> where TOwner : class where T : class
     {
-        private readonly UltraToolbarsManager manager;
+        private readonly TOwner owner;
+        private readonly Action<T, TOwner> setOwner;
 
-        internal ToolbarsCollection(UltraToolbarsManager manager)
+        internal OwnedLayoutCollection(TOwner owner, Func<UltraToolbarsManager> manager, Action<T, TOwner> setOwner)
         {
-            this.manager = manager;
-            CollectionChanged += delegate { manager.OnLayoutChanged(); };
+            this.owner = owner;
+            this.setOwner = setOwner;
+            CollectionChanged += delegate
+            {
+                if (manager() != null) manager().OnLayoutChanged();
+            };
         }
 
-        protected override void OnAdded(UltraToolbar item)
+        protected override void OnAdded(T item)
         {
-            item.Manager = manager;
+            setOwner(item, owner);
         }
 
-        protected override void OnRemoved(UltraToolbar item)
+        protected override void OnRemoved(T item)
         {
-            item.Manager = null;
+            setOwner(item, null);
         }
+    }
+
+    public class ToolbarsCollection : OwnedLayoutCollection<UltraToolbarsManager, UltraToolbar>
+    {
+        internal ToolbarsCollection(UltraToolbarsManager manager) : base(manager, () => manager, (item, owner) => item.Manager = owner) { }
     }
 
     // ---------------------------------------------------------------------------------------
@@ -981,25 +995,9 @@ namespace Infragistics.Win.UltraWinToolbars
         internal UltraToolbarsManager Manager { get { return Ribbon != null ? Ribbon.Manager : null; } }
     }
 
-    public class RibbonTabCollection : KeyedSubObjectsCollectionBase<RibbonTab>
+    public class RibbonTabCollection : OwnedLayoutCollection<Ribbon, RibbonTab>
     {
-        private readonly Ribbon ribbon;
-
-        internal RibbonTabCollection(Ribbon ribbon)
-        {
-            this.ribbon = ribbon;
-            CollectionChanged += delegate { ribbon.Manager.OnLayoutChanged(); };
-        }
-
-        protected override void OnAdded(RibbonTab item)
-        {
-            item.Ribbon = ribbon;
-        }
-
-        protected override void OnRemoved(RibbonTab item)
-        {
-            item.Ribbon = null;
-        }
+        internal RibbonTabCollection(Ribbon ribbon) : base(ribbon, () => ribbon.Manager, (item, owner) => item.Ribbon = owner) { }
     }
 
     /// <summary>A group of tools on a ribbon tab, shown as a captioned box holding a tool strip.</summary>
@@ -1033,28 +1031,9 @@ namespace Infragistics.Win.UltraWinToolbars
         internal UltraToolbarsManager Manager { get { return Tab != null ? Tab.Manager : null; } }
     }
 
-    public class RibbonGroupCollection : KeyedSubObjectsCollectionBase<RibbonGroup>
+    public class RibbonGroupCollection : OwnedLayoutCollection<RibbonTab, RibbonGroup>
     {
-        private readonly RibbonTab tab;
-
-        internal RibbonGroupCollection(RibbonTab tab)
-        {
-            this.tab = tab;
-            CollectionChanged += delegate
-            {
-                if (tab.Manager != null) tab.Manager.OnLayoutChanged();
-            };
-        }
-
-        protected override void OnAdded(RibbonGroup item)
-        {
-            item.Tab = tab;
-        }
-
-        protected override void OnRemoved(RibbonGroup item)
-        {
-            item.Tab = null;
-        }
+        internal RibbonGroupCollection(RibbonTab tab) : base(tab, () => tab.Manager, (item, owner) => item.Tab = owner) { }
     }
 
     /// <summary>The ribbon's application menu, shown as a drop-down: left area, right area, footer.</summary>

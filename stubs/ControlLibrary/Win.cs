@@ -96,6 +96,14 @@ namespace Infragistics.Win
 
         public Appearance(string key) : base(key) { }
 
+        /// <summary>Moves the handler from the old appearance to the new one; returns the new one.</summary>
+        internal static Appearance MoveHandler(Appearance old, Appearance value, EventHandler handler)
+        {
+            if (old != null) old.SubObjectPropChanged -= handler;
+            if (value != null) value.SubObjectPropChanged += handler;
+            return value;
+        }
+
         public Color BackColor { get { return backColor; } set { backColor = value; NotifyPropChange(); } }
         public Color ForeColor { get { return foreColor; } set { foreColor = value; NotifyPropChange(); } }
         public Color BackColor2 { get; set; }
