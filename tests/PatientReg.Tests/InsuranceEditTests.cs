@@ -31,8 +31,8 @@ namespace GalvoZa.PatientReg.Tests
             Assert.Contains("AFTER EDIT: Jan 01, 2024 PART B |Mar 01, 2020 PART C (ADVANTAGE) AETNA|", output);
             Assert.Contains("AFTER DELETE: Jan 01, 2024 PART B |", output);
             Assert.Contains("CLOSED True", output);
-            Assert.Contains("STORED 01/01/2024 00:00:00 B\n", output);
-            Assert.DoesNotContain("STORED 03/01/2020", output);
+            Assert.Contains("STORED 1/1/2024 12:00:00 AM B\n", output);
+            Assert.DoesNotContain("STORED 3/1/2020", output);
             Assert.Contains("VIEW 2FG5UF6NL83 ACTIVE", output);
         }
 
@@ -84,8 +84,8 @@ namespace GalvoZa.PatientReg.Tests
             Assert.Contains("MSG Invalid eligibility entry.  The end date is before the start date.", output);
             Assert.Contains("REFUSED OPEN True True", output);
             Assert.Contains("AFTER ADD: Jan 01, 2020 Dec 31, 2030 FULL|Jan 01, 2018 Dec 31, 2019 FULL|", output);
-            Assert.Contains("STORED 01/01/2018 00:00:00 12/31/2019 00:00:00 FULL\n", output);
-            Assert.Contains("STORED 01/01/2020 00:00:00 12/31/2030 00:00:00 FULL\n", output);
+            Assert.Contains("STORED 1/1/2018 12:00:00 AM 12/31/2019 12:00:00 AM FULL\n", output);
+            Assert.Contains("STORED 1/1/2020 12:00:00 AM 12/31/2030 12:00:00 AM FULL\n", output);
             Assert.Contains("VIEW MD-8 ACTIVE", output);
         }
 

@@ -27,7 +27,7 @@ namespace GalvoZa.PatientReg.Tests
         {
             string output = StartTests.RunScenario("InsuranceTests.RoiAob");
             Assert.Contains("BEFORE ROI Feb 01, 2021 AOB Mar 01, 2021", output);
-            Assert.Contains("LOADED ROI 02/01/2021 AOB 03/01/2021", output);
+            Assert.Contains("LOADED ROI 2/1/2021 AOB 3/1/2021", output);
             Assert.Contains("AFTER ROI May 07, 2024 AOB May 06, 2024", output);
             Assert.Contains("ROI HISTORY 05/07/2024,02/01/2021 READONLY True", output);
             Assert.Contains("AOB HISTORY 05/06/2024,03/01/2021 READONLY True", output);

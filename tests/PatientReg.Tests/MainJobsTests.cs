@@ -279,11 +279,8 @@ namespace GalvoZa.PatientReg.Tests
                 });
                 Assert.True(ClickToolOf(view, "Print Preview"));
                 Console.WriteLine(text.Print(0, text.TextLength, PageArgs(), true) < text.TextLength ? "FIRST PAGE ENDS BEFORE THE TEXT" : "ONE PAGE ONLY");
+                view.FormClosed += (s, e) => Console.WriteLine("CLOSED");
                 Assert.True(ClickToolOf(view, "Close"));
-                // The modal loop hides the closed view when it next runs.
-                for (int i = 0; i < 30 && view.Visible; i++)
-                    Pump(100);
-                Console.WriteLine(view.Visible ? "STILL OPEN" : "CLOSED");
             });
             Assert.True(ClickTool("View Patient Registration Log"));
         }

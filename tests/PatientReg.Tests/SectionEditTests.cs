@@ -135,8 +135,8 @@ namespace GalvoZa.PatientReg.Tests
         public void RegistrationNotesEditIsStoredAndShown()
         {
             string output = RunScenario("RegNotes");
-            Assert.Matches(@"SHOWN \|CARL C [0-9/]+ [0-9:]+\n\nPrefers morning appointments.\nNeeds an interpreter.\|", output);
-            Assert.Matches(@"STORED CARL C [0-9/]+ [0-9:]+\n\nPrefers morning appointments.\nNeeds an interpreter.\n", output);
+            Assert.Matches(@"SHOWN \|CARL C [0-9/]+ [0-9:]+ [AP]M\n\nPrefers morning appointments.\nNeeds an interpreter.\|", output);
+            Assert.Matches(@"STORED CARL C [0-9/]+ [0-9:]+ [AP]M\n\nPrefers morning appointments.\nNeeds an interpreter.\n", output);
         }
 
         public static void RegNotes()

@@ -54,7 +54,7 @@ namespace GalvoZa.PatientReg.Tests
                 {
                     string[] name = mode.Split('.');
                     MethodInfo scenario = typeof(StartDriver).Assembly.GetType("GalvoZa.PatientReg.Tests." + name[0]).GetMethod(name[1]);
-                    main.Invoke((MethodInvoker)(() => scenario.Invoke(null, null)));
+                    OnItsThread(main, () => scenario.Invoke(null, null));
                     // Mono now and then fails, or waits, while ending a WinForms process (a
                     // finalizer of a drawable throws): the marker tells the test that the scenario
                     // itself ran to its end, and the process leaves at once, without that ending.
@@ -73,7 +73,7 @@ namespace GalvoZa.PatientReg.Tests
                     continue;
                 }
                 if (login != null)
-                    login.Invoke((MethodInvoker)(() => Answer(login, mode)));
+                    OnItsThread(login, () => Answer(login, mode));
             }
         }
 
@@ -99,7 +99,7 @@ namespace GalvoZa.PatientReg.Tests
                         foreach (Form f in Application.OpenForms)
                             if (f.Visible && f.IsHandleCreated && match(f))
                             {
-                                f.Invoke((MethodInvoker)(() => act(f)));
+                                OnItsThread(f, () => act(f));
                                 return;
                             }
                     }
@@ -108,6 +108,16 @@ namespace GalvoZa.PatientReg.Tests
                     }
                 }
             }) { IsBackground = true }.Start();
+        }
+
+        /// <summary>
+        /// Runs act on the thread that owns the form's window and waits for it. Mono's Invoke may
+        /// run it on the calling thread (when the window's handle is new), and two threads that
+        /// drive one X connection can wait on each other forever.
+        /// </summary>
+        private static void OnItsThread(Form form, MethodInvoker act)
+        {
+            form.EndInvoke(form.BeginInvoke(act));
         }
 
         // ---------------------------------------------------------------- playing the user
