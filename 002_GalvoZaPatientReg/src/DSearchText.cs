@@ -71,7 +71,11 @@ namespace GalvoZa.PatientReg
 
         protected override void Dispose(bool disposing)
         {
-            if (disposing && (components != null))
+            // Collected undisposed (hidden when its text view closed): nothing to release, and
+            // Mono's Form would detach it from the closed view on the finalizer thread and fail.
+            if (!disposing)
+                return;
+            if (components != null)
             {
                 components.Dispose();
             }

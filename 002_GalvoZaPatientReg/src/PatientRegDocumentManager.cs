@@ -682,6 +682,8 @@ namespace GalvoZa.PatientReg
                     break;
                 case "PAT" :
                     DPatientViewControl pv = Current.GetPatientViewByDFN(Int32.Parse(strKey.Substring(3, strKey.Length - 3)));
+                    foreach (Control c in pv.Parent.Controls)
+                        c.Visible = c == pv;
                     DPatRegMain.OpenPatient(pv.Patient.DFN);
                     break;
             }

@@ -509,6 +509,12 @@ namespace ServerStandIn
             return table;
         }
 
+        /// <summary>The answer of a report that finds nothing: no text (the program says "No Data Available").</summary>
+        private static DataTable NoText()
+        {
+            return NewTable("REPORT_TEXT", typeof(string));
+        }
+
         private StringBuilder ReportHeader(ServerContext context, string title)
         {
             StringBuilder text = new StringBuilder();
@@ -638,7 +644,11 @@ namespace ServerStandIn
                 }
                 text.Append("\r\n");
             }
-            text.Append(count == 0 ? "No possible duplicate patients were found.\r\n" : count + " group(s) of possible duplicates.\r\n");
+            if (count == 0)
+            {
+                return NoText();
+            }
+            text.Append(count + " group(s) of possible duplicates.\r\n");
             return TextRows(text);
         }
 
@@ -699,6 +709,10 @@ namespace ServerStandIn
                 }
                 text.Append("  Total edited: ").Append(edited).Append("\r\n\r\n");
             }
+            if (registered + edited == 0)
+            {
+                return NoText();
+            }
             text.Append("Total Registered Patients: ").Append(store.PatientDfns().Count).Append("\r\n");
             return TextRows(text);
         }
@@ -729,6 +743,10 @@ namespace ServerStandIn
                     counts.TryGetValue(name, out count);
                     counts[name] = count + 1;
                 }
+                if (counts.Count == 0)
+                {
+                    return NoText();
+                }
                 foreach (KeyValuePair<string, int> entry in counts)
                 {
                     text.Append("  ").Append(entry.Key.PadRight(40)).Append(entry.Value.ToString().PadLeft(6)).Append("\r\n");
@@ -747,6 +765,10 @@ namespace ServerStandIn
                 text.Append("  ").Append(PatientLine(dfn)).Append("\r\n");
                 text.Append("      ").Append(store.GetField(dfn, "AGGPTAD1")).Append(" ").Append(store.GetField(dfn, "AGGPTCTY"))
                     .Append(" ").Append(store.GetField(dfn, "AGGPTZIP")).Append("  ").Append(store.GetField(dfn, "AGGPTHPH")).Append("\r\n");
+            }
+            if (total == 0)
+            {
+                return NoText();
             }
             text.Append("\r\nPatients in the community: ").Append(total).Append("\r\n");
             return TextRows(text);
@@ -774,6 +796,10 @@ namespace ServerStandIn
                 {
                     text.Append("  ").Append(check[0] == "E" ? "ERROR   " : "WARNING ").Append(check[1]).Append(": ").Append(check[2]).Append("\r\n");
                 }
+            }
+            if (patients == 0)
+            {
+                return NoText();
             }
             text.Append("\r\n").Append(patients).Append(" patient(s) with errors or warnings.\r\n");
             return TextRows(text);

@@ -129,7 +129,7 @@ namespace GalvoZa.PatientReg.Tests
 
         // Reports group: the duplicate report asks its criteria (DRepDuplicatePatient) and shows the
         // duplicates the server finds in the store; a report without a definition runs at once;
-        // cancelling the criteria runs nothing.
+        // cancelling the criteria runs nothing; a report that finds nothing says so.
         [Fact]
         public void ReportsAskTheirParametersRunAndShowTheirText()
         {
@@ -142,6 +142,7 @@ namespace GalvoZa.PatientReg.Tests
             Assert.Contains("CANCELLED NO VIEW", output);
             Assert.Contains("VIEW Patient Reg - Daily Report|DAILY REGISTRATION ACTIVITY REPORT", output);
             Assert.Matches("PATIENTS REGISTERED~.*DOE,JULIA", output);
+            Assert.Contains("EMPTY REPORT No Data Available", output);
         }
 
         public static void Reports()
@@ -166,6 +167,16 @@ namespace GalvoZa.PatientReg.Tests
             Console.WriteLine("CANCELLED NO VIEW");
 
             StartDriver.OnForm("DGenEditForm", f => ((DGenEditForm)f).GenEditControl.ApplyButton.PerformClick());
+            ReadTextView();
+            Assert.True(ClickTool("Daily Report"));
+
+            StartDriver.OnForm("DGenEditForm", f =>
+            {
+                Find<Infragistics.Win.UltraWinEditors.UltraDateTimeEditor>(f, "BDATE").Value = new DateTime(2020, 1, 1);
+                Find<Infragistics.Win.UltraWinEditors.UltraDateTimeEditor>(f, "EDATE").Value = new DateTime(2020, 1, 31);
+                StartDriver.OnForm("MessageBoxForm", m => { Console.WriteLine("EMPTY REPORT " + MessageText(m)); ClickButton(m, "OK"); });
+                ((DGenEditForm)f).GenEditControl.ApplyButton.PerformClick();
+            });
             ReadTextView();
             Assert.True(ClickTool("Daily Report"));
         }
@@ -504,8 +515,8 @@ namespace GalvoZa.PatientReg.Tests
         // ---------------------------------------------------------------- window list
 
         // Each patient view's Window menu lists the main window and every open patient (also the
-        // ones opened before it); choosing a patient shows that patient's view. The grid tools
-        // do nothing when no grid is shown.
+        // ones opened before it); choosing a patient shows that patient's view alone, its Patient
+        // Workspace item active. The grid tools do nothing when no grid is shown.
         [Fact]
         public void WindowListShowsTheChosenPatient()
         {
@@ -534,7 +545,7 @@ namespace GalvoZa.PatientReg.Tests
             doe.PerformClick();
             Pump(500);
             DPatientViewControl shown = Docs.GetPatientViewByDFN(1);
-            if (shown.Visible && shown.Parent.Controls.GetChildIndex(shown) == 0)
+            if (shown.Visible && shown.Parent.Controls.GetChildIndex(shown) == 0 && !Docs.GetPatientViewByDFN(dfn).Visible && Main.ultraExplorerBar1.ActiveItem.Key == "1")
                 Console.WriteLine("SHOWN " + shown.Patient.PatientName);
             foreach (string key in new string[] { "Select All", "Deselect All", "Page Setup", "Print", "Print Preview", "GridSearch", "GridExcelExport", "GridPrint", "GridCopy" })
                 Dispatch(key);
