@@ -1470,6 +1470,14 @@ namespace Infragistics.Win.UltraWinGrid
                 AsUserInput(() => base.OnMouseUp(e));
             }
 
+            /// <summary>A cell the user may not edit (a disabled check box) refuses the click.</summary>
+            protected override void OnCellContentClick(DataGridViewCellEventArgs e)
+            {
+                UltraGridRow row = owner.RowOf(e.RowIndex);
+                UltraGridColumn col = owner.ColumnOf(e.ColumnIndex);
+                if (row == null || col == null || owner.IsCellEditable(row.GetCell(col))) base.OnCellContentClick(e);
+            }
+
             protected override void Dispose(bool disposing)
             {
                 if (disposing)

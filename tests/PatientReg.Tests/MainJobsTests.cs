@@ -420,6 +420,7 @@ namespace GalvoZa.PatientReg.Tests
             Assert.Contains("TITLE iCare User Access Management", output);
             Assert.Contains("USER 2 False False", output);
             Assert.Contains("USER 1 True True", output);
+            Assert.Contains("MANAGER EDITOR CLICKED True True", output);
             Assert.Contains("HELP The users displayed on this list have been given basic access", output);
             Assert.Contains("CLERK EDITOR Y", output);
         }
@@ -441,6 +442,19 @@ namespace GalvoZa.PatientReg.Tests
                     Console.WriteLine("USER " + row.Cells["BQIUSER"].Value + " " + row.Cells["BQIZMGR_BOOL"].Value + " " + row.Cells["BQIZCMED_BOOL"].Value);
                     if (row.Cells["BQIUSER"].Value.ToString() == "2")
                         row.Cells["BQIZCMED_BOOL"].Value = true;
+                    if (row.Cells["BQIUSER"].Value.ToString() == "1")
+                    {
+                        // The user clicks the manager's Editor box, disabled while Package Manager is on.
+                        DataGridView view = (DataGridView)grid.Controls[0];
+                        DataGridViewCell box = view.Rows[((System.Collections.IList)grid.Rows).IndexOf(row)].Cells["BQIZCMED_BOOL"];
+                        var r = view.GetCellDisplayRectangle(box.ColumnIndex, box.RowIndex, false);
+                        var click = new MouseEventArgs(MouseButtons.Left, 1, r.X + r.Width / 2, r.Y + r.Height / 2, 0);
+                        foreach (string m in new[] { "OnMouseDown", "OnMouseUp", "OnMouseClick" })
+                            typeof(Control).GetMethod(m, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(view, new object[] { click });
+                        // The box paints its edited value once a click has changed it.
+                        var shown = (IDataGridViewEditingCell)box;
+                        Console.WriteLine("MANAGER EDITOR CLICKED " + (shown.EditingCellValueChanged ? shown.EditingCellFormattedValue : box.FormattedValue) + " " + row.Cells["BQIZCMED_BOOL"].Value);
+                    }
                 }
                 StartDriver.OnForm("MessageBoxForm", box => { Console.WriteLine("HELP " + MessageText(box)); ClickButton(box, "OK"); });
                 Assert.True(ClickToolOf(f, "Help"));
