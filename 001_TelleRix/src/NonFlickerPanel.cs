@@ -13,5 +13,13 @@ namespace TelleRix
             SetStyle(ControlStyles.UserPaint | ControlStyles.AllPaintingInWmPaint | ControlStyles.DoubleBuffer, true);
             UpdateStyles();
         }
+
+        // Mono sizes an AutoScroll panel's scroll range before it docks the children, from where
+        // they stood before: a second pass measures them where the first one put them.
+        protected override void OnLayout(LayoutEventArgs levent)
+        {
+            base.OnLayout(levent);
+            if (AutoScroll) base.OnLayout(levent);
+        }
     }
 }

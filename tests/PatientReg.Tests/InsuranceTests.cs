@@ -132,7 +132,7 @@ namespace GalvoZa.PatientReg.Tests
 
         // Refresh reloads the groups from the store; the filter shows the active, the inactive or
         // all records, hides a group with none and counts what it shows; Collapse All and Expand
-        // All fold and unfold every group.
+        // All fold and unfold every group, and the page then scrolls down to the lowest one.
         [Fact]
         public void RefreshFilterExpandAndCollapseActOnTheGroups()
         {
@@ -150,6 +150,7 @@ namespace GalvoZa.PatientReg.Tests
             Assert.Contains("ALL GROUP Medicare - Count:1 shown=True", output);
             Assert.Contains("COLLAPSED False,False", output);
             Assert.Contains("EXPANDED True,True", output);
+            Assert.Contains("SCROLLS TO THE LOWEST GROUP True", output);
         }
 
         public static void Groups()
@@ -171,6 +172,8 @@ namespace GalvoZa.PatientReg.Tests
             Console.WriteLine("COLLAPSED " + Expanded(section));
             Click(section, "btnExpandAll");
             Console.WriteLine("EXPANDED " + Expanded(section));
+            Panel page = section.pViewInsurance;
+            Console.WriteLine("SCROLLS TO THE LOWEST GROUP " + (page.DisplayRectangle.Bottom >= page.Controls[0].Bottom));
         }
 
         // The search's refusals: Find with no text, an insurer of a kind the program has no form
