@@ -47,6 +47,10 @@ namespace GalvoZa.PatientReg
             blnProcessTriggers = true; // Resunme PanelForm_OnEnter Trigger used for sending Focus Back to PatientDocument
 
             // EndEdit pushes bound control values into the current row before VALIDATED is set.
+            // Mono's EndEdit does not, and its ValidateChildren leaves out a box that causes no
+            // validation (Personal Detail's HRN): that box's value is written here.
+            foreach (Binding b in bsGenEdit.CurrencyManager.Bindings)
+                if (!b.Control.CausesValidation) b.WriteValue();
             bsGenEdit.EndEdit();
 
             // -- Check Data that is in the Datasource --------------------------------------------------------

@@ -74,6 +74,23 @@ namespace GalvoZa.PatientReg.Tests
             Console.WriteLine("STORED " + stored["AGGPTMAR"] + " " + stored["AGGPTEPL"]);
         }
 
+        // Personal details: a changed HRN (its box causes no validation) is saved and shown.
+        [Fact]
+        public void PersonalDetailsChangedHrnIsStoredAndShown()
+        {
+            string output = RunScenario("Hrn");
+            Assert.Contains("|4712|", output);
+            Assert.Contains("STORED 4712", output);
+        }
+
+        public static void Hrn()
+        {
+            int dfn = SeedPatient();
+            Control section = Edit(dfn, "S", "PersonalDetails", "DPersonalDetails", f => Find(f, "AGGPTHRN").Text = "4712");
+            Print("SHOWN", section);
+            Console.WriteLine("STORED " + GenEditTests.Server("AGG BUILD WINDOW DISPLAY^Personal Detail^" + dfn).Rows[0]["AGGPTHRN"]);
+        }
+
         // Family (DFamilyDetail -> DFamilyDetailEdit): a father's name with a leading comma is
         // refused (the form stays open, Save is off, nothing stored); the corrected name is saved.
         [Fact]
@@ -174,6 +191,34 @@ namespace GalvoZa.PatientReg.Tests
             ClickButton(Docs.GetPatientViewByDFN(dfn).getChildControl(0, "Address", "DPatientDemographics"), "Edit");
             PatientViewTests.Pump(800);
             Console.WriteLine("FORMS WHILE LOCKED " + forms);
+        }
+
+        // A mouse click on Cancel while the Zip Code is in error (left with Tab) closes the form
+        // without checking the field, and the lock is released.
+        [Fact]
+        public void CancelClosesTheFormWhileAFieldIsInError()
+        {
+            string output = RunScenario("CancelInError");
+            Assert.Contains("CLICKED Cancel lock free=True", output);
+        }
+
+        public static void CancelInError()
+        {
+            int dfn = SeedPatient();
+            Control section = ShowSection(dfn, "A", "Address", "DPatientDemographics");
+            StartDriver.OnForm("DGenEditForm", f =>
+            {
+                Leave(f, "AGGPTZIP", "123");
+                Control cancel = ((DGenEditForm)f).GenEditControl.CancelButton;
+                System.Reflection.MethodInfo wndProc = typeof(Control).GetMethod("WndProc", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance);
+                wndProc.Invoke(cancel, new object[] { Message.Create(cancel.Handle, 0x0201, (IntPtr)1, IntPtr.Zero) }); // WM_LBUTTONDOWN
+                wndProc.Invoke(cancel, new object[] { Message.Create(cancel.Handle, 0x0202, IntPtr.Zero, IntPtr.Zero) }); // WM_LBUTTONUP
+                Console.Write("CLICKED " + f.DialogResult);
+                if (f.DialogResult == DialogResult.None)
+                    ((IButtonControl)cancel).PerformClick();
+            });
+            ClickButton(section, "Edit");
+            Console.WriteLine(" lock free=" + LockFree(dfn));
         }
 
         // ---------------------------------------------------------------- playing the user
