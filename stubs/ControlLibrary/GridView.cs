@@ -1152,10 +1152,9 @@ namespace Infragistics.Win.UltraWinGrid
             UltraGridColumn col = ColumnOf(e.ColumnIndex);
             if (row == null || col == null || !col.IsCheckBox || view.IsCurrentCellInEditMode && view.CurrentCell.ColumnIndex == e.ColumnIndex && view.CurrentCell.RowIndex == e.RowIndex) return;
             // On Mono the box toggles after the click's edit has ended (or moved to another cell):
-            // the toggle goes to the clicked cell's value here.
-            UltraGridCell cell = row.GetCell(col);
-            if (!IsCellEditable(cell)) return;
-            CheckFromUser(cell, !IsChecked(row.GetCellValue(col)));
+            // the toggle goes to the clicked cell's value here (a cell the user may not edit never
+            // gets here: the view refuses its click).
+            CheckFromUser(row.GetCell(col), !IsChecked(row.GetCellValue(col)));
             view.InvalidateCell(e.ColumnIndex, e.RowIndex);
         }
 
