@@ -159,7 +159,7 @@ namespace Infragistics.Win.UltraWinGrid
             return unboundValues.TryGetValue(column.Key, out value) ? value : null;
         }
 
-        /// <summary>The text the cell shows: the value list's text for the value, or the value formatted.</summary>
+        /// <summary>The text the cell shows: the value list's text for the value, or the value formatted (a date with no time of day as a date).</summary>
         public string GetCellText(UltraGridColumn column)
         {
             return CellText(column, GetCellValue(column));
@@ -183,6 +183,7 @@ namespace Infragistics.Win.UltraWinGrid
             if (formattable != null && !string.IsNullOrEmpty(column.Format))
                 return formattable.ToString(column.Format, CultureInfo.CurrentCulture);
             if (value is bool) return (bool)value ? "True" : "False";
+            if (value is DateTime && ((DateTime)value).TimeOfDay == TimeSpan.Zero) return ((DateTime)value).ToShortDateString();
             return Convert.ToString(value, CultureInfo.CurrentCulture);
         }
 

@@ -22,7 +22,8 @@ namespace GalvoZa.PatientReg.Tests
 
         // Medicare Edit (DMedicareView -> DMedicareEdit): the eligibility editor's own Add, Edit
         // (double-click) and Delete open or change one period each (the editor's built-in row
-        // handling is unhooked), Save stores the record and its periods and the view shows them.
+        // handling is unhooked), Save stores the record and its periods and the view shows them
+        // (its grid shows a date without a time, an empty end date empty).
         [Fact]
         public void MedicareEditChangesTheRecordAndItsEligibilityPeriods()
         {
@@ -34,6 +35,7 @@ namespace GalvoZa.PatientReg.Tests
             Assert.Contains("STORED 1/1/2024 12:00:00 AM B\n", output);
             Assert.DoesNotContain("STORED 3/1/2020", output);
             Assert.Contains("VIEW 2FG5UF6NL83 ACTIVE", output);
+            Assert.Contains("VIEW PERIOD 1/1/2024||", output);
         }
 
         public static void Medicare()
@@ -71,6 +73,8 @@ namespace GalvoZa.PatientReg.Tests
                 Console.WriteLine("STORED " + r["AGGMCESD"] + " " + r["AGGMCCOV"] + "\n");
             Control view = FindType(InsuranceSection(dfn), "DMedicareView");
             Console.WriteLine("VIEW " + GenEditTests.Find(view, "lblPolicyNumberData").Text + " " + GenEditTests.Find(view, "lblStatus").Text);
+            UltraGridRow period = ((UltraGrid)GenEditTests.Find(view, "ugdInsurance")).Rows[0];
+            Console.WriteLine("VIEW PERIOD " + period.Cells["AGGMCESD"].Text + "|" + period.Cells["AGGMCEED"].Text + "|");
         }
 
         // Medicaid Edit (DMedicaidView -> DMedicaidEdit): a period overlapping the stored one, then
