@@ -459,6 +459,7 @@ namespace TelleRix
                 else
                     if (DataSource != null && DataSource.GetType() == typeof(DataView))
                 {
+                    ugdItems.UpdateData();
                     return ((DataView)DataSource).Table.GetChanges();
                 }
                 else
@@ -543,7 +544,7 @@ namespace TelleRix
         }
 
         /// <summary>
-        /// Add, Edit and Delete are toggled together; only the grid's AllowUpdate follows the flag.
+        /// Add, Edit and Delete are toggled together; the grid's AllowUpdate, AllowAddNew and AllowDelete follow the flag.
         /// </summary>
         private void ApplyReadOnlySetting(bool value)
         {
@@ -557,6 +558,8 @@ namespace TelleRix
                 ugdItems.DisplayLayout.Override.AllowUpdate = Infragistics.Win.DefaultableBoolean.False;
             else
                 ugdItems.DisplayLayout.Override.AllowUpdate = Infragistics.Win.DefaultableBoolean.True;
+            ugdItems.DisplayLayout.Override.AllowAddNew = value ? Infragistics.Win.UltraWinGrid.AllowAddNew.No : Infragistics.Win.UltraWinGrid.AllowAddNew.Yes;
+            ugdItems.DisplayLayout.Override.AllowDelete = value ? Infragistics.Win.DefaultableBoolean.False : Infragistics.Win.DefaultableBoolean.True;
 
         }
 
