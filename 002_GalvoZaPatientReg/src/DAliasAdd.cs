@@ -109,6 +109,7 @@ namespace GalvoZa.PatientReg {
 				this.ParentForm.Close();
 			}
 			if (e.KeyValue == 13) { //Save alias to patient and close dialog.
+				e.IsInputKey = true;
 				SendKeys.Send("{TAB}");
 				this.ParentForm.AcceptButton.PerformClick();
 			}
