@@ -140,7 +140,7 @@ namespace GalvoZa.PatientReg
                 m_dsPatientView.Tables.Add(dtBuildWindow);
 
                 // Only the first row is read, so RowToValStr never runs on an empty table:
-                // indexing Rows[0] throws, and the silent catch leaves every field blank.
+                // indexing Rows[0] throws, and the catch reports the error and leaves every field blank.
                 DataRow dr = (DataRow)m_dsPatientView.Tables["Patient"].Rows[0];
                 AGGNKNME.Text = iCareUtilities.RowToValStr(dr, "AGGNKNME");
                 AGGNKPHN.Text = iCareUtilities.RowToValStr(dr, "AGGNKPHN");
@@ -173,9 +173,9 @@ namespace GalvoZa.PatientReg
                 AGGNKORL.Text = iCareUtilities.RowToValStr(dr, "AGGNKORL");
 
             }
-            catch
+            catch (Exception ex)
             {
-
+                MessageBox.Show("Error loading Next of Kin data " + ex.Message, "Next of Kin", MessageBoxButtons.OK, MessageBoxIcon.Warning);
             }
             finally
             {
