@@ -179,9 +179,10 @@ namespace GalvoZa.PatientReg
 
 					this.AGGFTCTB.Text = iCareUtilities.RowToValStr(drNextRow, "AGGFTCTB");
 
-					// When an employer value is empty, this label keeps whatever text it had
-					// before. It is not cleared, unlike the birth-state label further down.
+					// When an employer value is empty, this label is cleared, like the
+					// birth-state label further down.
 					string str = iCareUtilities.RowToValStr(drNextRow, "AGGFTEMN");
+					this.AGGFTEMN.Text = "";
 					if (!(String.IsNullOrEmpty(str))) {
 						// The employer and birth-state values come back as pieces joined by the
 						// 0x1C separator, and only the second piece is shown. For example, "5" +
@@ -194,6 +195,7 @@ namespace GalvoZa.PatientReg
 					this.AGGFTNME.Text = iCareUtilities.RowToValStr(drNextRow, "AGGFTNME");
 
 					string sFTSTB = iCareUtilities.RowToValStr(drNextRow, "AGGFTSTB");
+					this.AGGFTSTB.Text = "";
 					if (!(String.IsNullOrEmpty(sFTSTB))) {
 						string[] arsFTSTB = sFTSTB.Split ('\x1C');
 						sFTSTB = arsFTSTB[1];
@@ -203,6 +205,7 @@ namespace GalvoZa.PatientReg
 					this.AGGMTCTB.Text = iCareUtilities.RowToValStr(drNextRow, "AGGMTCTB");
 
 					string sMTEMNP = iCareUtilities.RowToValStr(drNextRow, "AGGMTEMN");
+					this.AGGMTEMN.Text = "";
 					if (!(String.IsNullOrEmpty(sMTEMNP))) {
 						string[] arsMTEMNP = sMTEMNP.Split('\x1C');
 						this.AGGMTEMN.Text = arsMTEMNP[1];
@@ -212,6 +215,7 @@ namespace GalvoZa.PatientReg
 					this.AGGMTMDN.Text = iCareUtilities.RowToValStr(drNextRow, "AGGMTMDN");
 
 					string sSPEE = iCareUtilities.RowToValStr(drNextRow, "AGGSPEMN");
+					this.AGGSPEMN.Text = "";
 					if (!(String.IsNullOrEmpty(sSPEE))) {
 						string[] arsSPEE = sSPEE.Split ('\x1C');
 						this.AGGSPEMN.Text = arsSPEE[1];
