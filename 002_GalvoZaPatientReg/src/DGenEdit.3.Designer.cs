@@ -47,7 +47,7 @@ namespace GalvoZa.PatientReg
                     bool blnFound = false;
                     foreach (DataRow drs in FormDataTable.Rows)
                     {
-                        if (iCareUtilities.RowToValStr(drs, iCareUtilities.RowToValStr(dr, "CODE")) == cboControl.SelectedValue.ToString())
+                        if (cboControl.SelectedValue != null && iCareUtilities.RowToValStr(drs, iCareUtilities.RowToValStr(dr, "CODE")) == cboControl.SelectedValue.ToString())
                         {
                             blnFound = true;
                         }
@@ -620,10 +620,10 @@ namespace GalvoZa.PatientReg
 					if (!string.IsNullOrEmpty(iCareUtilities.RowToValStr(dr, "VALID_INPUT")))
 					{
 						DataTable dtVal = PatientRegDocumentManager.Current.RPMSDataTable(strValidation, "dtValidate");
-						if (dtVal.Rows.Count != 1)
+						if (dtVal == null || dtVal.Rows.Count != 1)
 						{
 							errorProvider1.SetError(dte, "There was a problem validating the value in this field");
-							return false;
+							return true;
 						}
 						else
 						{
