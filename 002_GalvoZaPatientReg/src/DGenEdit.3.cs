@@ -241,9 +241,9 @@ namespace GalvoZa.PatientReg
                     break;
                 case "D":
                     string strCol = ctrlParam.Name.ToString();
-                    // Date fields are cleared in the data, in the first row of FormDataTable,
+                    // Date fields are cleared in the data, in the current row of the binding source,
                     // using the control name as the column name.
-                    this.FormDataTable.Rows[0][strCol] = System.DBNull.Value;
+                    ((DataRowView)this.bsGenEdit.Current).Row[strCol] = System.DBNull.Value;
                     this.bsGenEdit.EndEdit();
                     break;
 
@@ -384,9 +384,9 @@ namespace GalvoZa.PatientReg
                 dmb.Update();
 
                 DateTime dtmNow = DateTime.Now;
-                // GetChanges returns a copy, so keys written by SaveRowToRPMS land in the copy;
+                // The live changed rows are iterated, so keys written by SaveRowToRPMS land in the table;
                 // AcceptChanges below is what clears the change state of the live table.
-                foreach (DataRow dr in FormDataTable.GetChanges().Rows)
+                foreach (DataRow dr in FormDataTable.Select(string.Empty, null, DataViewRowState.Added | DataViewRowState.ModifiedCurrent | DataViewRowState.Deleted))
                 {
                     // Skip rule, the mirror of the counting test above: a row that is not
                     // validated and is added or modified is skipped, as is a modified row whose
@@ -432,7 +432,6 @@ namespace GalvoZa.PatientReg
                 this.tblpGenEditPanel.ResumeLayout();
                 this.ugdGenEdit.ResumeLayout();
                 IsCurrentRecordModified = false;
-                this.FormDataTable.AcceptChanges();
                 blnSavingForm = false;
                 blnPreventRevalidate = false;
             }
@@ -693,6 +692,7 @@ namespace GalvoZa.PatientReg
             string strItemType = string.Empty;
             string dataString = string.Empty;
             string lastfilename = string.Empty;
+            bool blnResult = true;
 
             // Form definition rows are grouped by VFILE_NAME; when the name changes from the
             // previous row, the fields gathered so far are sent and a new call is started for the
@@ -712,15 +712,15 @@ namespace GalvoZa.PatientReg
                         {
                             sql.Replace("\n", '\n'.ToString());
                         }
-                        callRPMS(dr, sql);
-                        callRPMS(dr, sql);
+                        if (callRPMS(dr, sql) == false)
+                            blnResult = false;
                         tmpStr = "";
                         // The next call's header is built from the new file name and the patient
                         // DFN, not from the form's SaveDataCall.
                         sql = "OBVIVIA UPDATE PATIENT^" + lastfilename + "^" + Patient.DFN.ToString();
                 }
 
-                if (iCareUtilities.RowToValStr(drFormDef, "ACTION") != string.Empty && iCareUtilities.RowToValStr(drFormDef, "CODE_TYPE") != "M")
+                if (iCareUtilities.RowToValStr(drFormDef, "ACTION") != string.Empty && iCareUtilities.RowToValStr(drFormDef, "NOSAVE") != "Y" && iCareUtilities.RowToValStr(drFormDef, "CODE_TYPE") != "M")
                 {
                     string sAction = iCareUtilities.RowToValStr(drFormDef, "ACTION");
                     if (sAction == "D" || sAction == "L")
@@ -761,9 +761,9 @@ namespace GalvoZa.PatientReg
             {
                 sql.Replace("\n", '\n'.ToString());
             }
-                callRPMS(dr, sql);
-                callRPMS(dr, sql);
-            return true;
+                if (callRPMS(dr, sql) == false)
+                    blnResult = false;
+            return blnResult;
         }
         private bool callRPMS(DataRow dr, string sql)
         {
