@@ -286,6 +286,11 @@ namespace GalvoZa.PatientReg
                         (ctrl as TextBox).Text = strValue;
                         break;
                     case "K":       //Keyboard yes no CheckBox
+                        if (strValue.Contains(((char)28).ToString()))
+                        {
+                            sArray = strValue.Split((char)28);
+                            strValue = sArray[0];
+                        }
                         if (strValue == "Y")
                         {
                             (ctrl as CheckBoxYN).Checked = true;
