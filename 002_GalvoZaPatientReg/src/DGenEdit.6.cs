@@ -734,10 +734,9 @@ namespace GalvoZa.PatientReg
                                 {
                                     if (column.ValueList != null && column.ValueList.GetType() == typeof(ValueList))
                                     {
-                                        // The return ends processing of all remaining fields, not
-                                        // just this one, and also skips resetting the modified
-                                        // flag.
-                                        return; //no work to do, this is actually an RPC based column..
+                                        // The continue skips only this field; later fields still
+                                        // get their defaults.
+                                        continue; //no work to do, this is actually an RPC based column..
                                     }
                                     dropDownList = new UltraDropDown();
 
