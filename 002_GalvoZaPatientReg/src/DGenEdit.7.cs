@@ -77,6 +77,7 @@ namespace GalvoZa.PatientReg
                 DBUltraExpandableGroupBox expGrpBox;
                 // Each field definition with CODE_TYPE "M" is a MultipleItemEditor, and its
                 // sub-record list has to be loaded for the newly selected record.
+                if (this.FormDefTable != null)
                 foreach (DataRow row in this.FormDefTable.Rows)
                 {
                     if (iCareUtilities.RowToValStr(row, "CODE_TYPE") == "M")
