@@ -89,8 +89,11 @@ namespace GalvoZa.PatientReg
                             // only when it occurs more than once. Two rows with "A" give a count
                             // of 2 and an error.
                             int intCount = 0;
-                            foreach (DataRow foundcompareRow in ((DataTable)ultragridBase.DataSource).Rows)
+                            DataTable compareTable = ultragridBase.DataSource is DataView ? ((DataView)ultragridBase.DataSource).ToTable() : row.Table;
+                            foreach (DataRow foundcompareRow in compareTable.Rows)
                             {
+                                if (foundcompareRow.RowState == DataRowState.Deleted)
+                                    continue;
                                 if (iCareUtilities.RowToValStr(foundcompareRow, column.Key.ToString()) == iCareUtilities.RowToValStr(row, column.Key.ToString()))
                                     intCount++;
                             }
@@ -485,7 +488,11 @@ namespace GalvoZa.PatientReg
                     System.ComponentModel.CancelEventArgs e2 = new System.ComponentModel.CancelEventArgs();
                     OnBeforeSaveClick(e2);
                     if (e2.Cancel)
+                    {
+                        blnPreventRevalidate = false;
+                        Cursor.Current = Cursors.Default;
                         return;
+                    }
                     this.ParentForm.DialogResult = DialogResult.OK;
                     this.ParentForm.Close();
                     return;
@@ -496,7 +503,11 @@ namespace GalvoZa.PatientReg
                     System.ComponentModel.CancelEventArgs e2 = new System.ComponentModel.CancelEventArgs();
                     OnBeforeSaveClick(e2);
                     if (e2.Cancel)
+                    {
+                        blnPreventRevalidate = false;
+                        Cursor.Current = Cursors.Default;
                         return;
+                    }
                     // Triggers are turned off during validation and save, and turned back on on
                     // both paths.
                     blnProcessTriggers = false;
@@ -537,6 +548,7 @@ namespace GalvoZa.PatientReg
                 IsCurrentRecordModified = false;
                 UpdateEditWindowButtons();
             }
+            blnPreventRevalidate = false;
             Cursor.Current = Cursors.Default;
         }
 
