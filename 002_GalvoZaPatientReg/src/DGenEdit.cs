@@ -101,7 +101,7 @@ namespace GalvoZa.PatientReg
                     {
                         // The starting count is captured here because iCount grows inside the
                         // loop.
-                        int iBlank = iCount;
+                        int iBlank = iCount % NumberOfColumns;
                         for (int i = 0; i < NumberOfColumns - iBlank; i++)
                         {
                             // Two blanks are added per slot, one for the caption cell and one for
@@ -378,7 +378,7 @@ namespace GalvoZa.PatientReg
             string strName = iCareUtilities.RowToValStr(drVFile, "CODE");
             string strLabel = iCareUtilities.RowToValStr(drVFile, "DEFAULT");
 
-            CheckBox chk = new CheckBox();
+            CheckBox chk = new CheckBoxYN();
 
             chk.Name = strName;
             chk.Size = new System.Drawing.Size(180, 20);
