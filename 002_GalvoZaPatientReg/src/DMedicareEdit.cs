@@ -384,10 +384,11 @@ namespace GalvoZa.PatientReg
                 {
                     Infragistics.Win.ValueList valList = (Infragistics.Win.ValueList)mie.UltraGrid.Rows.Band.Columns[dc.ColumnName].ValueList;
                     // These combo columns take code and text from the selected item's CHOICE_CODE
-                    // and CHOICE_TEXT. A combo with no selection makes SelectedItem null, and the
-                    // cast and indexer then throw.
+                    // and CHOICE_TEXT. A combo with no selection is skipped, so the new row keeps
+                    // its column default.
                     ComboBox lk = (ComboBox)dgfPopup.GenEditControl.GetControl(dc.ColumnName);
-                    DataRowView drv = (DataRowView)lk.SelectedItem;
+                    DataRowView drv = lk.SelectedItem as DataRowView;
+                    if (drv == null) continue;
                     string strIEN = drv["CHOICE_CODE"].ToString();
                     string strValue = drv["CHOICE_TEXT"].ToString();
                     // When the column has no value list, a new list is filled but never attached
@@ -410,7 +411,8 @@ namespace GalvoZa.PatientReg
                 {
                     Infragistics.Win.ValueList valList = (Infragistics.Win.ValueList)mie.UltraGrid.Rows.Band.Columns[dc.ColumnName].ValueList;
                     ComboBox lk = (ComboBox)dgfPopup.GenEditControl.GetControl(dc.ColumnName);
-                    DataRowView drv = (DataRowView)lk.SelectedItem;
+                    DataRowView drv = lk.SelectedItem as DataRowView;
+                    if (drv == null) continue;
                     string strIEN = drv["CHOICE_CODE"].ToString();
                     string strValue = drv["CHOICE_TEXT"].ToString();
                     if (valList == null)
@@ -431,7 +433,8 @@ namespace GalvoZa.PatientReg
                 {
                     Infragistics.Win.ValueList valList = (Infragistics.Win.ValueList)mie.UltraGrid.Rows.Band.Columns[dc.ColumnName].ValueList;
                     ComboBox lk = (ComboBox)dgfPopup.GenEditControl.GetControl(dc.ColumnName);
-                    DataRowView drv = (DataRowView)lk.SelectedItem;
+                    DataRowView drv = lk.SelectedItem as DataRowView;
+                    if (drv == null) continue;
                     // AGGMCPN's combo is bound to a table whose key is IEN and whose text is in
                     // Column1, unlike the CHOICE_ columns.
                     string strIEN = drv["IEN"].ToString();
