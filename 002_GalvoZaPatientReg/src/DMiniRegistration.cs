@@ -254,8 +254,8 @@ namespace GalvoZa.PatientReg
                 }
                 else
                 {
-                    // The add path with no matches has no row-count, RESULT or zero-DFN checks,
-                    // unlike the path above.
+                    // The add path with no matches applies the same row-count, RESULT and
+                    // zero-DFN checks as the path above.
                     DialogResult saveConfirm = MessageBox.Show("No duplicate patients were identified.\n\nAre you sure you want to add a new patient with the following identifiers?:\n\nPatient Name: "
                                                             + AGGPTLNM.Text + ", " + AGGPTFNM.Text + " " + AGGPTMNM.Text + " " + AGGPTSFX.Text + "\nDOB: "
                                                             + AGGPTDOB.DateTime.ToString(iCareUtilities.DateDispFormat()) + "\nSSN: " + AGGPTSSN.Text
@@ -265,8 +265,23 @@ namespace GalvoZa.PatientReg
                         //Save/return HRN (and DFN).
                         string saveAddPatRPC = "AGG ADD NEW PATIENT^" + "Mini Registration" + "^^" + BuildSearchCriteriaString();
                         DataTable saveResults = PatientRegDocumentManager.Current.RPMSDataTable(saveAddPatRPC, "AddPatResult");
+                        if (saveResults.Rows.Count != 1)
+                        {
+                            MessageBox.Show("Invalid data was returned from the patient save call.  Please contact the help desk with this issue.");
+                            return;
+                        }
+                        if (iCareUtilities.RowToValStr(saveResults.Rows[0], "RESULT") == "-1")
+                        {
+                            MessageBox.Show("There was a problem creating this new patient record. Please check the values and try again.");
+                            return;
+                        }
                         string newHRN = iCareUtilities.RowToValStr(saveResults.Rows[0], "DFN");
                         int newDFN = iCareUtilities.RowToValInt(saveResults.Rows[0], "DFN");
+                        if (newDFN == 0)
+                        {
+                            MessageBox.Show("There was a problem creating this new patient record. Please check the values and try again.");
+                            return;
+                        }
                         ((DGenEditForm)this.ParentForm).GenEditControl.Patient = new PtDocument(newDFN);
                         DFN.Text = newHRN;
                         ((DGenEditForm)this.ParentForm).GenEditControl.ApplyButton.Visible = true;
