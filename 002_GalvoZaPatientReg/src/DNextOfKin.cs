@@ -432,6 +432,7 @@ namespace GalvoZa.PatientReg
                     this.AGGNKPHN.Text = iCareUtilities.RowToValStr(oMHTCTreatment, "AGGNKPHN");
                     
                     string sRelation = iCareUtilities.RowToValStr(oMHTCTreatment, "AGGNKREL");
+                    this.AGGNKREL.Text = "";
                     if (!string.IsNullOrEmpty(sRelation))
                     {
                         // The relationship arrives as two parts joined by the 0x1C separator; only
