@@ -287,7 +287,7 @@ namespace GalvoZa.PatientReg
 			// ubtnSelect
 			// 
 			this.ubtnSelect.Anchor = System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right;
-			this.ubtnSelect.DialogResult = System.Windows.Forms.DialogResult.OK;
+			this.ubtnSelect.DialogResult = System.Windows.Forms.DialogResult.None;
 			this.ubtnSelect.Location = new System.Drawing.Point(676, 11);
 			this.ubtnSelect.Name = "ubtnSelect";
 			this.ubtnSelect.Size = new System.Drawing.Size(143, 23);
