@@ -160,6 +160,7 @@ namespace GalvoZa.PatientReg
                     AGGECNME.Text = iCareUtilities.RowToValStr(dr, "AGGECNME");
                     AGGECPHN.Text = iCareUtilities.RowToValStr(dr, "AGGECPHN");
                     string strREL = iCareUtilities.RowToValStr(dr, "AGGECREL");
+                    AGGECREL.Text = "";
                     if (!string.IsNullOrEmpty(strREL))
                     {
                         // The relationship value is split on the ASCII file separator (char 28)
