@@ -343,6 +343,11 @@ namespace GalvoZa.PatientReg
                 {
 
                     System.Data.DataRow drPatient = m_dsPatientView.Tables["Patient"].Rows[0];
+                    AGGPTNPP.Text = string.Empty;
+                    AGGPTACK.Text = string.Empty;
+                    AGGPTAKN.Text = string.Empty;
+                    AGGPTRSI.Text = string.Empty;
+                    AGGPTMRS.Text = string.Empty;
 
 
                     string strAGGPTNPP = iCareUtilities.RowToValStr(drPatient, "AGGPTNPP");
