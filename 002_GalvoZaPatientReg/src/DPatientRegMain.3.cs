@@ -441,7 +441,7 @@ namespace GalvoZa.PatientReg
 			object sender,
 			System.ComponentModel.RunWorkerCompletedEventArgs e )
 		{
-			if ( e.Result != null && e.Result.GetType() == typeof( System.Data.DataTable ) )
+			if ( !e.Cancelled && e.Error == null && e.Result != null && e.Result.GetType() == typeof( System.Data.DataTable ) )
 			{
 				this.m_dtReportOutput = ( System.Data.DataTable ) e.Result;
 			}
