@@ -468,7 +468,7 @@ namespace GalvoZa.PatientReg
                                         DAltResourcesDetail objIns = (DAltResourcesDetail)objPatientView.getChildControl((long)DPatientViewControl.eTabs.Insurance, "Insurance", "DAltResourcesDetail");
                                         if (objIns != null)
                                         {
-                                            if (objIns.txtInsuranceSearchText.Focused == false)
+                                            if (objIns.txtInsuranceSearchText.Focused == false && isPatientShortcutKey(keyValue))
                                             {
                                                 objPatientView.processKey(keyValue, "");
                                                 utbmDiCareMain.Enabled = true;
@@ -477,6 +477,8 @@ namespace GalvoZa.PatientReg
                                         }
                                         break;
                                     default:
+                                        if (!isPatientShortcutKey(keyValue))
+                                            break;
                                         objPatientView.Focus();
                                         objPatientView.processKey(keyValue, "");
                                         utbmDiCareMain.Enabled = true;
