@@ -116,7 +116,7 @@ namespace GalvoZa.PatientReg
             string strModifiedText = String.Empty; // '\n' delimeters between each line, even if they are blank lines
             int breakPoint = 80;
 
-            string AGGRGINFText = AGGRGINF.Text.ToString();
+            string AGGRGINFText = AGGRGINF.Text.ToString().Replace("\r", "");
 
             string[] arrOfLines = AGGRGINFText.Split('\n');
 
@@ -150,8 +150,8 @@ namespace GalvoZa.PatientReg
                             wrapSize = breakPoint;
 
 
-                        // A remaining piece shorter than 80 is emitted whole and ends the loop.
-                        if (wrapSize < breakPoint)
+                        // The remaining piece, when it fits in 80, is emitted whole and ends the loop.
+                        if (currentStartIndex + wrapSize == lengthOfLine)
                         {
                             strWrappedLine += String.Concat(line.Substring(currentStartIndex, wrapSize), '\n');
                             currIndex = lengthOfLine;
@@ -196,6 +196,12 @@ namespace GalvoZa.PatientReg
                                     wrapSize -= 1;
                             }
                                                         
+                        }
+                        if (wrapSize == 0)
+                        {
+                            strWrappedLine += String.Concat(line.Substring(currentStartIndex, breakPoint), '\n');
+                            currIndex += breakPoint;
+                            currentStartIndex = currIndex - 1;
                         }
                     }
                     strModifiedText += strWrappedLine.ToString();

@@ -154,6 +154,8 @@ namespace GalvoZa.PatientReg.Tests
             string output = RunScenario("RegNotes");
             Assert.Matches(@"SHOWN \|CARL C [0-9/]+ [0-9:]+ [AP]M\n\nPrefers morning appointments.\nNeeds an interpreter.\|", output);
             Assert.Matches(@"STORED CARL C [0-9/]+ [0-9:]+ [AP]M\n\nPrefers morning appointments.\nNeeds an interpreter.\n", output);
+            // A line over 80 characters is wrapped at 80 when a piece has no place to break.
+            Assert.Contains("WRAPPED \n" + new string('x', 80) + "\n " + new string('y', 79) + "\n" + new string('y', 11) + "\n", output);
         }
 
         public static void RegNotes()
@@ -162,6 +164,9 @@ namespace GalvoZa.PatientReg.Tests
             Control section = Edit(dfn, "R", "RegistrationNotes", "DRegNotes", f => ((TextBox)Find(f, "AGGRGINF")).AppendText("Needs an interpreter."));
             Print("SHOWN", section);
             Console.WriteLine("STORED " + GenEditTests.Server("AGG BUILD WINDOW DISPLAY^Additional Registration Info^" + dfn).Rows[0]["AGGRGINF"].ToString().Replace("\r", ""));
+            Edit(dfn, "R", "RegistrationNotes", "DRegNotes", f => ((TextBox)Find(f, "AGGRGINF")).AppendText("\r\n" + new string('x', 80) + " " + new string('y', 90)));
+            string stored = GenEditTests.Server("AGG BUILD WINDOW DISPLAY^Additional Registration Info^" + dfn).Rows[0]["AGGRGINF"].ToString().Replace("\r", "");
+            Console.WriteLine("WRAPPED " + stored.Substring(stored.LastIndexOf("\n", stored.IndexOf('x'))));
         }
 
         // LOCK PATIENT: a patient another session edits is refused with the server's message and
