@@ -69,11 +69,12 @@ namespace GalvoZa.PatientReg
 			if (QCOM.Checked) iQCa = iQCa +1;
 			if (QM.Checked) iQCa = iQCa +1;
 
-			// With fewer than two criteria, choosing OK in the message box lets validation pass
-			// anyway; only Cancel or closing the box sets e.Cancel and keeps focus here.
+			// With fewer than two criteria, whichever way the message box is closed, e.Cancel
+			// is set and focus stays here.
 			if (iQCa < 2)
 			{
-				if(MessageBox.Show("You need to select at least 2 options from the left column before clicking OK", "Select 2 or more", MessageBoxButtons.OKCancel) != DialogResult.OK) e.Cancel = true;
+				MessageBox.Show("You need to select at least 2 options from the left column before clicking OK", "Select 2 or more", MessageBoxButtons.OKCancel);
+				e.Cancel = true;
 			}
 		}
 
