@@ -58,6 +58,7 @@ namespace GalvoZa.PatientReg
 
 		private int intCheckPrint = 0; //Fixed DE2818 adverse effects
 		private int intCurrentPage = 0;
+		private bool bMarginsInitialized = false;
 		DSearchText m_dstSearchText = new DSearchText();
         #endregion
         #region Constructor
@@ -611,21 +612,29 @@ namespace GalvoZa.PatientReg
                     }
                     break;
                 case "Print Preview":
-                    // The margins are set on the shared document before it is shown, so preview,
-                    // page setup and printing all use the same 75-unit margins. PageSettings
+                    // The margins are set on the shared document the first time it is shown, so
+                    // preview, page setup and printing start from the same 75-unit margins. PageSettings
                     // margins are in hundredths of an inch, so 75 is three quarters of an inch.
-                    udlgPrintPreviewText.Document.DefaultPageSettings.Margins.Top = 75;
-                    udlgPrintPreviewText.Document.DefaultPageSettings.Margins.Left = 75;
-                    udlgPrintPreviewText.Document.DefaultPageSettings.Margins.Bottom = 75;
-                    udlgPrintPreviewText.Document.DefaultPageSettings.Margins.Right = 75;
+                    if (!bMarginsInitialized)
+                    {
+                        udlgPrintPreviewText.Document.DefaultPageSettings.Margins.Top = 75;
+                        udlgPrintPreviewText.Document.DefaultPageSettings.Margins.Left = 75;
+                        udlgPrintPreviewText.Document.DefaultPageSettings.Margins.Bottom = 75;
+                        udlgPrintPreviewText.Document.DefaultPageSettings.Margins.Right = 75;
+                        bMarginsInitialized = true;
+                    }
                     udlgPrintPreviewText.Document = udocPrintText;
                     udlgPrintPreviewText.ShowDialog();
                     break;
                 case "Page Setup":
-                    psDialog1.Document.DefaultPageSettings.Margins.Top = 75;
-                    psDialog1.Document.DefaultPageSettings.Margins.Left = 75;
-                    psDialog1.Document.DefaultPageSettings.Margins.Bottom = 75;
-                    psDialog1.Document.DefaultPageSettings.Margins.Right = 75;
+                    if (!bMarginsInitialized)
+                    {
+                        psDialog1.Document.DefaultPageSettings.Margins.Top = 75;
+                        psDialog1.Document.DefaultPageSettings.Margins.Left = 75;
+                        psDialog1.Document.DefaultPageSettings.Margins.Bottom = 75;
+                        psDialog1.Document.DefaultPageSettings.Margins.Right = 75;
+                        bMarginsInitialized = true;
+                    }
                     psDialog1.ShowDialog();
                     break;
                 case "Font":
