@@ -1942,10 +1942,8 @@ namespace GalvoZa.PatientReg
                             if (WizardMode)
                             {
                                 // In wizard mode, Define My Patients may only go back to
-                                // Introduction. Because "Flag Setup" is not a tab key added to
-                                // this control, moving forward to Startup View is refused by this
-                                // check.
-                                if (e.Tab.Key != "Introduction" && e.Tab.Key != "Flag Setup")
+                                // Introduction or forward to Startup View.
+                                if (e.Tab.Key != "Introduction" && e.Tab.Key != "Startup View")
                                 {
                                     MessageBox.Show(this, "Please click Next to navigate to the next tab or Back to navigate to the previous tab.", "RPMS Patient Registration", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                                     e.Cancel = true;
@@ -1966,9 +1964,9 @@ namespace GalvoZa.PatientReg
 
                             if (WizardMode)
                             {
-                                // In wizard mode, Startup View accepts only a move to the "Flag
-                                // Setup" key, so only saving or Back leave this page.
-                                if (e.Tab.Key != "Flag Setup")
+                                // In wizard mode, Startup View accepts only a move back to
+                                // Define My Patients, so only saving or Back leave this page.
+                                if (e.Tab.Key != "Define My Patients")
                                 {
                                     MessageBox.Show(this, "Please click Finish to save the current preferences or Back to navigate to the previous tab.", "RPMS Patient Registration", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                                     e.Cancel = true;
