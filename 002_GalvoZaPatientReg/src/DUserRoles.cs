@@ -146,7 +146,7 @@ namespace GalvoZa.PatientReg {
                         //that may occur when we are leaving the row.  We just need to make sure we get another call.
                         //Simply pressing an arrow key will do that but for the user it feels more natural to advance by
                         //the "full speed" of the grid.
-                        if( ! ( ugd.ActiveCell.Column.CellActivation == Activation.AllowEdit ) ) {
+                        if( ugd.ActiveCell != null && ! ( ugd.ActiveCell.Column.CellActivation == Activation.AllowEdit ) ) {
                             ugd.PerformAction( UltraGridAction.NextCell );
                         }
                         if( ugd.ActiveCell != null ) {
@@ -168,7 +168,7 @@ namespace GalvoZa.PatientReg {
                         //that may occur when we are leaving the row.  We just need to make sure we get another call.
                         //Simply pressing an arrow key will do that but for the user it feels more natural to advance by
                         //the "full speed" of the grid.
-                        if( ! ( ugd.ActiveCell.Column.CellActivation == Activation.AllowEdit ) ) {
+                        if( ugd.ActiveCell != null && ! ( ugd.ActiveCell.Column.CellActivation == Activation.AllowEdit ) ) {
                             ugd.PerformAction( UltraGridAction.PrevCell );
                         }
                         if( ugd.ActiveCell != null ) {
@@ -224,7 +224,7 @@ namespace GalvoZa.PatientReg {
                         // When the landing cell is read-only (for example the user name column),
                         // the whole row is selected instead, which raises AfterSelectChange and
                         // moves focus to the first editable checkbox.
-                        if (! (ugd.ActiveCell.Column.CellActivation == Activation.AllowEdit)) ugd.ActiveCell.Row.Selected = true;
+                        if (ugd.ActiveCell != null && ! (ugd.ActiveCell.Column.CellActivation == Activation.AllowEdit)) ugd.ActiveCell.Row.Selected = true;
                         if (ugd.ActiveCell != null) {
                             if (ugd.ActiveCell.EditorResolved is CheckEditor) {
                                 ugd.PerformAction(UltraGridAction.EnterEditMode);  //One way to de-advance the edit to the very checkbox.
@@ -469,11 +469,10 @@ namespace GalvoZa.PatientReg {
                 //It's not always necessary in particular instances, so it might be
                 //good to time this and see how much of an effect it has.
                 ugr.Update();
-                // The cast assumes the cell holds a bool. The values are set for every loaded row,
-                // but a grid template or add row with a DBNull in these cells would throw
-                // InvalidCastException.
-                if ((bool)ugr.Cells["BQIZMGR_BOOL"].Value) {
-                    if ( !(bool)ugr.Cells["BQIZCMED_BOOL"].Value) {
+                // The values are set for every loaded row. A grid template or add row with a
+                // DBNull in these cells counts as unchecked.
+                if (true.Equals(ugr.Cells["BQIZMGR_BOOL"].Value)) {
+                    if ( !true.Equals(ugr.Cells["BQIZCMED_BOOL"].Value)) {
                         ugr.Cells["BQIZCMED_BOOL"].Value = true;
                     }
                     // Disabling the cell stops the user from clearing the editor key while the
