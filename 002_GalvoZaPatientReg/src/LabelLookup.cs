@@ -388,9 +388,10 @@ namespace GalvoZa.PatientReg
                    // The row is added before KeyValue is set, since KeyValue moves only to keys
                    // already in the bound rows.
                    this.AddListItem(strIEN, strName);
+                   string strOldKeyValue = this.KeyValue;
                    this.KeyValue = strIEN;
 
-                   OnValueEdited(new LabelLookupValueEditedEventArgs(this.KeyValue, strIEN));
+                   OnValueEdited(new LabelLookupValueEditedEventArgs(strOldKeyValue, strIEN));
                 }
             }
             else
@@ -457,8 +458,9 @@ namespace GalvoZa.PatientReg
                         {
                             this.AddListItem(iCareUtilities.UGCToStr(grdRow, "IEN"), iCareUtilities.UGCToStr(grdRow, grdRow.Band.Columns[1].Key));
                         }
+                        string strOldKeyValue = this.KeyValue;
                         this.KeyValue = iCareUtilities.UGCToStr(grdRow, "IEN");
-                        OnValueEdited(new LabelLookupValueEditedEventArgs(this.KeyValue, iCareUtilities.UGCToStr(grdRow, "IEN")));
+                        OnValueEdited(new LabelLookupValueEditedEventArgs(strOldKeyValue, iCareUtilities.UGCToStr(grdRow, "IEN")));
                     }
                     else
                     {
