@@ -129,8 +129,8 @@ namespace GalvoZa.PatientReg
 
         /// <summary>
         /// bReLogin is true only on the retry after an exception. In that case the splash is
-        /// hidden, Windows-auth login is skipped, and a cancelled or failed login returns without
-        /// exiting. bCreateNewConnection is not read.
+        /// hidden and Windows-auth login is skipped. A cancelled or failed login exits in either
+        /// case. bCreateNewConnection is not read.
         /// </summary>
         private void InitializeApp(bool bReLogin, bool bIsFirstAttempt, bool bCreateNewConnection)
         {
@@ -292,24 +292,18 @@ namespace GalvoZa.PatientReg
                 }
             }
            
-            // Cancel is checked before WasSuccessful. Both end the app on first login, but on a
-            // retry they only return.
+            // Cancel is checked before WasSuccessful. Both end the app, on first login and on a
+            // retry.
             if (login.Cancel)
             {
-                if (!bReLogin)
-                {
-                    ExitApp();
-                }
+                ExitApp();
                 return;
             }
 
 
             if (!login.WasSuccessful)
             {
-                if (!bReLogin)
-                {
-                    ExitApp();
-                }
+                ExitApp();
                 return;
             }
 
@@ -346,9 +340,9 @@ namespace GalvoZa.PatientReg
 
             iCareUtilities.UpdateDebugLogText("Connection Details ***");
 
-            iCareUtilities.UpdateDebugLogText("  Server: " + Framework.ConnectionSettings.DefaultConnectionSpec.Server.ToString());
-            iCareUtilities.UpdateDebugLogText("  Port: " + Framework.ConnectionSettings.DefaultConnectionSpec.Port.ToString());
-            iCareUtilities.UpdateDebugLogText("  Namespace: " + Framework.ConnectionSettings.DefaultConnectionSpec.NameSpace.ToString());
+            iCareUtilities.UpdateDebugLogText("  Server: " + login.ConnectionSpec.Server.ToString());
+            iCareUtilities.UpdateDebugLogText("  Port: " + login.ConnectionSpec.Port.ToString());
+            iCareUtilities.UpdateDebugLogText("  Namespace: " + login.ConnectionSpec.NameSpace.ToString());
             iCareUtilities.UpdateDebugLogText("  Username: " + RemoteSession.User.Name.ToString());
             iCareUtilities.UpdateDebugLogText("  DUZ: " + RemoteSession.User.Duz.ToString());
             // Only Division.Name is null-checked. Server, NameSpace and User are dereferenced
@@ -808,9 +802,9 @@ namespace GalvoZa.PatientReg
             else
             {
                 MessageBox.Show("An invalid response was received from the server when attempting to lock this patient.  Please try again later, or contact technical support.");
-                // A malformed reply also returns an empty string, which AttemptPatientLock treats
-                // as success.
-                return "";
+                // A malformed reply returns a placeholder, which AttemptPatientLock reports as a
+                // failure.
+                return "{Unspecified Lock Error}";
             }
         }
 
@@ -916,9 +910,8 @@ namespace GalvoZa.PatientReg
                 newFramework = WinFramework.CreateWithNetworkBroker(true);
                 AboutDialog ad = new AboutDialog();
 
-                // Specs load from LocalApplicationData here, while startup prefers
-                // ApplicationData. A server switch can therefore list different connections.
-                newFramework.LoadConnectionSpecs(LocalPersistentStore.CreateIn(Environment.SpecialFolder.LocalApplicationData, @"GalvoZa/PatReg1.0", false), "user");
+                // Specs load from the ApplicationData store, the same store startup prefers.
+                newFramework.LoadConnectionSpecs(LocalPersistentStore.CreateIn(Environment.SpecialFolder.ApplicationData, @"GalvoZa/PatReg1.0", false), "user");
                 
                 foreach (RpmsConnectionSpec spec in newFramework.ConnectionSettings.ConnectionSpecs)
                 {
@@ -1015,8 +1008,9 @@ namespace GalvoZa.PatientReg
                         if (DialogResult.No == MessageBox.Show(msg, "Patient Registration Version Mismatch Notification", MessageBoxButtons.YesNo, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button2))
                         {
                             // Declining a mismatched version restarts the switch recursively. When
-                            // that returns, this call goes on with the remaining steps.
+                            // that returns, this call returns too.
                             mnuRPMSServer_Click();
+                            return;
                         }
                         Application.DoEvents();
                     }
@@ -1174,20 +1168,19 @@ namespace GalvoZa.PatientReg
                 {
                     iCareUtilities.UpdateDebugLogText("RPC Exception: " + strSQL + " Job #" + RemoteSession.Job + " AppContext: " + RemoteSession.AppContext);
 
-                    // InnerException is read without a null check. An exception with no inner
-                    // exception throws NullReferenceException here instead of being matched or
-                    // rethrown.
-                    if (e.InnerException.Message.Contains("BMXNetBroker.TransmitRPC failed because BMXNetBroker is not connected to RPMS.") ||
-                        e.InnerException.Message.StartsWith("The operation is not allowed on non-connected socket") ||
+                    // An exception with no inner exception is matched on its own message only.
+                    string strInnerMsg = (e.InnerException != null) ? e.InnerException.Message : String.Empty;
+                    if (strInnerMsg.Contains("BMXNetBroker.TransmitRPC failed because BMXNetBroker is not connected to RPMS.") ||
+                        strInnerMsg.StartsWith("The operation is not allowed on non-connected socket") ||
                         e.Message.Contains("The operation is not allowed on non-connected socket") ||
-                        e.InnerException.Message.StartsWith("BMXNetBroker.ReceiveString timeout") ||
+                        strInnerMsg.StartsWith("BMXNetBroker.ReceiveString timeout") ||
                         e.Message.StartsWith("BMXNetBroker.ReceiveString timeout") ||
-                        e.InnerException.Message.StartsWith("Unable to write data to the transport connection") ||
+                        strInnerMsg.StartsWith("Unable to write data to the transport connection") ||
                         e.Message.StartsWith("Unable to write data to the transport connection") ||
-                        e.InnerException.Message.Contains("Unable to write data to the transport connection") ||
+                        strInnerMsg.Contains("Unable to write data to the transport connection") ||
                         e.Message.Contains("Unable to write data to the transport connection") ||
                         e.Message.Contains("An existing connection was forcibly closed") ||
-                        e.InnerException.Message.Contains("An existing connection was forcibly closed")
+                        strInnerMsg.Contains("An existing connection was forcibly closed")
                         )
                     {
                         if (MessageBox.Show("It appears that the network connection to the server has been broken.  You will need to restart Patient Registration to reestablish a connection.\n\nPatient Registration will now close.", "Network connection to server broken", MessageBoxButtons.OK, MessageBoxIcon.Error) == DialogResult.OK)

@@ -68,8 +68,7 @@ namespace GalvoZa.PatientReg.Tests
         {
             StartDriver.OnForm("LoginDialog", login =>
             {
-                // The server change reads the connections of the local application data folder,
-                // which may have none yet: one is added then.
+                // A store with no connection yet gets one first.
                 foreach (Control c in login.Controls)
                 {
                     if (c is ComboBox && ((ComboBox)c).Items.Count == 0)
@@ -382,10 +381,10 @@ namespace GalvoZa.PatientReg.Tests
             Assert.Contains("CLERK USER ACCESS SHOWN False", output);
             Assert.Contains("CANCELLED MSG |Server change cancelled, continuing to use the origial server connection.", output);
             Assert.Contains("AFTER CANCEL RPMS Patient Registration - CLERK,CARL", output);
-            Assert.Contains("TITLE RPMS Patient Registration - MANAGER,MARY - CROWNPOINT HEALTH CARE FACILITY (LOCAL)", output);
+            Assert.Contains("TITLE RPMS Patient Registration - MANAGER,MARY - CROWNPOINT HEALTH CARE FACILITY (TEST)", output);
             Assert.Contains("MANAGER USER ACCESS SHOWN True", output);
             Assert.Contains("MSG RPMS Patient Registration|Are you sure you want close all open windows and exit Patient Registration?", output);
-            Assert.Contains("DIVISION RPMS Patient Registration - MANAGER,MARY - GALLUP INDIAN MEDICAL CENTER (LOCAL) VIEWS 0", output);
+            Assert.Contains("DIVISION RPMS Patient Registration - MANAGER,MARY - GALLUP INDIAN MEDICAL CENTER (TEST) VIEWS 0", output);
         }
 
         public static void ServerAndDivision()
