@@ -449,6 +449,8 @@ namespace GalvoZa.PatientReg
         /// </summary> 
         public void CopySelectedRowsTab()
         {
+            if (ultraGridBinding == null)
+                return;
             StringBuilder sbOutputString = new StringBuilder();
             // start table
             sbOutputString.Append("<table>");
