@@ -604,8 +604,6 @@ namespace GalvoZa.PatientReg
                 AGGPTHRN.Text = iCareUtilities.RowToValStr(dr, "AGGPTHRN");
                 AGGPTPBC.Text = iCareUtilities.RowToValStr(dr, "AGGPTPBC");
 
-                // PBS, EPL, MAR and PTPBC have no else branch, so an empty value leaves the text
-                // from the last refresh on screen instead of blanking it.
                 string AGGPTPBS = iCareUtilities.RowToValStr(dr, "AGGPTPBS");
                 string[] delimitStr;
 
@@ -617,6 +615,8 @@ namespace GalvoZa.PatientReg
                     delimitStr = AGGPTPBS.Split(new char[] { '\x001C' });
                     this.AGGPTPBS.Text = delimitStr[1].ToString();
                 }
+                else
+                    this.AGGPTPBS.Text = "";
 
                 string AGGPTEPL = iCareUtilities.RowToValStr(dr, "AGGPTEPL");
 
@@ -625,6 +625,8 @@ namespace GalvoZa.PatientReg
                     delimitStr = AGGPTEPL.Split(new char[] { '\x001C' });
                     this.AGGPTEPL.Text = delimitStr[1];
                 }
+                else
+                    this.AGGPTEPL.Text = "";
 
                 
                 string AGGPTSSN = iCareUtilities.RowToValStr(dr, "AGGPTSSN");
@@ -689,6 +691,8 @@ namespace GalvoZa.PatientReg
                     delimitStr = AGGPTMAR.Split(new char[] { '\x001C' });
                     this.AGGPTMAR.Text = delimitStr[1];
                 }
+                else
+                    this.AGGPTMAR.Text = "";
 
                 string AGGNOSSN = iCareUtilities.RowToValStr(dr, "AGGNOSSN");
                 if (!string.IsNullOrEmpty(AGGNOSSN))
