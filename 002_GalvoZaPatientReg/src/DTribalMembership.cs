@@ -83,6 +83,7 @@ namespace GalvoZa.PatientReg
                 this.AGGPTBLQ.Text = iCareUtilities.RowToValStr(drRPC, "AGGPTBLQ");
 
                 string TRIB = iCareUtilities.RowToValStr(drRPC, "AGGPTTRI");
+                this.AGGPTTRI.Text = "";
                 if (!String.IsNullOrEmpty(TRIB))
                 {
                     string Trib1 = TRIB;
@@ -101,6 +102,7 @@ namespace GalvoZa.PatientReg
 
                 
                 string Classification = iCareUtilities.RowToValStr(drRPC, "AGGPTCLB");
+                this.AGGPTCLB.Text = "";
                 if (!String.IsNullOrEmpty(Classification))
                 {
                     string Classification1 = Classification;
@@ -110,6 +112,7 @@ namespace GalvoZa.PatientReg
                 }
 
                 string ELG = iCareUtilities.RowToValStr(drRPC, "AGGPTELG");
+                this.AGGPTELG.Text = "";
                 if (!String.IsNullOrEmpty(ELG))
                 {
                     string ELG1 = ELG;
