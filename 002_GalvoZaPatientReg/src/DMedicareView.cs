@@ -350,6 +350,7 @@ namespace GalvoZa.PatientReg
                     lblStatus.Text = iCareUtilities.RowToValStr(dr, "AGGMCSTS");
 
                     string strSuffix = iCareUtilities.RowToValStr(dr, "AGGMCSUF");
+                    lblSuffixData.Text = "";
                     if (!string.IsNullOrEmpty(strSuffix))
                     {
                         // The suffix field holds parts separated by the 0x1C character, and only
