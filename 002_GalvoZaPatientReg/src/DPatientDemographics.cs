@@ -134,6 +134,7 @@ namespace GalvoZa.PatientReg
                     AGGPTAD3.Text = iCareUtilities.RowToValStr(dr, "AGGPTAD3");
 
                     string sTempCommunity = iCareUtilities.RowToValStr(dr, "AGGPTCOM");
+                    AGGPTCOM.Text = "";
                     if (!string.IsNullOrEmpty(sTempCommunity))
                     {
                         string[] arrCommunity = sTempCommunity.Split('\u001c');
