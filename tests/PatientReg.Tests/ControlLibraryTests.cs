@@ -7,7 +7,7 @@ namespace GalvoZa.PatientReg.Tests
     public class ControlLibraryTests
     {
         // The main window shows a patient view by adding it to ultraPanel1.ClientArea
-        // (DPatientRegMain.4.cs); the view must then live inside the panel and fill it.
+        // (DPatientRegMain.Patients.cs); the view must then live inside the panel and fill it.
         [Fact]
         public void PanelHostsAndSizesItsClientArea()
         {
