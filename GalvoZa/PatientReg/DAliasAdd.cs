@@ -103,12 +103,12 @@ namespace GalvoZa.PatientReg {
 		/// <param name="sender">TextBox with focus</param>
 		/// <param name="e">Key Pressed</param>
 		private void AGGPTALS_PreviewKeyDown(object sender, PreviewKeyDownEventArgs e) {
-			// Key 27 is Escape and key 13 is Enter. Both branches need the control to sit on a
-			// form, and the Enter branch also needs that form's AcceptButton set.
-			if (e.KeyValue == 27) { //Close Dialog
+			// Both branches need the control to sit on a form, and the Enter branch also needs
+			// that form's AcceptButton set.
+			if (e.KeyCode == Keys.Escape) { //Close Dialog
 				this.ParentForm.Close();
 			}
-			if (e.KeyValue == 13) { //Save alias to patient and close dialog.
+			if (e.KeyCode == Keys.Enter) { //Save alias to patient and close dialog.
 				e.IsInputKey = true;
 				SendKeys.Send("{TAB}");
 				this.ParentForm.AcceptButton.PerformClick();

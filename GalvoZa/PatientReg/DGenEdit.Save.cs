@@ -364,7 +364,7 @@ namespace GalvoZa.PatientReg
                 // suspended.
                 if (iCheckSaveCount == 0 && blnMICHasChanges == false)
                 {
-                    // 101127 No Changes Exist..
+                    // No Changes Exist..
                     return false;
                 }
 

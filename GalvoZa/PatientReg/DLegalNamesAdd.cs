@@ -183,10 +183,10 @@ namespace GalvoZa.PatientReg {
 		/// <param name="sender">TextBox with focus</param>
 		/// <param name="e">Key Pressed</param>
 		private void AGGLNDTC_PreviewKeyDown(object sender, PreviewKeyDownEventArgs e) {
-			if (e.KeyValue == 27) { //Close Dialog
+			if (e.KeyCode == Keys.Escape) { //Close Dialog
 				this.ParentForm.Close();
 			}
-			if (e.KeyValue == 13) { //Set Change in Name and AGGL record
+			if (e.KeyCode == Keys.Enter) { //Set Change in Name and AGGL record
 				this.AGGLNMC.Focus();
 				this.ParentForm.AcceptButton.PerformClick();
 			}

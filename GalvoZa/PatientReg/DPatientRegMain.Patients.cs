@@ -426,10 +426,9 @@ namespace GalvoZa.PatientReg
             }
             else
             {
-                // 262144 is the value of Keys.Alt, so this branch handles only key combinations
-                // that include Alt; other keys skip the patient views and fall through to the base
-                // handler.
-                if ((((int)keyData) & 262144) == 262144)
+                // This branch handles only key combinations that include Alt; other keys skip the
+                // patient views and fall through to the base handler.
+                if ((keyData & Keys.Alt) == Keys.Alt)
                 {
                     foreach (System.Windows.Forms.Control c in ultraPanel1.ClientArea.Controls)
                     {
@@ -449,7 +448,7 @@ namespace GalvoZa.PatientReg
                                     keyValue = keys[0];
                                 }
 
-                                if ((((int)keyData) & 262144) == 262144 && isPatientShortcutKey(keyValue))
+                                if ((keyData & Keys.Alt) == Keys.Alt && isPatientShortcutKey(keyValue))
                                 {
                                     // The main toolbar is disabled while a patient shortcut is
                                     // routed so its own Alt shortcuts do not also fire; every path

@@ -56,7 +56,7 @@ namespace GalvoZa.PatientReg
 
         private string strInitials = string.Empty;
 
-		private int intCheckPrint = 0; //Fixed DE2818 adverse effects
+		private int intCheckPrint = 0;
 		private int intCurrentPage = 0;
 		private bool bMarginsInitialized = false;
 		DSearchText m_dstSearchText = new DSearchText();
@@ -677,7 +677,6 @@ namespace GalvoZa.PatientReg
             //"Document.PageSettings.PrinterSettings.FromPage" & "Document.PageSettings.PrinterSettings.ToPage"
             //are set from the print dialog box.
             //This code is added to handle the print range so the correct information is printed.
-            //Fixed DE2818 adverse effects
             bool bIsPrintIndividualPage = e.PageSettings.PrinterSettings.PrintRange == System.Drawing.Printing.PrintRange.SomePages;
 
             //Print the page and save the next character position.
@@ -687,7 +686,6 @@ namespace GalvoZa.PatientReg
             udocPrintText.Footer.TextRight = "Page " + intCurrentPage.ToString();
 
             //Check for more pages
-            //Fixed DE2818 adverse effects
             if ((intCheckPrint < rtbpTextView.TextLength) && (!bIsPrintIndividualPage || (intCurrentPage < e.PageSettings.PrinterSettings.ToPage)))
 				e.HasMorePages = true;
 			else
