@@ -145,11 +145,10 @@ namespace GalvoZa.PatientReg
                 AGGNKNME.Text = iCareUtilities.RowToValStr(dr, "AGGNKNME");
                 AGGNKPHN.Text = iCareUtilities.RowToValStr(dr, "AGGNKPHN");
                 string strAGGNKREL = iCareUtilities.RowToValStr(dr, "AGGNKREL");
-                string temp = strAGGNKREL;
                 // The server sends coded values as code, then char 28, then display text. Only the
                 // code before the separator goes to SelectedValue, so "5<FS>BROTHER" selects the
                 // item whose value is "5".
-                string[] tempsplit = temp.Split((char)28);
+                string[] tempsplit = strAGGNKREL.Split((char)28);
                 strAGGNKREL = tempsplit[0];
                 AGGNKREL.SelectedValue = strAGGNKREL;
                 AGGNKAD1.Text = iCareUtilities.RowToValStr(dr, "AGGNKAD1");
@@ -159,8 +158,7 @@ namespace GalvoZa.PatientReg
                 string AGGNKSTEValue = iCareUtilities.RowToValStr(dr, "AGGNKSTE");
                 if (!String.IsNullOrEmpty(AGGNKSTEValue))
                 {
-                    string temp2 = AGGNKSTEValue;
-                    string[] tempsplit2 = temp2.Split((char)28);
+                    string[] tempsplit2 = AGGNKSTEValue.Split((char)28);
                     // The state is set only when a code is present. A non-numeric code makes
                     // Convert.ToInt32 throw, and the catch in RefreshData then skips the zip, work
                     // phone and other-relationship fields after it.
@@ -248,8 +246,7 @@ namespace GalvoZa.PatientReg
                     // copy, so the address lines already copied above are kept.
                     if (!String.IsNullOrEmpty(AGGECSTEValue) && AGGECSTEValue.ToString() != "")
                     {
-                        string temp2 = AGGECSTEValue;
-                        string[] tempsplit2 = temp2.Split((char)28);
+                        string[] tempsplit2 = AGGECSTEValue.Split((char)28);
                         try
                         { AGGECSTE.SelectedValue = Convert.ToInt32(tempsplit2[0].ToString()); }
                         catch
@@ -291,8 +288,7 @@ namespace GalvoZa.PatientReg
                     {
                         try
                         {
-                            string temp2 = AGGNKSTEValue;
-                            string[] tempsplit2 = temp2.Split((char)28);
+                            string[] tempsplit2 = AGGNKSTEValue.Split((char)28);
                             // An empty code before the separator sets SelectedValue to -1 instead
                             // of leaving the next-of-kin's earlier state selected.
                             if(!String.IsNullOrEmpty(tempsplit2[0].ToString()))

@@ -427,11 +427,11 @@ namespace GalvoZa.PatientReg
                 // load is not left on screen.
                 if ( m_dsPatientView.Tables["Patient"].Rows.Count > 0)
                 {
-                    DataRow oMHTCTreatment = m_dsPatientView.Tables["Patient"].Rows[0];
-                    this.AGGNKNME.Text = iCareUtilities.RowToValStr(oMHTCTreatment, "AGGNKNME");
-                    this.AGGNKPHN.Text = iCareUtilities.RowToValStr(oMHTCTreatment, "AGGNKPHN");
+                    DataRow drNextOfKin = m_dsPatientView.Tables["Patient"].Rows[0];
+                    this.AGGNKNME.Text = iCareUtilities.RowToValStr(drNextOfKin, "AGGNKNME");
+                    this.AGGNKPHN.Text = iCareUtilities.RowToValStr(drNextOfKin, "AGGNKPHN");
                     
-                    string sRelation = iCareUtilities.RowToValStr(oMHTCTreatment, "AGGNKREL");
+                    string sRelation = iCareUtilities.RowToValStr(drNextOfKin, "AGGNKREL");
                     this.AGGNKREL.Text = "";
                     if (!string.IsNullOrEmpty(sRelation))
                     {
@@ -442,11 +442,11 @@ namespace GalvoZa.PatientReg
                         sRelation = sString[1];
                         this.AGGNKREL.Text = sRelation;
                     }
-                    this.AGGNKAD1.Text = iCareUtilities.RowToValStr(oMHTCTreatment, "AGGNKAD1");
-                    this.AGGNKAD2.Text = iCareUtilities.RowToValStr(oMHTCTreatment, "AGGNKAD2");
-                    this.AGGNKAD3.Text = iCareUtilities.RowToValStr(oMHTCTreatment, "AGGNKAD3");
-                    string sCity = iCareUtilities.RowToValStr(oMHTCTreatment, "AGGNKCTY");
-                    string sState = iCareUtilities.RowToValStr(oMHTCTreatment, "AGGNKSTE");
+                    this.AGGNKAD1.Text = iCareUtilities.RowToValStr(drNextOfKin, "AGGNKAD1");
+                    this.AGGNKAD2.Text = iCareUtilities.RowToValStr(drNextOfKin, "AGGNKAD2");
+                    this.AGGNKAD3.Text = iCareUtilities.RowToValStr(drNextOfKin, "AGGNKAD3");
+                    string sCity = iCareUtilities.RowToValStr(drNextOfKin, "AGGNKCTY");
+                    string sState = iCareUtilities.RowToValStr(drNextOfKin, "AGGNKSTE");
                     if(!string.IsNullOrEmpty(sState))
                     {
                         // State uses the same 0x1C two-part form as the relationship, and only the
@@ -469,7 +469,7 @@ namespace GalvoZa.PatientReg
                             }
                         }
                     }
-                    string sZip = iCareUtilities.RowToValStr(oMHTCTreatment, "AGGNKZIP");
+                    string sZip = iCareUtilities.RowToValStr(drNextOfKin, "AGGNKZIP");
                     if (!string.IsNullOrEmpty(sZip))
                     {
                         if (!string.IsNullOrEmpty(sCity))
@@ -482,8 +482,8 @@ namespace GalvoZa.PatientReg
                         }
                     }
                     this.AGGNKCTY.Text = sCity;
-                    this.AGGNKORL.Text = iCareUtilities.RowToValStr(oMHTCTreatment, "AGGNKORL");
-                    this.AGGNKWPH.Text = iCareUtilities.RowToValStr(oMHTCTreatment, "AGGNKWPH");                    
+                    this.AGGNKORL.Text = iCareUtilities.RowToValStr(drNextOfKin, "AGGNKORL");
+                    this.AGGNKWPH.Text = iCareUtilities.RowToValStr(drNextOfKin, "AGGNKWPH");                    
                 }
                 else
                 {

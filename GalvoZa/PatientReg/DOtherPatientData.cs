@@ -175,13 +175,13 @@ namespace GalvoZa.PatientReg
                 // branch, so stale values from an earlier patient never stay on screen.
                 if (m_dsPatientView.Tables["Patient"].Rows.Count > 0)
                 {
-                    System.Data.DataRow drUM = m_dsPatientView.Tables["Patient"].Rows[0];
+                    System.Data.DataRow drPatient = m_dsPatientView.Tables["Patient"].Rows[0];
 
                     // //AGETH
                     this.AGETH.Text = "";
                     // Every coded label is cleared before it is read, so a field that is empty on
                     // the server shows blank rather than the previous value.
-                    String sAGETH = iCareUtilities.RowToValStr(drUM, "AGETH");
+                    String sAGETH = iCareUtilities.RowToValStr(drPatient, "AGETH");
                     if (!String.IsNullOrEmpty(sAGETH))
                     {
                         // Each coded field comes back as parts joined by the ASCII 28 control
@@ -194,7 +194,7 @@ namespace GalvoZa.PatientReg
 
                     // //AGRACE
                     this.AGRACE.Text = "";
-                    String sAGRACE = iCareUtilities.RowToValStr(drUM, "AGRACE");
+                    String sAGRACE = iCareUtilities.RowToValStr(drPatient, "AGRACE");
                     if (!String.IsNullOrEmpty(sAGRACE))
                     {
                         string[] sAGRACEvalue = sAGRACE.Split((char)28);
@@ -202,7 +202,7 @@ namespace GalvoZa.PatientReg
                     }
                     // //AGGINTNT
                     this.AGGINTNT.Text = "";
-                    String sAGGINTNT = iCareUtilities.RowToValStr(drUM, "AGGINTNT");
+                    String sAGGINTNT = iCareUtilities.RowToValStr(drPatient, "AGGINTNT");
                     if (sAGGINTNT.ToString() != String.Empty)
                     {
                         string[] sAGGINTNTvalue = sAGGINTNT.Split((char)28);
@@ -211,7 +211,7 @@ namespace GalvoZa.PatientReg
 
                     // //AGGINTRP
                     this.AGGINTRP.Text = "";
-                    String sAGGINTRP = iCareUtilities.RowToValStr(drUM, "AGGINTRP");
+                    String sAGGINTRP = iCareUtilities.RowToValStr(drPatient, "AGGINTRP");
                     if (!String.IsNullOrEmpty(sAGGINTRP))
                     {
                         string[] sAGGINTRPvalue = sAGGINTRP.Split((char)28);
@@ -220,7 +220,7 @@ namespace GalvoZa.PatientReg
 
                     // //AGGHINP
                     this.AGGHINP.Text = "";
-                    String sAGGHINP = iCareUtilities.RowToValStr(drUM, "AGGHINP");
+                    String sAGGHINP = iCareUtilities.RowToValStr(drPatient, "AGGHINP");
                     if (!String.IsNullOrEmpty(sAGGHINP))
                     {
                         string[] sAGGHINPvalue = sAGGHINP.Split((char)28);
@@ -231,7 +231,7 @@ namespace GalvoZa.PatientReg
                     DateTime dtDtValue;
                     // DateTime.MinValue is treated as "no date" and shown blank. Any other value
                     // is formatted with the application's date display format.
-                    dtDtValue = iCareUtilities.RowToValDT(drUM, "AGGHMSDT");
+                    dtDtValue = iCareUtilities.RowToValDT(drPatient, "AGGHMSDT");
                     if (dtDtValue == DateTime.MinValue)
                     {
                         this.AGGHMSDT.Text = string.Empty;
@@ -241,7 +241,7 @@ namespace GalvoZa.PatientReg
                         this.AGGHMSDT.Text = dtDtValue.ToString(iCareUtilities.DateDispFormat());
                     }
                     // //Date
-                    dtDtValue = iCareUtilities.RowToValDT(drUM, "AGGINTDT");
+                    dtDtValue = iCareUtilities.RowToValDT(drPatient, "AGGINTDT");
                     if (dtDtValue == DateTime.MinValue)
                     {
                         this.AGGINTDT.Text = string.Empty;
@@ -252,7 +252,7 @@ namespace GalvoZa.PatientReg
                     }
                     // //AGGHMSTS
                     this.AGGHMSTS.Text = "";
-                    String sAGGHMSTS = iCareUtilities.RowToValStr(drUM, "AGGHMSTS");
+                    String sAGGHMSTS = iCareUtilities.RowToValStr(drPatient, "AGGHMSTS");
                     if (!String.IsNullOrEmpty(sAGGHMSTS))
                     {
                         string[] sAGGHMSTSvalue = sAGGHMSTS.Split((char)28);
@@ -261,7 +261,7 @@ namespace GalvoZa.PatientReg
 
                     // //AGGHMTYP
                     this.AGGHMTYP.Text = "";
-                    String sAGGHMTYP = iCareUtilities.RowToValStr(drUM, "AGGHMTYP");
+                    String sAGGHMTYP = iCareUtilities.RowToValStr(drPatient, "AGGHMTYP");
                     if (!String.IsNullOrEmpty(sAGGHMTYP))
                     {
                         string[] sAGGHMTYPvalue = sAGGHMTYP.Split((char)28);
@@ -269,7 +269,7 @@ namespace GalvoZa.PatientReg
                     }
                     // //AGGMGSTS
                     this.AGGMGSTS.Text = "";
-                    String sAGGMGSTS = iCareUtilities.RowToValStr(drUM, "AGGMGSTS");
+                    String sAGGMGSTS = iCareUtilities.RowToValStr(drPatient, "AGGMGSTS");
                     if (!String.IsNullOrEmpty(sAGGMGSTS))
                     {
                         string[] sAGGMGSTSvalue = sAGGMGSTS.Split((char)28);
@@ -278,7 +278,7 @@ namespace GalvoZa.PatientReg
 
                     // //AGGMGTYP
                     this.AGGMGTYP.Text = "";
-                    String sAGGMGTYP = iCareUtilities.RowToValStr(drUM, "AGGMGTYP");
+                    String sAGGMGTYP = iCareUtilities.RowToValStr(drPatient, "AGGMGTYP");
 
                     if (!String.IsNullOrEmpty(sAGGMGTYP))
                     {
@@ -287,7 +287,7 @@ namespace GalvoZa.PatientReg
                     }
                     
                     // //Date
-                    dtDtValue = iCareUtilities.RowToValDT(drUM, "AGGMSTDT");
+                    dtDtValue = iCareUtilities.RowToValDT(drPatient, "AGGMSTDT");
                     if (dtDtValue == DateTime.MinValue)
                     {
                         this.AGGMSTDT.Text = string.Empty;
@@ -298,7 +298,7 @@ namespace GalvoZa.PatientReg
                     }
                     // //AGGLGPRI
                     this.AGGLGPRI.Text = "";
-                    String sAGGLGPRI = iCareUtilities.RowToValStr(drUM, "AGGLGPRI");
+                    String sAGGLGPRI = iCareUtilities.RowToValStr(drPatient, "AGGLGPRI");
                     if (!String.IsNullOrEmpty(sAGGLGPRI))
                     {
                         string[] sAGGLGPRIvalue = sAGGLGPRI.Split((char)28);
@@ -307,7 +307,7 @@ namespace GalvoZa.PatientReg
 
                     // //AGMETH
                     this.AGMETH.Text = "";
-                    String sAGMETH = iCareUtilities.RowToValStr(drUM, "AGMETH");
+                    String sAGMETH = iCareUtilities.RowToValStr(drPatient, "AGMETH");
                     if (!String.IsNullOrEmpty(sAGMETH))
                     {
                         string[] sAGMETHvalue = sAGMETH.Split((char)28);
@@ -315,7 +315,7 @@ namespace GalvoZa.PatientReg
                     }
                     // //AGGLGPRF
                     this.AGGLGPRF.Text = "";
-                    String sAGGLGPRF = iCareUtilities.RowToValStr(drUM, "AGGLGPRF");
+                    String sAGGLGPRF = iCareUtilities.RowToValStr(drPatient, "AGGLGPRF");
                     if (!String.IsNullOrEmpty(sAGGLGPRF))
                     {
                         string[] sAGGLGPRFvalue = sAGGLGPRF.Split((char)28);
@@ -324,20 +324,20 @@ namespace GalvoZa.PatientReg
 
                     // //AGGLGEPF
                     this.AGGLGEPF.Text = "";
-                    String sAGGLGEPF = iCareUtilities.RowToValStr(drUM, "AGGLGEPF");
+                    String sAGGLGEPF = iCareUtilities.RowToValStr(drPatient, "AGGLGEPF");
                     if (!String.IsNullOrEmpty(sAGGLGEPF))
                     {
                         string[] sAGGLGEPFvalue = sAGGLGEPF.Split((char)28);
                         this.AGGLGEPF.Text = sAGGLGEPFvalue[1];
                     }
                     // //AGGTHINC
-                    if (iCareUtilities.RowToValStr(drUM, "AGGTHINC").ToString() == "-1")
+                    if (iCareUtilities.RowToValStr(drPatient, "AGGTHINC").ToString() == "-1")
                     {
                         this.AGGTHINC.Text = "";
                     }
                     else
                     {
-                        this.AGGTHINC.Text = iCareUtilities.RowToValStr(drUM, "AGGTHINC");
+                        this.AGGTHINC.Text = iCareUtilities.RowToValStr(drPatient, "AGGTHINC");
                         // This reuses sAGGHINP, which was read above for its own hidden label, so
                         // the AGGHINP block must stay before this one. Example: AGGTHINC "25000"
                         // and AGGHINP second part "X" display as "25000/X". With an empty AGGHINP
@@ -350,22 +350,22 @@ namespace GalvoZa.PatientReg
                     }
 
                     // //AGGTHNUM
-                    if (iCareUtilities.RowToValStr(drUM, "AGGTHNUM").ToString() == "-1")
+                    if (iCareUtilities.RowToValStr(drPatient, "AGGTHNUM").ToString() == "-1")
                     {
                         this.AGGTHNUM.Text = "";
                     }
                     else
                     {
-                        this.AGGTHNUM.Text = iCareUtilities.RowToValStr(drUM, "AGGTHNUM");
+                        this.AGGTHNUM.Text = iCareUtilities.RowToValStr(drPatient, "AGGTHNUM");
                     }
                     // //AGGOLL
-                    this.AGGOLL.Text = iCareUtilities.RowToValStr(drUM, "AGGOLL");
+                    this.AGGOLL.Text = iCareUtilities.RowToValStr(drPatient, "AGGOLL");
 
                     // //AGGINTW
-                    this.AGGINTW.Text = iCareUtilities.RowToValStr(drUM, "AGGINTW");
+                    this.AGGINTW.Text = iCareUtilities.RowToValStr(drPatient, "AGGINTW");
 
                     // //AGGPTEML
-                    this.AGGPTEML.Text = iCareUtilities.RowToValStr(drUM, "AGGPTEML");
+                    this.AGGPTEML.Text = iCareUtilities.RowToValStr(drPatient, "AGGPTEML");
                 }
                 else
                 {

@@ -86,11 +86,10 @@ namespace GalvoZa.PatientReg
                 this.AGGPTTRI.Text = "";
                 if (!String.IsNullOrEmpty(TRIB))
                 {
-                    string Trib1 = TRIB;
                     // Coded values come as parts split by '\x1C' and the second part is the text
                     // shown. A value with no separator makes [1] throw, and the catch below
                     // reports it as a RefreshData error.
-                    string[] TribArg = Trib1.Split('\x1C');
+                    string[] TribArg = TRIB.Split('\x1C');
                     this.AGGPTTRI.Text = TribArg[1];
 
                 }
@@ -105,8 +104,7 @@ namespace GalvoZa.PatientReg
                 this.AGGPTCLB.Text = "";
                 if (!String.IsNullOrEmpty(Classification))
                 {
-                    string Classification1 = Classification;
-                    string[] ClassificationArg = Classification1.Split('\x1C');
+                    string[] ClassificationArg = Classification.Split('\x1C');
                     this.AGGPTCLB.Text = ClassificationArg[1];
 
                 }
@@ -115,8 +113,7 @@ namespace GalvoZa.PatientReg
                 this.AGGPTELG.Text = "";
                 if (!String.IsNullOrEmpty(ELG))
                 {
-                    string ELG1 = ELG;
-                    string[] ELGArg = ELG1.Split('\x1C');
+                    string[] ELGArg = ELG.Split('\x1C');
                     this.AGGPTELG.Text = ELGArg[1];
 
                 }

@@ -378,12 +378,11 @@ namespace GalvoZa.PatientReg
                 if (arrDFNs.Count == 1)
                 {
                     string strIEN = arrDFNs[0].ToString();
-                    int nTest = (int)arrDFNs[0];
                     // For IEN "123" the request is "AGG BUILD WINDOW DISPLAY^Personal Detail^123".
                     string strLookupNameScreenName = "AGG BUILD WINDOW DISPLAY^Personal Detail^" + strIEN;
-                    DataTable dtblReults = PatientRegDocumentManager.Current.RPMSDataTable(strLookupNameScreenName, "Patient");
+                    DataTable dtblResults = PatientRegDocumentManager.Current.RPMSDataTable(strLookupNameScreenName, "Patient");
                     // The result must hold at least one row with a PTNAME column.
-                    DataRow drPatient = dtblReults.Rows[0];
+                    DataRow drPatient = dtblResults.Rows[0];
                     string strName = drPatient["PTNAME"].ToString();
                    // The row is added before KeyValue is set, since KeyValue moves only to keys
                    // already in the bound rows.
