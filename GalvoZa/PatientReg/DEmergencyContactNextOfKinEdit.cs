@@ -141,7 +141,7 @@ namespace GalvoZa.PatientReg
 
                 // Only the first row is read, so RowToValStr never runs on an empty table:
                 // indexing Rows[0] throws, and the catch reports the error and leaves every field blank.
-                DataRow dr = (DataRow)m_dsPatientView.Tables["Patient"].Rows[0];
+                DataRow dr = m_dsPatientView.Tables["Patient"].Rows[0];
                 AGGNKNME.Text = iCareUtilities.RowToValStr(dr, "AGGNKNME");
                 AGGNKPHN.Text = iCareUtilities.RowToValStr(dr, "AGGNKPHN");
                 string strAGGNKREL = iCareUtilities.RowToValStr(dr, "AGGNKREL");
@@ -235,7 +235,7 @@ namespace GalvoZa.PatientReg
                 if (dtf.Rows.Count > 0)
                 {
                     dsPatientlView.Tables.Add(dtf);
-                    DataRow dr = (DataRow)dsPatientlView.Tables["Patient"].Rows[0];
+                    DataRow dr = dsPatientlView.Tables["Patient"].Rows[0];
                     AGGECAD1.Text = iCareUtilities.RowToValStr(dr, "AGGPTAD1");
                     AGGECAD2.Text = iCareUtilities.RowToValStr(dr, "AGGPTAD2");
                     AGGECAD3.Text = iCareUtilities.RowToValStr(dr, "AGGPTAD3");
@@ -280,7 +280,7 @@ namespace GalvoZa.PatientReg
                 if (dtf.Rows.Count > 0)
                 {
                     dsPatientlView.Tables.Add(dtf);
-                    DataRow dr = (DataRow)dsPatientlView.Tables["Patient"].Rows[0];
+                    DataRow dr = dsPatientlView.Tables["Patient"].Rows[0];
                     // Here the state is set before the address lines, so a failure in the state
                     // step still lets the rest of the address copy go ahead.
                     string AGGNKSTEValue = iCareUtilities.RowToValStr(dr, "AGGPTSTE");
