@@ -89,8 +89,7 @@ namespace GalvoZa.PatientReg
                             // only when it occurs more than once. Two rows with "A" give a count
                             // of 2 and an error.
                             int intCount = 0;
-                            DataTable compareTable = ultragridBase.DataSource is DataView ? ((DataView)ultragridBase.DataSource).ToTable() : row.Table;
-                            foreach (DataRow foundcompareRow in compareTable.Rows)
+                            foreach (DataRow foundcompareRow in row.Table.Rows)
                             {
                                 if (foundcompareRow.RowState == DataRowState.Deleted)
                                     continue;
