@@ -318,10 +318,8 @@ namespace GalvoZa.PatientReg
                         // display calls.
                         string sIEN = iCareUtilities.RowToValStr( dt.Rows[i], "RIEN" );
                         string sDateChg = @"";
-                        // The Date Changed column always shows today's date in display format. It
-                        // is not read from the server row, so every legal name shows the same
-                        // date.
-                        sDateChg = System.DateTime.Today.ToString( iCareUtilities.DateDispFormat() );
+                        // The Date Changed column shows the record's date in display format.
+                        sDateChg = iCareUtilities.RowToValDT( dt.Rows[i], "AGGLNDTC" ).ToString( iCareUtilities.DateDispFormat() );
 
                         string sName = iCareUtilities.RowToValStr( dt.Rows[i], "AGGLNMC" );
                         string sProof = iCareUtilities.RowToValStr( dt.Rows[i], "AGGLNPRF" );

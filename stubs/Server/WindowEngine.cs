@@ -314,6 +314,8 @@ namespace ServerStandIn
                     return ListText(owner, "Internet Access", "AGGINAM", null);
                 case "CREATOR":
                     return ien > 0 ? RecordCreator(ien) : "";
+                case "CREATED":
+                    return ien > 0 ? StoreDate(store.RecordCreated(ien), false) : "";
                 case "NOTREG":
                     {
                         int policy = ien > 0 ? store.RecordParent(ien) : 0;

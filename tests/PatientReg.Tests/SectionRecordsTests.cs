@@ -1,9 +1,12 @@
 using System;
 using System.Collections.Generic;
+using System.Data;
+using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
 using Infragistics.Win.UltraWinEditors;
 using Infragistics.Win.UltraWinGrid;
+using ServerStandIn;
 using TelleRix;
 using Xunit;
 using static GalvoZa.PatientReg.Tests.StartDriver;
@@ -108,12 +111,17 @@ namespace GalvoZa.PatientReg.Tests
         {
             string output = RunScenario("LegalNames");
             Assert.Contains("GRIDS names=2 aliases=2", output);
+            Assert.Contains("CHANGED Jan 05, 2020|" + DateTime.Today.ToString("MMM dd, yyyy") + "|", output);
             Assert.Contains("SECTION SMITH,JON|SMITTY,J|SMITH,JOHNNY||D-100|CLERK,CARL|SMITH,JON|COURT ORDER|CO-7|CLERK,CARL|", output);
         }
 
         public static void LegalNames()
         {
             int dfn = PatientViewTests.SeedPatient();
+            // The seeded legal name was entered on Jan 05, 2020.
+            object store = typeof(MServer).GetField("store", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(MServer.Instance);
+            DataTable records = (DataTable)store.GetType().GetField("records", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(store);
+            records.Select("KIND = 'Legal Name'")[0]["CREATED"] = new DateTime(2020, 1, 5);
             Control section = ShowSection(dfn, "L", "LegalNames", "DLegalNames");
             GenEditTests.OnForm(f => f is DLegalNamesEdit, f =>
             {
@@ -135,6 +143,7 @@ namespace GalvoZa.PatientReg.Tests
                 });
                 FindItem(aliases, "Add").PerformClick();
                 Console.WriteLine("GRIDS names=" + names.UltraGrid.Rows.Count + " aliases=" + aliases.UltraGrid.Rows.Count);
+                Console.WriteLine("CHANGED " + names.UltraGrid.Rows[0].Cells[1].Text + "|" + names.UltraGrid.Rows[1].Cells[1].Text + "|");
                 ClickButton(f, "Close");
             });
             ClickButton(section, "Edit");
