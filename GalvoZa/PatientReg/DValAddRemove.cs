@@ -34,6 +34,7 @@ namespace GalvoZa.PatientReg
         private System.Windows.Forms.ComboBox cboTableOptions;
         private System.ComponentModel.IContainer components;
         private string m_strTableName;
+        private int m_iTableOptionIndex = -1;
 
         #region constructors
         public DValAddRemove(string strTableName, string[] strCurrValArray)
@@ -447,6 +448,8 @@ namespace GalvoZa.PatientReg
                         }
                     }
 
+                    m_iTableOptionIndex = cboTableOptions.SelectedIndex;
+
                     // Set it back to null so the cboTableOptions_SelectedIndexChanged event is fired for the user
                     cboTableOptions.Tag = null;
                 }
@@ -859,7 +862,7 @@ namespace GalvoZa.PatientReg
 
             // For any option other than "All", warn when a selected row has COUNT zero, since that
             // row is taken to be missing from the filtered table. Cancel leaves the lists
-            // unchanged, but the combo box still shows the new choice.
+            // unchanged and puts the combo box back on the table they hold.
             if (strDesc != "All")
             {
                 // See if anything already selected would be removed by this change...
@@ -881,10 +884,17 @@ namespace GalvoZa.PatientReg
                     if (boolRemovingItems == true)
                     {
                         if (MessageBox.Show("The table option selected will exclude some previously selected items that no longer meet the filter.\nDo you wish to continue?", "Warning", MessageBoxButtons.OKCancel, MessageBoxIcon.Exclamation) == DialogResult.Cancel)
+                        {
+                            cboTableOptions.Tag = "Reverting";
+                            cboTableOptions.SelectedIndex = m_iTableOptionIndex;
+                            cboTableOptions.Tag = null;
                             return;
+                        }
                     }
                 }
             }
+
+            m_iTableOptionIndex = cboTableOptions.SelectedIndex;
 
             try
             {
