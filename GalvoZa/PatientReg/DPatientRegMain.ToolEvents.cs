@@ -56,13 +56,14 @@ namespace GalvoZa.PatientReg
           return;
 
         case "Page Setup":
-          // The four margins are set to 75 hundredths of an inch each.
+          // The four margins are set to 75 hundredths of an inch each before the dialog is shown.
           if (this.GetActiveugtb() == null) return;
           pageSetupDialog1.Document = this.GetActiveugtb().PrintDocument;
           pageSetupDialog1.Document.DefaultPageSettings.Margins.Top = 75;
           pageSetupDialog1.Document.DefaultPageSettings.Margins.Left = 75;
           pageSetupDialog1.Document.DefaultPageSettings.Margins.Bottom = 75;
           pageSetupDialog1.Document.DefaultPageSettings.Margins.Right = 75;
+          pageSetupDialog1.ShowDialog(this);
           return;
 
           //Patient lookup
